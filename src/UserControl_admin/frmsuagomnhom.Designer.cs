@@ -1,0 +1,182 @@
+namespace BralaLio.UserControl_admin
+{
+    partial class frmsuagomnhom
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.label_ngaygio = new DevComponents.DotNetBar.LabelX();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.btnluu_them = new DevComponents.DotNetBar.ButtonX();
+            this.txtghichu = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.labelX8 = new DevComponents.DotNetBar.LabelX();
+            this.label_thongbao = new DevComponents.DotNetBar.LabelX();
+            this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.txttennhom = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtid = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.groupPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label_ngaygio
+            // 
+            this.label_ngaygio.BackColor = System.Drawing.Color.Transparent;
+            this.label_ngaygio.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.label_ngaygio.Dock = System.Windows.Forms.DockStyle.Right;
+            this.label_ngaygio.ForeColor = System.Drawing.Color.Black;
+            this.label_ngaygio.Location = new System.Drawing.Point(229, 0);
+            this.label_ngaygio.Name = "label_ngaygio";
+            this.label_ngaygio.Size = new System.Drawing.Size(102, 17);
+            this.label_ngaygio.TabIndex = 1;
+            // 
+            // labelX1
+            // 
+            this.labelX1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX1.Location = new System.Drawing.Point(6, 10);
+            this.labelX1.Name = "labelX1";
+            this.labelX1.Size = new System.Drawing.Size(52, 17);
+            this.labelX1.TabIndex = 98;
+            this.labelX1.Text = "Tên Nhóm";
+            // 
+            // btnluu_them
+            // 
+            this.btnluu_them.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnluu_them.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnluu_them.Location = new System.Drawing.Point(131, 71);
+            this.btnluu_them.Name = "btnluu_them";
+            this.btnluu_them.Size = new System.Drawing.Size(75, 23);
+            this.btnluu_them.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnluu_them.TabIndex = 101;
+            this.btnluu_them.Text = "Lưu";
+            this.btnluu_them.Click += new System.EventHandler(this.btnluu_them_Click);
+            // 
+            // txtghichu
+            // 
+            this.txtghichu.Border.Class = "TextBoxBorder";
+            this.txtghichu.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtghichu.Location = new System.Drawing.Point(64, 34);
+            this.txtghichu.Name = "txtghichu";
+            this.txtghichu.Size = new System.Drawing.Size(233, 20);
+            this.txtghichu.TabIndex = 100;
+            // 
+            // labelX8
+            // 
+            this.labelX8.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX8.Location = new System.Drawing.Point(12, 35);
+            this.labelX8.Name = "labelX8";
+            this.labelX8.Size = new System.Drawing.Size(46, 17);
+            this.labelX8.TabIndex = 97;
+            this.labelX8.Text = "Ghi Chú";
+            // 
+            // label_thongbao
+            // 
+            this.label_thongbao.BackColor = System.Drawing.Color.Transparent;
+            this.label_thongbao.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.label_thongbao.Dock = System.Windows.Forms.DockStyle.Left;
+            this.label_thongbao.ForeColor = System.Drawing.Color.Red;
+            this.label_thongbao.Location = new System.Drawing.Point(0, 0);
+            this.label_thongbao.Name = "label_thongbao";
+            this.label_thongbao.Size = new System.Drawing.Size(186, 17);
+            this.label_thongbao.TabIndex = 0;
+            // 
+            // groupPanel1
+            // 
+            this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
+            this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.groupPanel1.Controls.Add(this.label_ngaygio);
+            this.groupPanel1.Controls.Add(this.label_thongbao);
+            this.groupPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.groupPanel1.Location = new System.Drawing.Point(0, 118);
+            this.groupPanel1.Name = "groupPanel1";
+            this.groupPanel1.Size = new System.Drawing.Size(337, 23);
+            this.groupPanel1.Style.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.groupPanel1.Style.BackColorGradientAngle = 90;
+            this.groupPanel1.Style.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.groupPanel1.Style.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderBottomWidth = 1;
+            this.groupPanel1.Style.BorderColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.groupPanel1.Style.BorderLeft = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderLeftWidth = 1;
+            this.groupPanel1.Style.BorderRight = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderRightWidth = 1;
+            this.groupPanel1.Style.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderTopWidth = 1;
+            this.groupPanel1.Style.CornerDiameter = 4;
+            this.groupPanel1.Style.CornerType = DevComponents.DotNetBar.eCornerType.Rounded;
+            this.groupPanel1.Style.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
+            this.groupPanel1.Style.TextColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.groupPanel1.Style.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Near;
+            this.groupPanel1.StyleMouseDown.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.groupPanel1.StyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.groupPanel1.TabIndex = 99;
+            // 
+            // timer1
+            // 
+            this.timer1.Enabled = true;
+            // 
+            // txttennhom
+            // 
+            this.txttennhom.Border.Class = "TextBoxBorder";
+            this.txttennhom.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txttennhom.Location = new System.Drawing.Point(64, 8);
+            this.txttennhom.Name = "txttennhom";
+            this.txttennhom.Size = new System.Drawing.Size(233, 20);
+            this.txttennhom.TabIndex = 96;
+            // 
+            // txtid
+            // 
+            this.txtid.Border.Class = "TextBoxBorder";
+            this.txtid.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtid.Location = new System.Drawing.Point(212, 74);
+            this.txtid.Name = "txtid";
+            this.txtid.Size = new System.Drawing.Size(65, 20);
+            this.txtid.TabIndex = 96;
+            this.txtid.Visible = false;
+            // 
+            // frmsuagomnhom
+            // 
+            this.ClientSize = new System.Drawing.Size(337, 141);
+            this.Controls.Add(this.labelX1);
+            this.Controls.Add(this.btnluu_them);
+            this.Controls.Add(this.txtghichu);
+            this.Controls.Add(this.labelX8);
+            this.Controls.Add(this.groupPanel1);
+            this.Controls.Add(this.txtid);
+            this.Controls.Add(this.txttennhom);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.MaximizeBox = false;
+            this.Name = "frmsuagomnhom";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Sửa";
+            this.Load += new System.EventHandler(this.frmsuagomnhom_Load);
+            this.groupPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevComponents.DotNetBar.LabelX label_ngaygio;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.ButtonX btnluu_them;
+        private DevComponents.DotNetBar.LabelX labelX8;
+        private DevComponents.DotNetBar.LabelX label_thongbao;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
+        private System.Windows.Forms.Timer timer1;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtghichu;
+        public DevComponents.DotNetBar.Controls.TextBoxX txttennhom;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtid;
+    }
+}

@@ -1,0 +1,234 @@
+namespace BralaLio.UserControl_admin
+{
+    partial class frmsualoaikhenthuong
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dt_ngay = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.label_ngaygio = new DevComponents.DotNetBar.LabelX();
+            this.label_thongbao = new DevComponents.DotNetBar.LabelX();
+            this.labelX8 = new DevComponents.DotNetBar.LabelX();
+            this.btnluu_them = new DevComponents.DotNetBar.ButtonX();
+            this.txtsotien = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txttenloai = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.labelX2 = new DevComponents.DotNetBar.LabelX();
+            this.txtid = new DevComponents.DotNetBar.Controls.TextBoxX();
+            ((System.ComponentModel.ISupportInitialize)(this.dt_ngay)).BeginInit();
+            this.groupPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dt_ngay
+            // 
+            this.dt_ngay.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.dt_ngay.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.dt_ngay.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
+            this.dt_ngay.ButtonDropDown.Visible = true;
+            this.dt_ngay.CustomFormat = "dd/MM/yyyy";
+            this.dt_ngay.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
+            this.dt_ngay.IsPopupCalendarOpen = false;
+            this.dt_ngay.Location = new System.Drawing.Point(104, 61);
+            this.dt_ngay.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
+            this.dt_ngay.MonthCalendar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.dt_ngay.MonthCalendar.CalendarDimensions = new System.Drawing.Size(1, 1);
+            this.dt_ngay.MonthCalendar.ClearButtonVisible = true;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
+            this.dt_ngay.MonthCalendar.CommandsBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.dt_ngay.MonthCalendar.DisplayMonth = new System.DateTime(2013, 9, 1, 0, 0, 0, 0);
+            this.dt_ngay.MonthCalendar.MarkedDates = new System.DateTime[0];
+            this.dt_ngay.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
+            this.dt_ngay.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.dt_ngay.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
+            this.dt_ngay.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.dt_ngay.MonthCalendar.NavigationBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.dt_ngay.MonthCalendar.TodayButtonVisible = true;
+            this.dt_ngay.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
+            this.dt_ngay.Name = "dt_ngay";
+            this.dt_ngay.Size = new System.Drawing.Size(137, 20);
+            this.dt_ngay.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.dt_ngay.TabIndex = 96;
+            // 
+            // labelX1
+            // 
+            this.labelX1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX1.Location = new System.Drawing.Point(50, 10);
+            this.labelX1.Name = "labelX1";
+            this.labelX1.Size = new System.Drawing.Size(52, 17);
+            this.labelX1.TabIndex = 91;
+            this.labelX1.Text = "Tên Loại";
+            // 
+            // timer1
+            // 
+            this.timer1.Enabled = true;
+            // 
+            // groupPanel1
+            // 
+            this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
+            this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.groupPanel1.Controls.Add(this.label_ngaygio);
+            this.groupPanel1.Controls.Add(this.label_thongbao);
+            this.groupPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.groupPanel1.Location = new System.Drawing.Point(0, 127);
+            this.groupPanel1.Name = "groupPanel1";
+            this.groupPanel1.Size = new System.Drawing.Size(330, 23);
+            this.groupPanel1.Style.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.groupPanel1.Style.BackColorGradientAngle = 90;
+            this.groupPanel1.Style.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.groupPanel1.Style.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderBottomWidth = 1;
+            this.groupPanel1.Style.BorderColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.groupPanel1.Style.BorderLeft = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderLeftWidth = 1;
+            this.groupPanel1.Style.BorderRight = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderRightWidth = 1;
+            this.groupPanel1.Style.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.groupPanel1.Style.BorderTopWidth = 1;
+            this.groupPanel1.Style.CornerDiameter = 4;
+            this.groupPanel1.Style.CornerType = DevComponents.DotNetBar.eCornerType.Rounded;
+            this.groupPanel1.Style.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
+            this.groupPanel1.Style.TextColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.groupPanel1.Style.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Near;
+            this.groupPanel1.StyleMouseDown.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.groupPanel1.StyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.groupPanel1.TabIndex = 92;
+            // 
+            // label_ngaygio
+            // 
+            this.label_ngaygio.BackColor = System.Drawing.Color.Transparent;
+            this.label_ngaygio.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.label_ngaygio.Dock = System.Windows.Forms.DockStyle.Right;
+            this.label_ngaygio.ForeColor = System.Drawing.Color.Black;
+            this.label_ngaygio.Location = new System.Drawing.Point(222, 0);
+            this.label_ngaygio.Name = "label_ngaygio";
+            this.label_ngaygio.Size = new System.Drawing.Size(102, 17);
+            this.label_ngaygio.TabIndex = 1;
+            // 
+            // label_thongbao
+            // 
+            this.label_thongbao.BackColor = System.Drawing.Color.Transparent;
+            this.label_thongbao.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.label_thongbao.Dock = System.Windows.Forms.DockStyle.Left;
+            this.label_thongbao.ForeColor = System.Drawing.Color.Red;
+            this.label_thongbao.Location = new System.Drawing.Point(0, 0);
+            this.label_thongbao.Name = "label_thongbao";
+            this.label_thongbao.Size = new System.Drawing.Size(186, 17);
+            this.label_thongbao.TabIndex = 0;
+            // 
+            // labelX8
+            // 
+            this.labelX8.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX8.Location = new System.Drawing.Point(56, 35);
+            this.labelX8.Name = "labelX8";
+            this.labelX8.Size = new System.Drawing.Size(46, 17);
+            this.labelX8.TabIndex = 90;
+            this.labelX8.Text = "Số Tiền";
+            // 
+            // btnluu_them
+            // 
+            this.btnluu_them.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnluu_them.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnluu_them.Location = new System.Drawing.Point(129, 94);
+            this.btnluu_them.Name = "btnluu_them";
+            this.btnluu_them.Size = new System.Drawing.Size(75, 23);
+            this.btnluu_them.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnluu_them.TabIndex = 94;
+            this.btnluu_them.Text = "Lưu";
+            this.btnluu_them.Click += new System.EventHandler(this.btnluu_them_Click);
+            // 
+            // txtsotien
+            // 
+            this.txtsotien.Border.Class = "TextBoxBorder";
+            this.txtsotien.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtsotien.Location = new System.Drawing.Point(104, 34);
+            this.txtsotien.Name = "txtsotien";
+            this.txtsotien.Size = new System.Drawing.Size(137, 20);
+            this.txtsotien.TabIndex = 93;
+            this.txtsotien.TextChanged += new System.EventHandler(this.txtsotien_TextChanged);
+            this.txtsotien.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtsotien_KeyPress);
+            // 
+            // txttenloai
+            // 
+            this.txttenloai.Border.Class = "TextBoxBorder";
+            this.txttenloai.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txttenloai.Location = new System.Drawing.Point(104, 8);
+            this.txttenloai.Name = "txttenloai";
+            this.txttenloai.Size = new System.Drawing.Size(137, 20);
+            this.txttenloai.TabIndex = 88;
+            // 
+            // labelX2
+            // 
+            this.labelX2.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX2.Location = new System.Drawing.Point(24, 63);
+            this.labelX2.Name = "labelX2";
+            this.labelX2.Size = new System.Drawing.Size(78, 17);
+            this.labelX2.TabIndex = 89;
+            this.labelX2.Text = "Ngày Áp Dụng";
+            // 
+            // txtid
+            // 
+            this.txtid.Border.Class = "TextBoxBorder";
+            this.txtid.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtid.Location = new System.Drawing.Point(210, 96);
+            this.txtid.Name = "txtid";
+            this.txtid.Size = new System.Drawing.Size(69, 20);
+            this.txtid.TabIndex = 120;
+            this.txtid.Visible = false;
+            // 
+            // frmsualoaikhenthuong
+            // 
+            this.ClientSize = new System.Drawing.Size(330, 150);
+            this.Controls.Add(this.txtid);
+            this.Controls.Add(this.dt_ngay);
+            this.Controls.Add(this.labelX1);
+            this.Controls.Add(this.groupPanel1);
+            this.Controls.Add(this.labelX8);
+            this.Controls.Add(this.btnluu_them);
+            this.Controls.Add(this.txtsotien);
+            this.Controls.Add(this.txttenloai);
+            this.Controls.Add(this.labelX2);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.MaximizeBox = false;
+            this.Name = "frmsualoaikhenthuong";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Sửa Loại Khen Thưởng";
+            this.Load += new System.EventHandler(this.frmsualoaikhenthuong_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dt_ngay)).EndInit();
+            this.groupPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private System.Windows.Forms.Timer timer1;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
+        private DevComponents.DotNetBar.LabelX label_ngaygio;
+        private DevComponents.DotNetBar.LabelX label_thongbao;
+        private DevComponents.DotNetBar.LabelX labelX8;
+        private DevComponents.DotNetBar.ButtonX btnluu_them;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtid;
+        public DevComponents.Editors.DateTimeAdv.DateTimeInput dt_ngay;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtsotien;
+        public DevComponents.DotNetBar.Controls.TextBoxX txttenloai;
+    }
+}
