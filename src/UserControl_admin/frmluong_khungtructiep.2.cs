@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using DevComponents.Editors;
 using System.Data.SqlClient;
 

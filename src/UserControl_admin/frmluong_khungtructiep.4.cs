@@ -1,5 +1,4 @@
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using BralaLio.Properties;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.TreeGridView;
 using CrystalDecisions.CrystalReports.Engine;
 using DevComponents.DotNetBar.Controls;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using System.Globalization;
-using IDWORK;
 
 namespace BralaLio.UserControl_admin
 {

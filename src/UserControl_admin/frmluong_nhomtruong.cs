@@ -4,13 +4,11 @@ namespace BralaLio.UserControl_admin
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
-    using IDWORK4NET;
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
     using BralaLio;
-    using BralaLio.Class;
 
     public partial class frmluong_nhomtruong : OfficeForm
     {

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.DotNetBar.Rendering;
 
 using CauHinhSerVer_version2;
 namespace BralaLio.UserControl_admin

@@ -8,10 +8,8 @@ namespace BralaLio.UserControl_admin
     using System.Security.Cryptography;
     using System.Windows.Forms;
     using BralaLio;
-    using BralaLio.Class;
     using System.Resources;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.SuperGrid;
     using CrystalDecisions.Shared;
     using CrystalDecisions.CrystalReports.Engine;
     using DevComponents.DotNetBar.Controls;

@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using CauHinhSerVer_version2;
-using IDWORK4NET;
 using System.Data.SqlClient;
 using BralaLio.UserControl_admin;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CrystalDecisions.Windows.Forms;
 using System.Data.SqlClient;
-using CrystalDecisions.Shared;
 using System.Data.SqlTypes;
 using DevComponents.Editors;
 namespace BralaLio.UserControl_admin

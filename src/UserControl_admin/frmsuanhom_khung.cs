@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.DotNetBar;
 
 namespace BralaLio.UserControl_admin

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data;
 using System.Data.SqlClient;
-using CrystalDecisions.Shared;
 using CauHinhSerVer_version2;
 
 namespace BralaLio.UserControl_admin

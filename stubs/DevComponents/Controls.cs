@@ -1,0 +1,171 @@
+// Stand-in for DevComponents DotNetBar (commercial, not served): only the types and members
+// BralaLio's forms use. Each control is the WinForms control it extends; styling members
+// the designers set are plain properties.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public enum eCornerType { Square, Rounded, Diagonal, Inherit }
+    public enum eStyleBorderType { None, Solid, Dash, Dot, DashDot, DashDotDot, Double, Etched, Inherit }
+    public enum eDotNetBarStyle { OfficeXP, Office2003, VS2005, Office2007, StyleManagerControlled, Metro, Office2010, Windows7 }
+    public enum eStyleTextAlignment { Near, Center, Far }
+    public enum eColorSchemePart
+    {
+        None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2,
+        BarDockedBorder, BarDockedBackground, BarDockedBackground2, ItemText, ItemSeparator,
+        CalendarBackground, CalendarTitleBackground
+    }
+    public enum eButtonColor { Flat, Office2007WithBackground, OrangeWithBackground, BlueWithBackground, BlueOrb, Magenta }
+    public enum eShortcut { None, AltDown }
+    public enum eCheckBoxStyle { CheckBox, RadioButton }
+
+    public class ElementStyle
+    {
+        public string Class { get; set; }
+        public eCornerType CornerType { get; set; }
+        public int CornerDiameter { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public eColorSchemePart BackColorSchemePart { get; set; }
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+        public int BackColorGradientAngle { get; set; }
+        public eStyleBorderType BorderTop { get; set; }
+        public eStyleBorderType BorderBottom { get; set; }
+        public eStyleBorderType BorderLeft { get; set; }
+        public eStyleBorderType BorderRight { get; set; }
+        public int BorderTopWidth { get; set; }
+        public int BorderBottomWidth { get; set; }
+        public int BorderLeftWidth { get; set; }
+        public int BorderRightWidth { get; set; }
+        public eColorSchemePart BorderColorSchemePart { get; set; }
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
+        public eColorSchemePart TextColorSchemePart { get; set; }
+        public eStyleTextAlignment TextAlignment { get; set; }
+        public eStyleTextAlignment TextLineAlignment { get; set; }
+    }
+
+    public class OfficeForm : Form
+    {
+        public bool EnableGlass { get; set; }
+    }
+
+    public class ButtonX : Button
+    {
+        public eButtonColor ColorTable { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public Image HoverImage { get; set; }
+    }
+
+    public class LabelX : Label
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
+    }
+
+    public static class MessageBoxEx
+    {
+        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+    }
+}
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class TextBoxX : TextBox
+    {
+        public ElementStyle Border { get; } = new ElementStyle();
+        public string WatermarkText { get; set; }
+    }
+
+    public class ComboBoxEx : ComboBox
+    {
+        public eDotNetBarStyle Style { get; set; }
+        public string WatermarkText { get; set; }
+    }
+
+    public class CheckBoxX : CheckBox
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eCheckBoxStyle CheckBoxStyle { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public object CheckValue { get; set; }
+    }
+
+    public class DataGridViewX : DataGridView
+    {
+    }
+
+    public class GroupPanel : Panel
+    {
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public ElementStyle Style { get; } = new ElementStyle();
+        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
+        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+    }
+
+    public class MaskedTextBoxAdv : MaskedTextBox
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eDotNetBarStyle Style { get; set; }
+    }
+}
+
+namespace DevComponents.Editors
+{
+    public enum eDateTimePickerFormat { Long, Short, ShortDate, LongDate, Custom }
+
+    public class InputButtonSettings
+    {
+        public bool Visible { get; set; }
+        public DevComponents.DotNetBar.eShortcut Shortcut { get; set; }
+    }
+}
+
+namespace DevComponents.Editors.DateTimeAdv
+{
+    using DevComponents.DotNetBar;
+    using DevComponents.Editors;
+
+    public class MonthCalendarSettings
+    {
+        public DateTime[] AnnuallyMarkedDates { get; set; }
+        public DateTime[] MarkedDates { get; set; }
+        public DateTime[] MonthlyMarkedDates { get; set; }
+        public DayOfWeek[] WeeklyMarkedDays { get; set; }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();
+        public Size CalendarDimensions { get; set; }
+        public bool ClearButtonVisible { get; set; }
+        public bool TodayButtonVisible { get; set; }
+        public DateTime DisplayMonth { get; set; }
+    }
+
+    public class DateTimeInput : DateTimePicker
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
+        public MonthCalendarSettings MonthCalendar { get; } = new MonthCalendarSettings();
+        public bool IsPopupCalendarOpen { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+
+        public new eDateTimePickerFormat Format
+        {
+            get { return format; }
+            set
+            {
+                format = value;
+                base.Format = value == eDateTimePickerFormat.Custom ? DateTimePickerFormat.Custom
+                    : value == eDateTimePickerFormat.Long || value == eDateTimePickerFormat.LongDate ? DateTimePickerFormat.Long
+                    : DateTimePickerFormat.Short;
+            }
+        }
+        private eDateTimePickerFormat format = eDateTimePickerFormat.Short;
+    }
+}
