@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using BralaLio.Admin;
 using BralaLio.UserControl_admin;
@@ -52,31 +54,47 @@ namespace BralaLio
             mo(them, "Trừ tiền dụng cụ", () => new frmthemtrutiendungcu());
             mo(them, "Trừ tiền đồng phục", () => new frmthemtiendongphuc());
 
-            mo(sua, "Lương cơ bản", () => new frmsualuongcoban { taikhoan = taikhoan });
-            mo(sua, "Dàn khung CSKH", () => new frmsuadankhung_cskh());
-            mo(sua, "Dàn khung nhân viên", () => new frmsuadankhung_nhanvien());
-            mo(sua, "Dàn khung PR nam", () => new frmsuadankhung_prnam());
-            mo(sua, "Dàn khung PR nữ", () => new frmsuadankhung_prnu());
-            mo(sua, "Dàn khung quản lý nhóm", () => new frmsuadankhung_qlnhom());
-            mo(sua, "Dàn khung quản lý PR", () => new frmsuadankhung_qlpr());
-            mo(sua, "Dàn khung quản lý trực tiếp", () => new frmsuadankhung_qltructiep());
-            mo(sua, "Gom nhóm", () => new frmsuagomnhom());
-            mo(sua, "Xếp nhóm khung", () => new frmsuanhom_khung());
-            mo(sua, "Loại phụ cấp", () => new frmsualoaiphucap());
-            mo(sua, "Phụ cấp chung", () => new frmsuaphucapchung());
-            mo(sua, "Phụ cấp thêm", () => new frmsuaphucapthem { frmphucapthem_taikhoan = taikhoan });
-            mo(sua, "Loại tiền phạt", () => new frmsualoaitienphat());
-            mo(sua, "Tiền phạt", () => new frmsuatienphat());
-            mo(sua, "Loại khen thưởng", () => new frmsualoaikhenthuong());
-            mo(sua, "Khen thưởng", () => new frmsuakhenthuong());
-            mo(sua, "Quỹ", () => new frmsuaquy());
-            mo(sua, "Đóng quỹ", () => new frmsuadongphi());
-            mo(sua, "Quy định đi trễ", () => new frmsuaquydinhditre());
-            mo(sua, "Tiền chương trình", () => new frmsuatienchuongtrinh());
-            mo(sua, "Trừ tiền dụng cụ", () => new frmsuatrutiendungcu());
-            mo(sua, "Trừ tiền đồng phục", () => new frmsuatrutiendongphuc());
-            mo(sua, "Tạm ứng", () => new frmsuatamung { taikhoan = taikhoan });
-            mo(sua, "Tiền tip", () => new frmsuatientip());
+            mo(sua, "Lương cơ bản", () => new frmsualuongcoban { taikhoan = taikhoan },
+                "select l.nhanvien,nv.hotennv,l.luongcoban from luongcoban l,nhanvien nv where nv.manv=l.nhanvien and l.id=@id", "txtmanv", "txthotennv", "txtluongcoban");
+            mo(sua, "Dàn khung CSKH", () => new frmsuadankhung_cskh(),
+                "select mucluong,dtfrom,dtto,trich,tieuchuan from dankhung_cskh where idcskh=@id", "txtmucluong", "txttu", "txtden", "txttrich", "txttieuchuan");
+            mo(sua, "Dàn khung nhân viên", () => new frmsuadankhung_nhanvien(),
+                "select thuong,dtfrom,dtto from dankhung_nhanvien where iddknv=@id", "txtmucluong", "txttu", "txtden");
+            mo(sua, "Dàn khung PR nam", () => new frmsuadankhung_prnam(),
+                "select mucluong,dtfrom,dtto,trich,tieuchuan from dankhung_prnam where idprn=@id", "txtmucluong", "txttu", "txtden", "txttrich", "txttieuchuan");
+            mo(sua, "Dàn khung PR nữ", () => new frmsuadankhung_prnu(),
+                "select mucluong,dtfrom,dtto,trich,tieuchuan from dankhung_prnu where idprn=@id", "txtmucluong", "txttu", "txtden", "txttrich", "txttieuchuan");
+            mo(sua, "Dàn khung quản lý nhóm", () => new frmsuadankhung_qlnhom(),
+                "select mucluong,dtfrom,dtto,trich,tieuchuan from dankhung_qlnhom where idqln=@id", "txtmucluong", "txttu", "txtden", "txttrich", "txttieuchuan");
+            mo(sua, "Dàn khung quản lý PR", () => new frmsuadankhung_qlpr(),
+                "select mucluong,dtfrom,dtto,trich,tieuchuan from dankhung_qlpr where idqlpr=@id", "txtmucluong", "txttu", "txtden", "txttrich", "txttieuchuan");
+            mo(sua, "Dàn khung quản lý trực tiếp", () => new frmsuadankhung_qltructiep(),
+                "select nv.hotennv,dk.dtfrom,dk.dtto,dk.trich,dk.tieuchuan from dankhung_qlttiep dk,nhanvien nv where nv.manv=dk.nhanvien and dk.idqltt=@id", "txtnhanvien", "txttu", "txtden", "txttrich", "txttieuchuan");
+            mo(sua, "Gom nhóm", () => new frmsuagomnhom(), "select tennhom,ghichu from gomnhom where idgn=@id", "txttennhom", "txtghichu");
+            mo(sua, "Xếp nhóm khung", () => new frmsuanhom_khung(),
+                "select nv.hotennv,x.aptieuchuan,x.chophepky from xemnhom_khung x,nhanvien nv where nv.manv=x.nhanvien and x.idxn=@id", "txttennv", "chk_aptieuchuan", "chk_kymoi");
+            mo(sua, "Loại phụ cấp", () => new frmsualoaiphucap(), "select tenloaipc,sotienpc from loaiphucap where idlpc=@id", "txttenloai", "txtsotien");
+            mo(sua, "Phụ cấp chung", () => new frmsuaphucapchung(),
+                "select nv.hotennv,pc.kichhoat from phucapcodinh pc,nhanvien nv where nv.manv=pc.nhanvien and pc.idpccd=@id", "txttennv", "chk_xacnhan");
+            mo(sua, "Phụ cấp thêm", () => new frmsuaphucapthem { frmphucapthem_taikhoan = taikhoan },
+                "select nv.hotennv from phucapthem pc,nhanvien nv where nv.manv=pc.nhanvien and pc.idpct=@id", "txttennv");
+            mo(sua, "Loại tiền phạt", () => new frmsualoaitienphat(), "select tenloaitp,sotienp from loaitienphat where idltp=@id", "txttenloai", "txtsotien");
+            mo(sua, "Tiền phạt", () => new frmsuatienphat(), "select nv.hotennv from tienphat tp,nhanvien nv where nv.manv=tp.nhanvien and tp.idtp=@id", "txttennv");
+            mo(sua, "Loại khen thưởng", () => new frmsualoaikhenthuong(), "select tenloaikt,sotienkt from loaikhenthuong where idlkt=@id", "txttenloai", "txtsotien");
+            mo(sua, "Khen thưởng", () => new frmsuakhenthuong(), "select nv.hotennv from khenthuong kt,nhanvien nv where nv.manv=kt.nhanvien and kt.idkt=@id", "txttennv");
+            mo(sua, "Quỹ", () => new frmsuaquy(), "select tenquy,sotienq from quy where idtq=@id", "txttenloai", "txtsotien");
+            mo(sua, "Đóng quỹ", () => new frmsuadongphi(),
+                "select nv.hotennv,dq.kichhoat from dongquy dq,nhanvien nv where nv.manv=dq.nhanvien and dq.iddq=@id", "txttennv", "chk_xacnhan");
+            mo(sua, "Quy định đi trễ", () => new frmsuaquydinhditre(),
+                "select ditrefrom,ditreto,trutien,trungaycong from quydinhditre where idqddt=@id", "txttu", "txtden", "txttrutien", "txtngay");
+            mo(sua, "Tiền chương trình", () => new frmsuatienchuongtrinh(), "select sotienct,noidung from tienchuongtrinh where idtct=@id", "txtsotien", "txtnoidung");
+            mo(sua, "Trừ tiền dụng cụ", () => new frmsuatrutiendungcu(),
+                "select nv.hotennv,t.sotiendc from trutiendungcu t,nhanvien nv where nv.manv=t.nhanvien and t.idtdc=@id", "txthotennv", "txtsotien");
+            mo(sua, "Trừ tiền đồng phục", () => new frmsuatrutiendongphuc(),
+                "select nv.hotennv,t.sotiendp,t.noidung from trutiendongphuc t,nhanvien nv where nv.manv=t.nhanvien and t.iddp=@id", "txthotennv", "txtsotien", "txtnoidung");
+            mo(sua, "Tạm ứng", () => new frmsuatamung { taikhoan = taikhoan },
+                "select t.nhanvien,nv.hotennv,t.sotienu,t.lydoung from tamung t,nhanvien nv where nv.manv=t.nhanvien and t.idtu=@id", "txtmanv", "txthotennv", "txtsotien", "txtlydo");
+            mo(sua, "Tiền tip", () => new frmsuatientip(), "select nv.hotennv,t.sotient from tientip t,nhanvien nv where nv.manv=t.nhanvien and t.idtt=@id", "txthotennv", "txtsotien");
 
             menu.Items.Add(new ToolStripLabel("ID:"));
             menu.Items.Add(txtid);
@@ -91,15 +109,41 @@ namespace BralaLio
             return muc;
         }
 
-        private void mo(ToolStripMenuItem nhom, string ten, Func<Form> tao)
+        /// <summary>
+        /// Adds a menu entry that creates the form, gives it the typed id and, for an edit dialog,
+        /// the columns of <paramref name="sql"/> (the record with that id as @id) in the public
+        /// controls named <paramref name="o"/>, as the dialog's list would, then shows it.
+        /// </summary>
+        private void mo(ToolStripMenuItem nhom, string ten, Func<Form> tao, string sql = null, params string[] o)
         {
             nhom.DropDownItems.Add(ten, null, (s, e) =>
             {
                 Form f = tao();
                 TextBox id = f.Controls.Find("txtid", true).Length > 0 ? f.Controls.Find("txtid", true)[0] as TextBox : null;
                 if (id != null) id.Text = txtid.Text;
+                if (sql != null) dien(f, sql, o);
                 f.Show();
             });
+        }
+
+        private void dien(Form f, string sql, string[] o)
+        {
+            int so;
+            if (!int.TryParse(txtid.Text, out so)) return;
+            DataTable tb = new DataTable();
+            using (SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@id", so);
+                da.Fill(tb);
+            }
+            for (int i = 0; tb.Rows.Count > 0 && i < o.Length; i++)
+            {
+                object v = tb.Rows[0][i];
+                Control c = f.Controls.Find(o[i], true)[0];
+                if (c is CheckBox) ((CheckBox)c).Checked = v is bool && (bool)v;
+                else c.Text = Convert.ToString(v is decimal ? (double)(decimal)v : v);
+            }
         }
     }
 }
