@@ -427,12 +427,9 @@ namespace BralaLio.UserControl_admin
             {
                 noidung = noidung + "\n Số tiền không được bỏ trống !";
             }
-            // Trim strips commas only at the ends, so "1,500" reaches Parse with its comma. Empty
-            // text throws here even after the message above, and that exception is not caught on
-            // the save path.
-            double sotien = double.Parse(txtsotien.Text.Trim(new char[] { ',' }));
+            // Trim strips commas only at the ends, so "1,500" reaches Parse with its comma.
             // Zero and negative amounts are rejected before any update.
-            if (sotien <= 0)
+            else if (double.Parse(txtsotien.Text.Trim(new char[] { ',' })) <= 0)
             {
                 noidung = noidung + "\n Số tiền phải lớn hơn 0 !";
             }

@@ -131,10 +131,7 @@ namespace BralaLio.UserControl_admin
             {
                 loi += "\n Số tiền không được bỏ trống !";
             }
-            // This still runs when the text is empty, so an empty amount throws here instead of
-            // returning the message built above.
-            double sotien = double.Parse(txtsotien.Text.Trim(new char[] { ','}));
-            if (sotien <= 0)
+            else if (double.Parse(txtsotien.Text.Trim(new char[] { ','})) <= 0)
             {
                 loi += "\n Số tiền phải lớn hơn 0 !";
             }
