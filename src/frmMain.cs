@@ -16,7 +16,7 @@ namespace BralaLio
     {
         public readonly string taikhoan;
         public readonly MenuStrip menu = new MenuStrip();
-        public readonly ToolStripTextBox txtid = new ToolStripTextBox { Name = "txtid", ToolTipText = "ID bản ghi cần sửa" };
+        public readonly ToolStripTextBox txtid = new ToolStripTextBox { Name = "txtid", ToolTipText = "ID bản ghi cần sửa", TextBox = { MinimumSize = new System.Drawing.Size(80, 0) } };
 
         public frmMain(string taikhoan)
         {
