@@ -56,6 +56,7 @@ namespace DevComponents.DotNetBar
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public Image HoverImage { get; set; }
+        public Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
     }
 
     public class LabelX : Label
@@ -111,6 +112,7 @@ namespace DevComponents.DotNetBar.Controls
     public class MaskedTextBoxAdv : MaskedTextBox
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public DevComponents.Editors.InputButtonSettings ButtonClear { get; } = new DevComponents.Editors.InputButtonSettings();
         public eDotNetBarStyle Style { get; set; }
     }
 }
