@@ -29,7 +29,7 @@ namespace BralaLio
             mo(chamcong, "Chấm công vân tay", () => new frmchamcong { frmchamcong_taikhoan = taikhoan });
             mo(chamcong, "Bảng công chi tiết", () => new frmbangcongchitiet { frmghinhanbangcong_taikhoan = taikhoan });
             mo(chamcong, "Lịch nghỉ", () => { var f = new frmlichnghi { frmxeplich_taikhoan = taikhoan }; f.txzttaikhoan.Text = taikhoan; return f; });
-            mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; return f; });
+            mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; thangcong(f); return f; });
             mo(nhanvien, "Nhân viên", () => new frmnhanvien { frmnhanvien_taikhoan = taikhoan });
             mo(nhanvien, "Trừ nợ nhân viên", () => new frmtrunonhanvien { frmtrunonhanvien_taikhoan = taikhoan });
 
@@ -83,6 +83,25 @@ namespace BralaLio
             menu.Items.Add(txtid);
             Controls.Add(menu);
             MainMenuStrip = menu;
+        }
+
+        /// <summary>
+        /// What the month sheet that opens frmxemtungnhanvien hands it besides the code: the
+        /// employee's name and the month, here the month of the employee's latest attendance day.
+        /// </summary>
+        private void thangcong(frmxemtungnhanvien f)
+        {
+            System.Data.DataTable tb = new System.Data.DataTable();
+            using (System.Data.SqlClient.SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
+            using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(
+                "select nv.HOTENNV,(select max(NGAY) from CHECKINOUT where NHANVIEN=nv.MANV) from NHANVIEN nv where nv.MANV=@manv", con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@manv", f.txtmanv.Text);
+                da.Fill(tb);
+            }
+            if (tb.Rows.Count == 0) return;
+            f.txthotennv.Text = tb.Rows[0][0].ToString();
+            if (tb.Rows[0][1] != DBNull.Value) f.dt_thang.Value = (DateTime)tb.Rows[0][1];
         }
 
         private ToolStripMenuItem nhom(string ten)

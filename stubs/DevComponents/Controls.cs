@@ -94,6 +94,18 @@ namespace DevComponents.DotNetBar.Controls
         public eCheckBoxStyle CheckBoxStyle { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public object CheckValue { get; set; }
+
+        /// <summary>RadioButton style: checking one unchecks the other radio-style boxes beside it.</summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && CheckBoxStyle == eCheckBoxStyle.RadioButton && Parent != null)
+                foreach (Control c in Parent.Controls)
+                {
+                    CheckBoxX o = c as CheckBoxX;
+                    if (o != null && o != this && o.CheckBoxStyle == eCheckBoxStyle.RadioButton) o.Checked = false;
+                }
+            base.OnCheckedChanged(e);
+        }
     }
 
     public class DataGridViewX : DataGridView

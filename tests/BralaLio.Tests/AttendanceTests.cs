@@ -123,7 +123,6 @@ public class AttendanceTests
 
         Ui.Run(() =>
         {
-            Ui.Get<CheckBoxX>(f, "rdb_toanbo").Checked = false;
             Ui.Get<ComboBoxEx>(f, "cmbbophan").SelectedValue = "ATBP2";
             Ui.Get<CheckBoxX>(f, "rdb_bophan").Checked = true;
         });
@@ -131,7 +130,6 @@ public class AttendanceTests
 
         Ui.Run(() =>
         {
-            Ui.Get<CheckBoxX>(f, "rdb_bophan").Checked = false;
             Ui.Get<CheckBoxX>(f, "rdb_nhanvien").Checked = true;
             Ui.Call(f, "txtmanv_DoubleClick", null, EventArgs.Empty);
             var tim = Application.OpenForms.OfType<frmtimnhanvien>().Single();
@@ -208,11 +206,10 @@ public class AttendanceTests
             Ui.Get<DateTimeInput>(f, "dt_den").Value = new DateTime(2020, 3, 31);
             Ui.Get<CheckBoxX>(f, "chk_theothang").Checked = true;
         });
-        Assert.Equal(new[] { "AT việc nhà", "AT ốm" }, Cot(g, "Lý Do").OrderBy(s => s));
+        Assert.Equal(new[] { "AT ốm", "AT việc nhà" }, Cot(g, "Lý Do").OrderBy(s => s));
 
         Ui.Run(() =>
         {
-            Ui.Get<CheckBoxX>(f, "rdb_toanbo").Checked = false;
             Ui.Get<ComboBoxEx>(f, "cmbbophan").SelectedValue = "ATBP1";
             Ui.Get<CheckBoxX>(f, "rdb_bophan").Checked = true;
         });
@@ -220,7 +217,6 @@ public class AttendanceTests
 
         Ui.Run(() =>
         {
-            Ui.Get<CheckBoxX>(f, "rdb_bophan").Checked = false;
             Ui.Get<CheckBoxX>(f, "rdb_nhanvien").Checked = true;
             f.GetValue("ATNV02", "AT Hai", "AT Bếp");
         });
