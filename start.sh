@@ -3,4 +3,4 @@
 source "$(dirname "$0")/stubs/up.sh"
 su postgres -c "psql -tAc \"select 1 from pg_database where datname='bralalio'\"" | grep -q 1 ||
   stand_in init bralalio db/schema.sql db/data.sql
-exec mono src/bin/Debug/net48/BralaLio.exe "${1:-admin}"
+LANG=en_US.UTF-8 exec mono src/bin/Debug/net48/BralaLio.exe "${1:-admin}"

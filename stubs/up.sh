@@ -4,7 +4,6 @@
 # Afterwards `stand_in init <database> <file.sql>...` makes a new database from SQL Server scripts.
 set -e
 cd "$(dirname "${BASH_SOURCE[0]}")/.."
-export LANG=en_US.UTF-8
 
 PGVER=$(ls /usr/lib/postgresql | sort -n | tail -1)
 pg_lsclusters -h | grep -q "^$PGVER main .* online" || pg_ctlcluster "$PGVER" main start
