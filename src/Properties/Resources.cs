@@ -10,6 +10,6 @@ namespace BralaLio.Properties
     {
         internal static Bitmap Outlook_alt_2 { get { return new Bitmap(48, 48); } }
         internal static Bitmap InfoPath_alt_1 { get { return new Bitmap(48, 48); } }
-        internal static Bitmap gnome_document_print_preview { get { return new Bitmap(32, 32); } }
+        internal static Bitmap gnome_document_print_preview { get { return new Bitmap(16, 16); } }
     }
 }

@@ -53,6 +53,11 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
+        public ButtonX()
+        {
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public Image HoverImage { get; set; }
