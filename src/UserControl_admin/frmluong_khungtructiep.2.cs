@@ -160,11 +160,6 @@ namespace BralaLio.UserControl_admin
             laydl_theonhom();
         }
 
-        /// <summary>
-        /// Each formatted box has a flag like this one. It is true while waiting for user input and
-        /// false while the handler's own reformatting write is re-entering the event.
-        /// </summary>
-        bool _fmucluong = true;
         private void txtmucluong_TextChanged(object sender, EventArgs e)
         {
             try
@@ -213,7 +208,6 @@ namespace BralaLio.UserControl_admin
             }
         }
 
-        bool _ftienluong = true;
         private void txttienluong_TextChanged(object sender, EventArgs e)
         {
             try
@@ -373,7 +367,6 @@ namespace BralaLio.UserControl_admin
         {
             tinhtienluong();
         }
-        bool _ftongdoanhthu = true;
         private void txttongdoanhthu_TextChanged(object sender, EventArgs e)
         {
             try
@@ -410,7 +403,6 @@ namespace BralaLio.UserControl_admin
             // remaining revenue.
             tinhdoanhthutrungbinh();
         }
-        bool _ftienchuongtrinh = true;
         private void txttienchuongtrinh_TextChanged(object sender, EventArgs e)
         {
             try
@@ -447,7 +439,6 @@ namespace BralaLio.UserControl_admin
             // revenue.
             tinhdoanhthutrungbinh();
         }
-        bool _fdoanhthuconlai = true;
         private void txtdoanhthuconlai_TextChanged(object sender, EventArgs e)
         {
             try
@@ -484,7 +475,6 @@ namespace BralaLio.UserControl_admin
             // average → tier bonus moving.
             tinhdoanhthutrungbinh();
         }
-        bool _fphucapchung = true;
         private void txtphucapchung_TextChanged(object sender, EventArgs e)
         {
             try
@@ -520,7 +510,6 @@ namespace BralaLio.UserControl_admin
             // Each allowance or bonus box recomputes the subtotal after formatting.
             thanhtien();
         }
-        bool _fphucapkhac = true;
         private void txtphucapkhac_TextChanged(object sender, EventArgs e)
         {
             try
@@ -555,7 +544,6 @@ namespace BralaLio.UserControl_admin
             }
             thanhtien();
         }
-        bool _ftienthuong = true;
         /// <summary>
         /// This handler formats txtthuongkhung, the tier bonus box, and then recomputes the
         /// subtotal.
@@ -595,7 +583,6 @@ namespace BralaLio.UserControl_admin
             thanhtien();
         }
 
-        bool _fdoanhthutrungbinh = true;
         private void txtdoanhthutrungbinh_TextChanged(object sender, EventArgs e)
         {
             try
@@ -632,7 +619,6 @@ namespace BralaLio.UserControl_admin
             // total and net pay.
             tinhtienthuong();
         }
-        bool _fthanhtien = true;
         private void txtthanhtien_TextChanged(object sender, EventArgs e)
         {
             try
@@ -668,7 +654,6 @@ namespace BralaLio.UserControl_admin
             // A subtotal change flows on to the total.
             tongcong();
         }
-        bool _ftienphat = true;
         private void txttienphat_TextChanged(object sender, EventArgs e)
         {
             try
@@ -704,7 +689,6 @@ namespace BralaLio.UserControl_admin
             // Each deduction box recomputes the total after formatting.
             tongcong();
         }
-        bool _ftruno = true;
         private void txttruno_TextChanged(object sender, EventArgs e)
         {
             try
@@ -739,7 +723,6 @@ namespace BralaLio.UserControl_admin
             }
             tongcong();
         }
-        bool _fdungcu = true;
         private void txtdungcu_TextChanged(object sender, EventArgs e)
         {
             try
@@ -774,7 +757,6 @@ namespace BralaLio.UserControl_admin
             }
             tongcong();
         }
-        bool _fdongphuc = true;
         private void txtdongphuc_TextChanged(object sender, EventArgs e)
         {
             try
@@ -809,7 +791,6 @@ namespace BralaLio.UserControl_admin
             }
             tongcong();
         }
-        bool _ftienquy = true;
         private void txtdongquy_TextChanged(object sender, EventArgs e)
         {
             try
@@ -844,7 +825,6 @@ namespace BralaLio.UserControl_admin
             }
             tongcong();
         }
-        bool _flotieuchuan = true;
         /// <summary>
         /// Formats the in-standard shortfall amount box, which tongcong subtracts from the
         /// subtotal.
@@ -883,7 +863,6 @@ namespace BralaLio.UserControl_admin
             }
             tongcong();
         }
-        bool _ftongcong = true;
         private void txttongcong_TextChanged(object sender, EventArgs e)
         {
             try
@@ -919,7 +898,6 @@ namespace BralaLio.UserControl_admin
             // A total change flows on to net pay. This is the last link of the chain.
             thuclanh();
         }
-        bool _fthuclanh = true;
         /// <summary>
         /// Net pay is the end of the chain, so it only reformats and triggers nothing further.
         /// </summary>

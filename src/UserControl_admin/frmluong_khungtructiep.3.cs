@@ -363,7 +363,6 @@ namespace BralaLio.UserControl_admin
             }
         }
 
-        CauHinhSerVer_version2.clsKetNoi tv = new CauHinhSerVer_version2.clsKetNoi();
 
         private void txtthuongkhac_TextChanged(object sender, EventArgs e)
         {

@@ -11,8 +11,6 @@ namespace BralaLio.UserControl_admin
 {
     public partial class frmluong_nhomtruong: OfficeForm
     {
-        private System.ComponentModel.IContainer components = null;
-
         clsKetNoi tv = new clsKetNoi();
 
         public frmluong_nhomtruong()
@@ -37,16 +35,6 @@ namespace BralaLio.UserControl_admin
         public bool _fthuclanh = true;
         public bool _flotieuchuan = true;
         public bool _fthuongkhac = true;
-
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a '...' literal in the SQL text,
-        /// for example O'Neil becomes O''Neil. Convert.ToString turns a null value into an empty
-        /// string.
-        /// </summary>
-        private static string chuoisql(object giatri)
-        {
-            return Convert.ToString(giatri).Replace("'", "''");
-        }
 
         private void frmluong_nhomtruong_Load(object sender, EventArgs e)
         {

@@ -11,7 +11,6 @@ namespace BralaLio.UserControl_admin
 {
     public partial class frmluong_prnu : OfficeForm
     {
-        private System.ComponentModel.IContainer components = null;
         CauHinhSerVer_version2.clsKetNoi tv = new CauHinhSerVer_version2.clsKetNoi();
         public bool _fmucluong = true;
         public bool _ftienluong = true;
