@@ -31,6 +31,10 @@ namespace BralaLio
             mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; return f; });
             mo(nhanvien, "Nhân viên", () => new frmnhanvien { frmnhanvien_taikhoan = taikhoan });
             mo(nhanvien, "Trừ nợ nhân viên", () => new frmtrunonhanvien { frmtrunonhanvien_taikhoan = taikhoan });
+            mo(luong, "Lương nhân viên", () => new frmluong_nhanvien { frmluong_nhanvien_taikhoan = taikhoan });
+            mo(luong, "Lương quản lý trực tiếp", () => new frmluong_khungtructiep { frmluong_khungtructiep_taikhoan = taikhoan });
+            mo(luong, "Lương nhóm trưởng", () => new frmluong_nhomtruong { frmluong_nhomtruong_taikhoan = taikhoan });
+            mo(luong, "Lương PR nữ", () => new frmluong_prnu { frmluong_prnu_taikhoan = taikhoan });
 
             mo(them, "Lương cơ bản", () => new frmthemluongcoban { taikhoan = taikhoan });
             mo(them, "Dàn khung CSKH", () => new frmthemdankhung_cskh());
