@@ -746,6 +746,8 @@ namespace BralaLio.UserControl_admin
             laytiendongphuc();
             laytienquy();
             laytientip();
+            laylo_trongtieuchuan();
+            laylo_ngoaitieuchuan();
         }
 
         private void txttruphantram_TextChanged(object sender, EventArgs e)
