@@ -735,8 +735,8 @@ namespace BralaLio.UserControl_admin
             laythuong_khac();
             layngaynghi_tinhluong();
             layngaynghi_khongluong();
-            // Deduction, allowance and tip boxes are filled after this, so gross, total and
-            // take-home are not computed by this click.
+            // Deduction, allowance and tip boxes are filled after this; each of them recomputes
+            // gross, total and take-home through its TextChanged handler.
             tinhtienluong();
             layphucapchung();
             layphucaprieng();
@@ -748,6 +748,11 @@ namespace BralaLio.UserControl_admin
             laytientip();
             laylo_trongtieuchuan();
             laylo_ngoaitieuchuan();
+        }
+
+        private void txttientip_TextChanged(object sender, EventArgs e)
+        {
+            thuclanh();
         }
 
         private void txttruphantram_TextChanged(object sender, EventArgs e)

@@ -146,8 +146,10 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTime DisplayMonth { get; set; }
     }
 
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();

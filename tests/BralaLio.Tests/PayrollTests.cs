@@ -57,18 +57,18 @@ public class PayrollTests
     {
         foreach (var c in new object[][] { new object[] { D(thang, 10), 1 }, new object[] { D(thang, 11), 1 }, new object[] { D(thang, 12), 0.5 }, new object[] { D(thang + 1, 2), 1 } })
             Db.Exec("insert into CHECKINOUT(NGAY,NHANVIEN,GHICONG) values(@p0,@p1,@p2)", c[0], manv, c[1]);
-        Db.Exec("insert into LICHNGHI(NHANVIEN,NGAYNGHI,SONGAYNGHI,NGHIDUOCTINHLUONG) values(@p0,@p1,1,1),(@p0,@p2,2,0)", manv, D(thang, 15), D(thang, 16));
+        Db.Exec("insert into LICHNGHI(NHANVIEN,NGAYNGHI,SONGAYNGHI,NGHIDUOCTINHLUONG) values(@p0,@p1,1,'True'),(@p0,@p2,2,'False')", manv, D(thang, 15), D(thang, 16));
         Db.Exec("insert into LUONGCOBAN(NHANVIEN,LUONGCOBAN) values(@p0,2600000)", manv);
         Db.Exec("insert into QUYDINHKY(NHANVIEN,SONGAY) values(@p0,26)", manv);
-        Db.Exec("insert into PHUCAPCODINH(NHANVIEN,SOTIENPC,KICHHOAT) values(@p0,200000,1)", manv);
+        Db.Exec("insert into PHUCAPCODINH(NHANVIEN,SOTIENPC,KICHHOAT) values(@p0,200000,'True')", manv);
         Db.Exec("insert into PHUCAPTHEM(NHANVIEN,SOTIEN,NGAYPC) values(@p0,50000,@p1)", manv, D(thang, 5));
         Db.Exec("insert into KHENTHUONG(NHANVIEN,SOTIENT,NGAYTHUONG) values(@p0,30000,@p1)", manv, D(thang, 6));
         Db.Exec("insert into TIENPHAT(NHANVIEN,SOTIENPHAT,NGAYPHAT) values(@p0,20000,@p1)", manv, D(thang, 7));
         Db.Exec("insert into TRUTIENDUNGCU(NHANVIEN,SOTIENDC,NGAYTRU) values(@p0,15000,@p1)", manv, D(thang, 7));
         Db.Exec("insert into TRUTIENDONGPHUC(NHANVIEN,SOTIENDP,NGAYDONGTIEN) values(@p0,25000,@p1)", manv, D(thang, 7));
-        Db.Exec("insert into DONGQUY(NHANVIEN,SOTIENQ,KICHHOAT) values(@p0,10000,1)", manv);
+        Db.Exec("insert into DONGQUY(NHANVIEN,SOTIENQ,KICHHOAT) values(@p0,10000,'True')", manv);
         Db.Exec("insert into LICHSUKHACHHANG_NO(NHANVIEN,KHACHHANG) values(@p0,'PLKH')", manv);
-        Db.Exec("insert into LICHSUKHACHTRA(IDLICHSU,KHACHHANG,SOTIEN,NGAYTRA,HINHTHUCTRA) select ID,'PLKH',5000,@p1,0 from LICHSUKHACHHANG_NO where NHANVIEN=@p0", manv, D(thang, 8));
+        Db.Exec("insert into LICHSUKHACHTRA(IDLICHSU,KHACHHANG,SOTIEN,NGAYTRA,HINHTHUCTRA) select ID,'PLKH',5000,@p1,'False' from LICHSUKHACHHANG_NO where NHANVIEN=@p0", manv, D(thang, 8));
         Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT) values(@p0,40000)", manv);
     }
 
@@ -246,23 +246,24 @@ public class PayrollTests
     [Fact]
     public void LoTieuChuan_TieuChuanKhong_VaNhanVienKhongApTieuChuan()
     {
-        // Standard 0: every free menu dish is over it (30,000 + 60,000); off the menu 50,000. An employee
-        // outside the standard (APTIEUCHUAN false) gets no dish lists.
-        int g = Nhom("PL nhóm tiêu chuẩn", "PL2NV02", true, "PL2NV03", false);
-        Khoan("PL2NV02", 8);
+        // PR women's band with standard 0: every free menu dish is over it (30,000 + 2 x 30,000); the
+        // dish off the menu 50,000. A direct manager outside the standard (APTIEUCHUAN false) gets no
+        // dish lists.
+        int g = Nhom("PL nhóm tiêu chuẩn", "PL4NV02", true), g2 = Nhom("PL nhóm ngoài tiêu chuẩn", "PL2NV03", false);
+        Khoan("PL4NV02", 8);
         Khoan("PL2NV03", 8);
-        Db.Exec("insert into DANKHUNG_QLTTIEP(NHANVIEN,DTFROM,DTTO,TRICH,TIEUCHUAN) values('PL2NV02',0,1,0,0)");
-        Mon(g, "PL2NV02", 8, "PLDB81", "PLMA1", 1, 10, "PLDB82", "PLMA1", 2, 11, "PLDB83", "PLMA2", 1, 12);
-        Mon(g, "PL2NV03", 8, "PLDB84", "PLMA2", 1, 13);
-        var f = new frmluong_khungtructiep();
-        Assert.Empty(Xem(f, g, "PL2NV02", 8));
+        Db.Exec("insert into DANKHUNG_PRNU(NHOM,MUCLUONG,DTFROM,DTTO,TRICH,TIEUCHUAN) values(@p0,0,0,1,0,0)", g);
+        Mon(g, "PL4NV02", 8, "PLDB81", "PLMA1", 1, 10, "PLDB82", "PLMA1", 2, 11, "PLDB83", "PLMA2", 1, 12);
+        Mon(g2, "PL2NV03", 8, "PLDB84", "PLMA2", 1, 13);
+        var f = new frmluong_prnu();
+        Assert.Empty(Xem(f, g, "PL4NV02", 8));
         Assert.Equal(new double[] { 3, 90000, 1, 50000, 140000 },
             new[] { "txtsltrongtieuchuan", "txtthanhtien_trongtieuchuan", "txtslngoaitieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan" }.Select(o => So(f, o)));
         f.Close();
-        f = new frmluong_khungtructiep();
-        Assert.Empty(Xem(f, g, "PL2NV03", 8));
-        Assert.Equal(new double[] { 0, 0, 0 }, new[] { "txtslngoaitieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan" }.Select(o => So(f, o)));
-        f.Close();
+        var k = new frmluong_khungtructiep();
+        Assert.Empty(Xem(k, g2, "PL2NV03", 8));
+        Assert.Equal(new double[] { 0, 0, 0 }, new[] { "txtslngoaitieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan" }.Select(o => So(k, o)));
+        k.Close();
     }
 
     [Fact]
