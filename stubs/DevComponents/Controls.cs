@@ -84,6 +84,9 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+        // The control draws its own items: the designers' owner-draw setting is kept off the base,
+        // which would otherwise draw nothing.
+        public new DrawMode DrawMode { get; set; }
         public string WatermarkText { get; set; }
     }
 
