@@ -5,7 +5,6 @@ namespace BralaLio.UserControl_admin
     using System.Data.SqlClient;
     using System.Windows.Forms;
     using CrystalDecisions.CrystalReports.Engine;
-    using CrystalDecisions.Shared;
     using DevComponents.DotNetBar;
 
     public partial class frmluong_khungcskh : DevComponents.DotNetBar.OfficeForm

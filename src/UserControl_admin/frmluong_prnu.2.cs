@@ -10,7 +10,6 @@ namespace BralaLio.UserControl_admin
     using BralaLio;
     using System.Resources;
     using DevComponents.DotNetBar;
-    using CrystalDecisions.Shared;
     using CrystalDecisions.CrystalReports.Engine;
     using DevComponents.DotNetBar.Controls;
 
