@@ -9,8 +9,6 @@ namespace BralaLio.UserControl_admin
 {
     public partial class frmluong_prnam : OfficeForm
     {
-        private DevComponents.DotNetBar.Controls.TextBoxX txtthuongkhung;
-
         /// <summary>
         /// Doubles each single quote so the value can sit inside a '...' SQL literal. A null value
         /// becomes an empty string through Convert.ToString.
