@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,16 +56,20 @@ public class PayrollPrnamTests
     static frmluong_prnam moForm(int nhom, string manv)
     {
         var f = new frmluong_prnam { frmluong_prnam_taikhoan = "prnam_admin" };
-        Ui.Open(f);
-        Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dtfrom").Value = new DateTime(2024, 3, 1);
-        Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dtto").Value = new DateTime(2024, 3, 31);
-        Ui.Get<ComboBoxEx>(f, "cmb_nhom").SelectedValue = nhom;
-        Ui.Call(f, "cmb_nhom_SelectionChangeCommitted", null, EventArgs.Empty);
-        DataGridViewX dgv = Ui.Get<DataGridViewX>(f, "dgv_nhanvien");
-        dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(o => o.Cells[0].Value.ToString() == manv).Cells[0];
+        Assert.Empty(Ui.Run(() =>
+        {
+            f.Show();
+            Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dtfrom").Value = new DateTime(2024, 3, 1);
+            Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dtto").Value = new DateTime(2024, 3, 31);
+            Ui.Get<ComboBoxEx>(f, "cmb_nhom").SelectedValue = nhom;
+            Ui.Call(f, "cmb_nhom_SelectionChangeCommitted", null, EventArgs.Empty);
+            DataGridViewX dgv = Ui.Get<DataGridViewX>(f, "dgv_nhanvien");
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(o => o.Cells[0].Value.ToString() == manv).Cells[0];
+        }));
         return f;
     }
 
+    static List<string> bam(Form f, string nut) { return Ui.Run(() => Ui.Get<DevComponents.DotNetBar.ButtonX>(f, nut).PerformClick()); }
     static string o(Form f, string ten) { return Ui.Get<TextBoxX>(f, ten).Text; }
     static double so(Form f, string ten) { return double.Parse(o(f, ten)); }
 
@@ -77,27 +82,22 @@ public class PayrollPrnamTests
         dong.Start();
         try
         {
-            var boxes = Ui.Run(() =>
-            {
-                var f = moForm(nhom, "PRNAM1");
-                // Not yet computed: worked days are 0, the save is refused.
-                var loi = Ui.Run(() => Ui.Get<DevComponents.DotNetBar.ButtonX>(f, "btnluu").PerformClick());
-                Assert.Contains(loi, x => x.Contains("Kiểm tra lại ngày công"));
-                Assert.Empty(Db.Query("select MABL from BANGLUONG where NHANVIEN='PRNAM1'").Rows);
+            var f = moForm(nhom, "PRNAM1");
+            // Not yet computed: worked days are 0, the save is refused.
+            Assert.Contains(bam(f, "btnluu"), x => x.Contains("Kiểm tra lại ngày công"));
+            Assert.Empty(Db.Query("select MABL from BANGLUONG where NHANVIEN='PRNAM1'").Rows);
 
-                Ui.Get<DevComponents.DotNetBar.ButtonX>(f, "btnthem").PerformClick();
-                // Revenue 12,500,000 - 20% = 10,000,000 -> band [5M,15M): 3%, level 6,000,000, standard 2 dishes.
-                // Days 1+1+0.5 (April's row out) = 2.5 of 25 -> 6,000,000/25*2.5 = 600,000; band bonus 3% = 300,000.
-                // Gross 600,000 + 500,000 (active fixed allowance only) + 150,000 + 300,000 = 1,550,000.
-                // On-menu signed dishes by order time: 1,1,2 -> the first 2 free, the third over: 2*100,000 = 200,000;
-                // off-menu 1*80,000; over the standard 280,000. Net 1,550,000 - 50,000 fine - 280,000 = 1,220,000.
-                Assert.Equal(new[] { "10,000,000", "3", "6,000,000", "2", "2.5", "600,000", "300,000", "1,550,000", "200000", "80000", "280,000", "1,220,000", "1,220,000" },
-                    new[] { "txtdoanhthuconlai", "txttrichphantram", "txtmucluong", "txttieuchuan_dankhung", "txtngaycong", "txttienluong", "txtthuongkhung",
-                        "txtthanhtien", "txtthanhtien_trongtieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan", "txttongcong", "txtthuclanh" }.Select(t => o(f, t)));
-                Ui.Get<DevComponents.DotNetBar.ButtonX>(f, "btnluu").PerformClick();
-                f.Close();
-            });
-            Assert.Contains(boxes, x => x.Contains("Lưu Thành Công"));
+            Assert.Empty(bam(f, "btnthem"));
+            // Revenue 12,500,000 - 20% = 10,000,000 -> band [5M,15M): 3%, level 6,000,000, standard 2 dishes.
+            // Days 1+1+0.5 (April's row out) = 2.5 of 25 -> 6,000,000/25*2.5 = 600,000; band bonus 3% = 300,000.
+            // Gross 600,000 + 500,000 (active fixed allowance only) + 150,000 + 300,000 = 1,550,000.
+            // On-menu signed dishes by order time: 1,1,2 -> the first 2 free, the third over: 2*100,000 = 200,000;
+            // off-menu 1*80,000; over the standard 280,000. Net 1,550,000 - 50,000 fine - 280,000 = 1,220,000.
+            Assert.Equal(new[] { "10,000,000", "3", "6,000,000", "2", "2.5", "600,000", "300,000", "1,550,000", "200000", "80000", "280,000", "1,220,000", "1,220,000" },
+                new[] { "txtdoanhthuconlai", "txttrichphantram", "txtmucluong", "txttieuchuan_dankhung", "txtngaycong", "txttienluong", "txtthuongkhung",
+                    "txtthanhtien", "txtthanhtien_trongtieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan", "txttongcong", "txtthuclanh" }.Select(t => o(f, t)));
+            Assert.Equal(new[] { "Thông Báo: Lưu Thành Công !" }, bam(f, "btnluu"));
+            f.Close();
         }
         finally { dong.Stop(); dong.Dispose(); }
 
@@ -113,23 +113,20 @@ public class PayrollPrnamTests
     public void KhungTheoDoanhThuVaMonNgoaiTieuChuan()
     {
         int nhom = duLieu();
-        Ui.Run(() =>
+        var f = moForm(nhom, "PRNAM1");
+        // The band is found by revenue less 20%: its lower bound belongs to it, its upper bound to the next.
+        foreach (var c in new[] { new[] { 6250000, 3, 6000000 }, new[] { 6249999, 2, 4000000 }, new[] { 18750000, 5, 9000000 }, new[] { 200000000, 0, 0 } })
         {
-            var f = moForm(nhom, "PRNAM1");
-            // The band is found by revenue less 20%: its lower bound belongs to it, its upper bound to the next.
-            foreach (var c in new[] { new[] { 6250000, 3, 6000000 }, new[] { 6249999, 2, 4000000 }, new[] { 18750000, 5, 9000000 }, new[] { 200000000, 0, 0 } })
-            {
-                Ui.Get<TextBoxX>(f, "txttongdoanhthu").Text = c[0].ToString();
-                Assert.Equal(new double[] { c[1], c[2] }, new[] { so(f, "txttrichphantram"), so(f, "txtmucluong") });
-            }
-            f.Close();
+            Ui.Get<TextBoxX>(f, "txttongdoanhthu").Text = c[0].ToString();
+            Assert.Equal(new double[] { c[1], c[2] }, new[] { so(f, "txttrichphantram"), so(f, "txtmucluong") });
+        }
+        f.Close();
 
-            // PRNAM2 is not under the dish standard: the dishes he signed cost him nothing.
-            Db.Exec("update CTDATMONAN set NGUOIKY='PRNAM2' where NGUOIKY='PRNAM1'");
-            f = moForm(nhom, "PRNAM2");
-            Ui.Get<DevComponents.DotNetBar.ButtonX>(f, "btnthem").PerformClick();
-            Assert.Equal(new double[] { 0, 0, 0 }, new[] { so(f, "txtthanhtien_trongtieuchuan"), so(f, "txtthanhtien_ngoaitieuchuan"), so(f, "txttongtien_lotieuchuan") });
-            f.Close();
-        });
+        // PRNAM2 is not under the dish standard: the dishes he signed cost him nothing.
+        Db.Exec("update CTDATMONAN set NGUOIKY='PRNAM2' where NGUOIKY='PRNAM1'");
+        f = moForm(nhom, "PRNAM2");
+        Assert.Empty(bam(f, "btnthem"));
+        Assert.Equal(new double[] { 0, 0, 0 }, new[] { so(f, "txtthanhtien_trongtieuchuan"), so(f, "txtthanhtien_ngoaitieuchuan"), so(f, "txttongtien_lotieuchuan") });
+        f.Close();
     }
 }
