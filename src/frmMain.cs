@@ -26,7 +26,6 @@ namespace BralaLio
 
             ToolStripMenuItem chamcong = nhom("Chấm Công"), nhanvien = nhom("Nhân Viên"), luong = nhom("Tính Lương"),
                 them = nhom("Thêm"), sua = nhom("Sửa");
-            mo(luong, "Lương PR nam", () => new frmluong_prnam { frmluong_prnam_taikhoan = taikhoan });
             mo(chamcong, "Bảng công chi tiết", () => new frmbangcongchitiet { frmghinhanbangcong_taikhoan = taikhoan });
             mo(chamcong, "Lịch nghỉ", () => { var f = new frmlichnghi { frmxeplich_taikhoan = taikhoan }; f.txzttaikhoan.Text = taikhoan; return f; });
             mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; return f; });
@@ -36,6 +35,7 @@ namespace BralaLio
             mo(luong, "Lương quản lý trực tiếp", () => new frmluong_khungtructiep { frmluong_khungtructiep_taikhoan = taikhoan });
             mo(luong, "Lương nhóm trưởng", () => new frmluong_nhomtruong { frmluong_nhomtruong_taikhoan = taikhoan });
             mo(luong, "Lương PR nữ", () => new frmluong_prnu { frmluong_prnu_taikhoan = taikhoan });
+            mo(luong, "Lương PR nam", () => new frmluong_prnam { frmluong_prnam_taikhoan = taikhoan });
 
             mo(them, "Lương cơ bản", () => new frmthemluongcoban { taikhoan = taikhoan });
             mo(them, "Dàn khung CSKH", () => new frmthemdankhung_cskh());
