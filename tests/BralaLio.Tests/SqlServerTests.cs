@@ -12,6 +12,7 @@ public class SqlServerTests
     [Fact]
     public void AddFineTypeWritesTheRowAndRefusesAnEmptyName()
     {
+        Db.Exec("delete from LOAITIENPHAT where TENLOAITP=@p0", "Đi trễ quá giờ 'SQ'");
         var form = new frmthemloaitienphat();
         Ui.Open(form);
         Ui.Get<TextBoxX>(form, "txtsotien").Text = "150000";
@@ -31,6 +32,7 @@ public class SqlServerTests
     [Fact]
     public void TSqlTheFormsSendRunsAsOnSqlServer()
     {
+        Db.Exec("delete from LICHNGHI where NHANVIEN=@p0", "SQNV1");
         Db.Exec("insert into LICHNGHI(NHANVIEN,NGAYNGHI,LYDONGHI,SONGAYNGHI,NGHIDUOCTINHLUONG) values(@p0,@p1,@p2,@p3,@p4)", "SQNV1", "12/05/2026 14:30:00", "Ốm", "1.5", "True");
         Db.Exec("insert into LICHNGHI(NHANVIEN,NGAYNGHI,LYDONGHI,SONGAYNGHI,NGHIDUOCTINHLUONG) values(@p0,@p1,@p2,@p3,@p4)", "SQNV1", "12/06/2026", "Việc riêng", "1", "False");
 
