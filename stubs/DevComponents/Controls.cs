@@ -118,6 +118,15 @@ namespace DevComponents.DotNetBar.Controls
 
     public class DataGridViewX : DataGridView
     {
+        /// <summary>
+        /// Mono's grid reads the mouse position after raising DoubleClick, when a handler that closed
+        /// its form has disposed it; the real grid reads nothing more, so that is let pass.
+        /// </summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            try { base.OnDoubleClick(e); }
+            catch (ObjectDisposedException) when (IsDisposed) { }
+        }
     }
 
     public class GroupPanel : Panel

@@ -99,7 +99,7 @@ public class DeductionDialogTests
         D.ChonNhanVien(ds, D.NV);
         var dgv = Ui.Get<DataGridView>(ds, "dgv_lichsu");
         dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id.ToString()).Cells[0];
-        Ui.Run(() => Ui.Call(ds, "dgv_lichsu_DoubleClick", null, EventArgs.Empty));
+        Ui.Run(() => Ui.Call(dgv, "OnDoubleClick", EventArgs.Empty));
         return D.Bam(f, "btnok", "txtkhachtra", tien);
     }
 
