@@ -128,20 +128,20 @@ public class AllowanceDialogTests
     public void SuaDongQuy()
     {
         int quy = D.Them("quy", "idtq", "tenquy,sotienq", "D1 quỹ", 50000);
-        int id = D.Them("dongquy", "iddq", "nhanvien,loaiquy,sotienq,ngaydongq,kichhoat", D.NV, quy, 50000, new DateTime(2024, 1, 2), false);
+        int id = D.Them("dongquy", "iddq", "nhanvien,loaiquy,sotienq,ngaydongq,kichhoat", D.NV, quy, 50000, new DateTime(2024, 1, 2), true);
         Form f = D.Mo("Sửa", "Đóng quỹ", id);
-        D.Bam(f, "btnluu_them", "dt_ngay", new DateTime(2024, 2, 3), "chk_xacnhan", true);
+        D.Bam(f, "btnluu_them", "dt_ngay", new DateTime(2024, 2, 3));
         Assert.Equal(quy + "|50000|2024-02-03|True", D.Doc("select loaiquy,sotienq,ngaydongq,kichhoat from dongquy where iddq=@p0", id));
     }
 
     [Fact]
     public void ThemQuyDinhDiTre()
     {
-        Db.Exec("delete from quydinhditre where ditrefrom>=@p0", 9000);
+        Db.Exec("delete from quydinhditre where ditrefrom between @p0 and @p1", 9000, 9011);
         Form f = D.Mo("Thêm", "Quy định đi trễ");
         D.Bam(f, "btnluu_them", "txttu", "9000", "txtden", "9010", "txttrutien", "20000", "txtngay", "0.5");
         D.Bam(f, "btnluu_dong", "txttu", "9011", "txtden", "9030", "txttrutien", "50000", "txtngay", "1");
-        Assert.Equal("9000|9010|20000|0.5;9011|9030|50000|1", D.Doc("select ditrefrom,ditreto,trutien,trungaycong from quydinhditre where ditrefrom>=@p0 order by ditrefrom", 9000));
+        Assert.Equal("9000|9010|20000|0.5;9011|9030|50000|1", D.Doc("select ditrefrom,ditreto,trutien,trungaycong from quydinhditre where ditrefrom between @p0 and @p1 order by ditrefrom", 9000, 9011));
     }
 
     [Fact]

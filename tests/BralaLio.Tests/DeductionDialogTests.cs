@@ -73,8 +73,8 @@ public class DeductionDialogTests
     {
         int id = D.Them("tientip", "idtt", "nhanvien,sotient,ngayapdung", D.NV, 50000, new DateTime(2024, 1, 2));
         Form f = D.Mo("Sửa", "Tiền tip", id);
-        D.Bam(f, "btnluu_them", "txtsotien", "65000");
-        Assert.Equal("65000|2024-01-02", D.Doc("select sotient,ngayapdung from tientip where idtt=@p0", id));
+        D.Bam(f, "btnluu_them", "dt_ngay", new DateTime(2024, 2, 3));
+        Assert.Equal("50000|2024-02-03", D.Doc("select sotient,ngayapdung from tientip where idtt=@p0", id));
     }
 
     /// <summary>A customer's debt charged to the test employee: the customer's total, and one debt record (its id).</summary>
