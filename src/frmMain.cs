@@ -26,11 +26,17 @@ namespace BralaLio
 
             ToolStripMenuItem chamcong = nhom("Chấm Công"), nhanvien = nhom("Nhân Viên"), luong = nhom("Tính Lương"),
                 them = nhom("Thêm"), sua = nhom("Sửa");
+            mo(chamcong, "Chấm công vân tay", () => new frmchamcong { frmchamcong_taikhoan = taikhoan });
             mo(chamcong, "Bảng công chi tiết", () => new frmbangcongchitiet { frmghinhanbangcong_taikhoan = taikhoan });
             mo(chamcong, "Lịch nghỉ", () => { var f = new frmlichnghi { frmxeplich_taikhoan = taikhoan }; f.txzttaikhoan.Text = taikhoan; return f; });
-            mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; return f; });
+            mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; thangcong(f); return f; });
             mo(nhanvien, "Nhân viên", () => new frmnhanvien { frmnhanvien_taikhoan = taikhoan });
             mo(nhanvien, "Trừ nợ nhân viên", () => new frmtrunonhanvien { frmtrunonhanvien_taikhoan = taikhoan });
+            mo(luong, "Lương nhân viên", () => new frmluong_nhanvien { frmluong_nhanvien_taikhoan = taikhoan });
+            mo(luong, "Lương quản lý trực tiếp", () => new frmluong_khungtructiep { frmluong_khungtructiep_taikhoan = taikhoan });
+            mo(luong, "Lương nhóm trưởng", () => new frmluong_nhomtruong { frmluong_nhomtruong_taikhoan = taikhoan });
+            mo(luong, "Lương PR nữ", () => new frmluong_prnu { frmluong_prnu_taikhoan = taikhoan });
+            mo(luong, "Lương PR nam", () => new frmluong_prnam { frmluong_prnam_taikhoan = taikhoan });
             mo(luong, "Lương quản lý PR", () => new frmluong_quanlypr { frmluong_khungquanlypr_taikhoan = taikhoan });
 
             mo(them, "Lương cơ bản", () => new frmthemluongcoban { taikhoan = taikhoan });
@@ -83,6 +89,25 @@ namespace BralaLio
             menu.Items.Add(txtid);
             Controls.Add(menu);
             MainMenuStrip = menu;
+        }
+
+        /// <summary>
+        /// What the month sheet that opens frmxemtungnhanvien hands it besides the code: the
+        /// employee's name and the month, here the month of the employee's latest attendance day.
+        /// </summary>
+        private void thangcong(frmxemtungnhanvien f)
+        {
+            System.Data.DataTable tb = new System.Data.DataTable();
+            using (System.Data.SqlClient.SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
+            using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(
+                "select nv.HOTENNV,(select max(NGAY) from CHECKINOUT where NHANVIEN=nv.MANV) from NHANVIEN nv where nv.MANV=@manv", con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@manv", f.txtmanv.Text);
+                da.Fill(tb);
+            }
+            if (tb.Rows.Count == 0) return;
+            f.txthotennv.Text = tb.Rows[0][0].ToString();
+            if (tb.Rows[0][1] != DBNull.Value) f.dt_thang.Value = (DateTime)tb.Rows[0][1];
         }
 
         private ToolStripMenuItem nhom(string ten)

@@ -10,7 +10,6 @@ namespace BralaLio.UserControl_admin
     using BralaLio;
     using System.Resources;
     using DevComponents.DotNetBar;
-    using CrystalDecisions.Shared;
     using CrystalDecisions.CrystalReports.Engine;
     using DevComponents.DotNetBar.Controls;
 
@@ -806,6 +805,7 @@ namespace BralaLio.UserControl_admin
             this.txttientip.ReadOnly = true;
             this.txttientip.Size = new Size(0xaf, 20);
             this.txttientip.TabIndex = 0;
+            this.txttientip.TextChanged += new EventHandler(this.txttientip_TextChanged);
             this.labelX28.BackColor = Color.Transparent;
             this.labelX28.BackgroundStyle.CornerType = eCornerType.Square;
             this.labelX28.Location = new Point(9, 0x11);

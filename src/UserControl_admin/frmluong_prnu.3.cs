@@ -11,7 +11,6 @@ namespace BralaLio.UserControl_admin
 {
     public partial class frmluong_prnu : OfficeForm
     {
-        private System.ComponentModel.IContainer components = null;
         CauHinhSerVer_version2.clsKetNoi tv = new CauHinhSerVer_version2.clsKetNoi();
         public bool _fmucluong = true;
         public bool _ftienluong = true;
@@ -736,8 +735,8 @@ namespace BralaLio.UserControl_admin
             laythuong_khac();
             layngaynghi_tinhluong();
             layngaynghi_khongluong();
-            // Deduction, allowance and tip boxes are filled after this, so gross, total and
-            // take-home are not computed by this click.
+            // Deduction, allowance and tip boxes are filled after this; each of them recomputes
+            // gross, total and take-home through its TextChanged handler.
             tinhtienluong();
             layphucapchung();
             layphucaprieng();
@@ -747,6 +746,13 @@ namespace BralaLio.UserControl_admin
             laytiendongphuc();
             laytienquy();
             laytientip();
+            laylo_trongtieuchuan();
+            laylo_ngoaitieuchuan();
+        }
+
+        private void txttientip_TextChanged(object sender, EventArgs e)
+        {
+            thuclanh();
         }
 
         private void txttruphantram_TextChanged(object sender, EventArgs e)

@@ -53,9 +53,15 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
+        public ButtonX()
+        {
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public Image HoverImage { get; set; }
+        public Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
     }
 
     public class LabelX : Label
@@ -84,6 +90,9 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+        // The control draws its own items: the designers' owner-draw setting is kept off the base,
+        // which would otherwise draw nothing.
+        public new DrawMode DrawMode { get; set; }
         public string WatermarkText { get; set; }
     }
 
@@ -93,6 +102,18 @@ namespace DevComponents.DotNetBar.Controls
         public eCheckBoxStyle CheckBoxStyle { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public object CheckValue { get; set; }
+
+        /// <summary>RadioButton style: checking one unchecks the other radio-style boxes beside it.</summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && CheckBoxStyle == eCheckBoxStyle.RadioButton && Parent != null)
+                foreach (Control c in Parent.Controls)
+                {
+                    CheckBoxX o = c as CheckBoxX;
+                    if (o != null && o != this && o.CheckBoxStyle == eCheckBoxStyle.RadioButton) o.Checked = false;
+                }
+            base.OnCheckedChanged(e);
+        }
     }
 
     public class DataGridViewX : DataGridView
@@ -111,6 +132,7 @@ namespace DevComponents.DotNetBar.Controls
     public class MaskedTextBoxAdv : MaskedTextBox
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public DevComponents.Editors.InputButtonSettings ButtonClear { get; } = new DevComponents.Editors.InputButtonSettings();
         public eDotNetBarStyle Style { get; set; }
     }
 }
@@ -146,8 +168,10 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTime DisplayMonth { get; set; }
     }
 
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
