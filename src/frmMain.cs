@@ -31,6 +31,7 @@ namespace BralaLio
             mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; return f; });
             mo(nhanvien, "Nhân viên", () => new frmnhanvien { frmnhanvien_taikhoan = taikhoan });
             mo(nhanvien, "Trừ nợ nhân viên", () => new frmtrunonhanvien { frmtrunonhanvien_taikhoan = taikhoan });
+            mo(luong, "Lương khung CSKH", () => new frmluong_khungcskh { frmluong_khungcskh_taikhoan = taikhoan });
 
             mo(them, "Lương cơ bản", () => new frmthemluongcoban { taikhoan = taikhoan });
             mo(them, "Dàn khung CSKH", () => new frmthemdankhung_cskh());

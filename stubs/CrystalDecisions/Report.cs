@@ -16,6 +16,12 @@ namespace CrystalDecisions.CrystalReports.Engine
     }
 }
 
+namespace CrystalDecisions.Shared
+{
+    // The payroll forms import this namespace; nothing of it is used.
+    public enum ExportFormatType { NoFormat }
+}
+
 namespace CrystalDecisions.Windows.Forms
 {
     using CrystalDecisions.CrystalReports.Engine;
