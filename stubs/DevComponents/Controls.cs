@@ -53,6 +53,11 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
+        public ButtonX()
+        {
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public Image HoverImage { get; set; }
@@ -84,6 +89,9 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+        // The control draws its own items: the designers' owner-draw setting is kept off the base,
+        // which would otherwise draw nothing.
+        public new DrawMode DrawMode { get; set; }
         public string WatermarkText { get; set; }
     }
 
@@ -146,8 +154,10 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTime DisplayMonth { get; set; }
     }
 
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
