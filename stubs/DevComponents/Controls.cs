@@ -61,6 +61,7 @@ namespace DevComponents.DotNetBar
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public Image HoverImage { get; set; }
+        public Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
     }
 
     public class LabelX : Label
@@ -101,6 +102,18 @@ namespace DevComponents.DotNetBar.Controls
         public eCheckBoxStyle CheckBoxStyle { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public object CheckValue { get; set; }
+
+        /// <summary>RadioButton style: checking one unchecks the other radio-style boxes beside it.</summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && CheckBoxStyle == eCheckBoxStyle.RadioButton && Parent != null)
+                foreach (Control c in Parent.Controls)
+                {
+                    CheckBoxX o = c as CheckBoxX;
+                    if (o != null && o != this && o.CheckBoxStyle == eCheckBoxStyle.RadioButton) o.Checked = false;
+                }
+            base.OnCheckedChanged(e);
+        }
     }
 
     public class DataGridViewX : DataGridView
@@ -119,6 +132,7 @@ namespace DevComponents.DotNetBar.Controls
     public class MaskedTextBoxAdv : MaskedTextBox
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public DevComponents.Editors.InputButtonSettings ButtonClear { get; } = new DevComponents.Editors.InputButtonSettings();
         public eDotNetBarStyle Style { get; set; }
     }
 }
