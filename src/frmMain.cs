@@ -37,6 +37,7 @@ namespace BralaLio
             mo(luong, "Lương nhóm trưởng", () => new frmluong_nhomtruong { frmluong_nhomtruong_taikhoan = taikhoan });
             mo(luong, "Lương PR nữ", () => new frmluong_prnu { frmluong_prnu_taikhoan = taikhoan });
             mo(luong, "Lương PR nam", () => new frmluong_prnam { frmluong_prnam_taikhoan = taikhoan });
+            mo(luong, "Lương khung CSKH", () => new frmluong_khungcskh { frmluong_khungcskh_taikhoan = taikhoan });
 
             mo(them, "Lương cơ bản", () => new frmthemluongcoban { taikhoan = taikhoan });
             mo(them, "Dàn khung CSKH", () => new frmthemdankhung_cskh());
