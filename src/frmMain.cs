@@ -116,9 +116,9 @@ namespace BralaLio
         /// </summary>
         private void thangcong(frmxemtungnhanvien f)
         {
-            System.Data.DataTable tb = new System.Data.DataTable();
-            using (System.Data.SqlClient.SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
-            using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(
+            DataTable tb = new DataTable();
+            using (SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
+            using (SqlDataAdapter da = new SqlDataAdapter(
                 "select nv.HOTENNV,(select max(NGAY) from CHECKINOUT where NHANVIEN=nv.MANV) from NHANVIEN nv where nv.MANV=@manv", con))
             {
                 da.SelectCommand.Parameters.AddWithValue("@manv", f.txtmanv.Text);
