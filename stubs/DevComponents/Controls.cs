@@ -7,10 +7,10 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eCornerType { Square, Rounded, Diagonal, Inherit }
-    public enum eStyleBorderType { None, Solid, Dash, Dot, DashDot, DashDotDot, Double, Etched, Inherit }
-    public enum eDotNetBarStyle { OfficeXP, Office2003, VS2005, Office2007, StyleManagerControlled, Metro, Office2010, Windows7 }
-    public enum eStyleTextAlignment { Near, Center, Far }
+    public enum eCornerType { Square, Rounded }
+    public enum eStyleBorderType { None, Solid }
+    public enum eDotNetBarStyle { Office2007, StyleManagerControlled, Metro }
+    public enum eStyleTextAlignment { Near, Center }
     public enum eColorSchemePart
     {
         None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2,
@@ -27,7 +27,6 @@ namespace DevComponents.DotNetBar
         public eCornerType CornerType { get; set; }
         public int CornerDiameter { get; set; }
         public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
         public eColorSchemePart BackColorSchemePart { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }
         public int BackColorGradientAngle { get; set; }
@@ -48,7 +47,6 @@ namespace DevComponents.DotNetBar
 
     public class OfficeForm : Form
     {
-        public bool EnableGlass { get; set; }
     }
 
     public class ButtonX : Button
@@ -72,10 +70,7 @@ namespace DevComponents.DotNetBar
 
     public static class MessageBoxEx
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
     }
 }
 
@@ -148,7 +143,7 @@ namespace DevComponents.DotNetBar.Controls
 
 namespace DevComponents.Editors
 {
-    public enum eDateTimePickerFormat { Long, Short, ShortDate, LongDate, Custom }
+    public enum eDateTimePickerFormat { Long, Short, ShortDate, Custom }
 
     public class InputButtonSettings
     {
@@ -195,7 +190,7 @@ namespace DevComponents.Editors.DateTimeAdv
             {
                 format = value;
                 base.Format = value == eDateTimePickerFormat.Custom ? DateTimePickerFormat.Custom
-                    : value == eDateTimePickerFormat.Long || value == eDateTimePickerFormat.LongDate ? DateTimePickerFormat.Long
+                    : value == eDateTimePickerFormat.Long ? DateTimePickerFormat.Long
                     : DateTimePickerFormat.Short;
             }
         }

@@ -69,10 +69,8 @@ static class Program
         if (File.Exists(prelude)) Exec(c, File.ReadAllText(prelude));
         foreach (var file in files)
             foreach (var batch in Regex.Split(File.ReadAllText(file), @"^[ \t]*GO[ \t]*\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                foreach (var st in Statements(Rewriter.Rewrite(batch)))
+                foreach (var sql in Statements(Rewriter.Rewrite(batch)))
                 {
-                    var sql = Translate(st, c);
-                    if (sql == null) continue;
                     try { Exec(c, sql); }
                     catch (PostgresException e) { throw new Exception($"{file}: {e.MessageText}\n{sql.Trim()}"); }
                 }
@@ -84,7 +82,7 @@ static class Program
         cmd.ExecuteNonQuery();
     }
 
-    /// <summary>The statements of PostgreSQL text: split on top-level ';' (not in quotes, comments or dollar quotes).</summary>
+    /// <summary>The statements of PostgreSQL text: split on top-level ';' (not in quotes or comments).</summary>
     public static List<string> Statements(string sql)
     {
         var list = new List<string>();
@@ -96,38 +94,10 @@ static class Program
             if (c is '\'' or '"') end = sql.IndexOf(c, i + 1) + 1;
             else if (c == '-' && i + 1 < sql.Length && sql[i + 1] == '-') end = sql.IndexOf('\n', i);
             else if (c == '/' && i + 1 < sql.Length && sql[i + 1] == '*') { end = sql.IndexOf("*/", i + 2); if (end >= 0) end += 2; }
-            else if (c == '$' && Regex.Match(sql[i..], @"^\$([A-Za-z_]\w*)?\$") is { Success: true } m)
-            {
-                end = sql.IndexOf(m.Value, i + m.Length);
-                if (end >= 0) end += m.Length;
-            }
             else if (c == ';') { list.Add(sql[start..i]); start = i + 1; }
             i = end == -2 ? i + 1 : end <= 0 ? sql.Length : end;
         }
         list.Add(sql[start..]);
         return list.FindAll(s => s.Trim() != "");
-    }
-
-    static HashSet<string> settingNames;
-
-    /// <summary>One statement made fit for PostgreSQL: T-SQL BEGIN/COMMIT/ROLLBACK TRAN become the plain
-    /// keywords; null for a SET of an option PostgreSQL doesn't know (SET NOCOUNT ON, ...), to be skipped.</summary>
-    public static string Translate(string st, NpgsqlConnection c)
-    {
-        var t = st.Trim();
-        if (Regex.IsMatch(t, @"^BEGIN\s+TRAN(SACTION)?\b", RegexOptions.IgnoreCase)) return "BEGIN";
-        var m = Regex.Match(t, @"^(COMMIT|ROLLBACK)(\s+(TRAN|TRANSACTION|WORK)(\s+\w+)?)?$", RegexOptions.IgnoreCase);
-        if (m.Success) return m.Groups[1].Value.ToUpperInvariant();
-        m = Regex.Match(t, @"^SET\s+(SESSION\s+|LOCAL\s+)?(\w+)", RegexOptions.IgnoreCase);
-        if (!m.Success) return st;
-        if (settingNames == null)
-        {
-            var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "transaction", "session", "role", "constraints" };
-            using var cmd = new NpgsqlCommand("SELECT name FROM pg_settings", c);
-            using var r = cmd.ExecuteReader();
-            while (r.Read()) names.Add(r.GetString(0));
-            settingNames = names;
-        }
-        return settingNames.Contains(m.Groups[2].Value) ? st : null;
     }
 }

@@ -181,12 +181,9 @@ sealed class Session(TcpClient client)
         catch (Exception e) { w.Error(102, "Incorrect syntax: " + e.Message); return; }
         foreach (var st in statements)
         {
-            string sql = st;
             try
             {
-                sql = Program.Translate(st, pg);
-                if (sql == null) { w.Done(done, 1, 0, 0); continue; }
-                using var cmd = new NpgsqlCommand(sql, pg);
+                using var cmd = new NpgsqlCommand(st, pg);
                 foreach (var (name, value) in ps)
                     cmd.Parameters.Add(value is string or null
                         ? new NpgsqlParameter(name, NpgsqlDbType.Unknown) { Value = value is string s ? FixDate(s) : DBNull.Value }
@@ -220,12 +217,10 @@ sealed class Session(TcpClient client)
                     var name = r.GetName(i) == "?column?" ? "" : r.GetName(i);
                     var type = r.GetFieldType(i);
                     var vals = rows.Select(x => x[i]).Where(v => v != null);
-                    var num = Regex.Match(r.GetDataTypeName(i), @"^numeric\((\d+),(\d+)\)$");
                     cols.Add(type == typeof(int) || type == typeof(short) ? new(name, 'i')
                         : type == typeof(long) ? new(name, vals.All(v => (long)v is >= int.MinValue and <= int.MaxValue) ? 'i' : 'I')
                         : type == typeof(double) || type == typeof(float) ? new(name, 'f')
-                        : type == typeof(decimal) ? (num.Success && num.Value != "numeric(19,4)"
-                            ? new(name, 'd', (byte)Math.Min(38, int.Parse(num.Groups[1].Value)), byte.Parse(num.Groups[2].Value)) : new(name, 'm'))
+                        : type == typeof(decimal) ? new(name, 'm')
                         : type == typeof(bool) ? new(name, 'b')
                         : type == typeof(DateTime) || type == typeof(DateOnly) ? new(name, 't')
                         : type == typeof(byte[]) ? new(name, vals.All(v => ((byte[])v).Length <= 8000) ? 'x' : 'X')
@@ -235,7 +230,7 @@ sealed class Session(TcpClient client)
                 foreach (var row in rows) w.Row(cols, row);
                 w.Done(done, 0x11, 0xC1, rows.Count);
             }
-            catch (PostgresException e) { Fail(w, e, sql ?? st); w.Done(done, 3, 0, 0); break; }
+            catch (PostgresException e) { Fail(w, e, st); w.Done(done, 3, 0, 0); break; }
             catch (Exception e)
             {
                 Console.Error.WriteLine($"error: {e.Message} | {st.Trim()}");

@@ -2,7 +2,6 @@
 // format as Mono's System.Data.SqlClient speaks it: packet framing, reading request fields and
 // RPC parameter values, writing response tokens and column values.
 using System.Globalization;
-using System.Numerics;
 using System.Text;
 
 namespace SqlServerStub;
@@ -179,9 +178,9 @@ sealed class Tokens
         return ms.ToArray();
     }
 
-    // Result sets. A column's kind: i int, I bigint, f float, m money, d decimal(p,s), b bit,
+    // Result sets. A column's kind: i int, I bigint, f float, m money (every numeric), b bit,
     // t datetime, s nvarchar(4000), S nvarchar(max), x varbinary(8000), X varbinary(max).
-    public record Col(string Name, char Kind, byte Prec = 0, byte Scale = 0);
+    public record Col(string Name, char Kind);
 
     public void ColMetadata(IList<Col> cols)
     {
@@ -195,7 +194,6 @@ sealed class Tokens
                 case 'I': U8(0x26); U8(8); break;
                 case 'f': U8(0x6D); U8(8); break;
                 case 'm': U8(0x6E); U8(8); break;
-                case 'd': U8(0x6A); U8(17); U8(c.Prec); U8(c.Scale); break;
                 case 'b': U8(0x68); U8(1); break;
                 case 't': U8(0x6F); U8(8); break;
                 case 's': U8(0xE7); U16(8000); Bytes(Collation); break;
@@ -220,14 +218,6 @@ sealed class Tokens
                 case 'I': U8(8); I64(Convert.ToInt64(v)); break;
                 case 'f': U8(8); Bytes(BitConverter.GetBytes(Convert.ToDouble(v))); break;
                 case 'm': { long m = (long)Math.Round((decimal)v * 10000m); U8(8); I32((int)(m >> 32)); I32((int)m); break; }
-                case 'd':
-                {
-                    var mag = BigInteger.Parse(Math.Abs((decimal)v).ToString("F" + c.Scale, CultureInfo.InvariantCulture).Replace(".", "")).ToByteArray();
-                    var b = new byte[16];
-                    Array.Copy(mag, b, Math.Min(16, mag.Length));
-                    U8(17); U8((decimal)v < 0 ? 0 : 1); Bytes(b);
-                    break;
-                }
                 case 'b': U8(1); U8((bool)v ? 1 : 0); break;
                 case 't':
                 {
