@@ -30,20 +30,6 @@ public class AttendanceTests
         Db.Exec("insert into GIOLAMVIEC(BOPHAN,GIOVAO,GIORA,NUANGAYTU,NUANGAYDEN,CANGAYTU,CANGAYDEN) values('ATBP1','00:00:00','23:59:59',60,360,360,432)");
     }
 
-    /// <summary>Does <paramref name="act"/> on the next dialog of type T once it shows (ShowDialog blocks the caller).</summary>
-    static void Khi<T>(Action<T> act) where T : Form
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible);
-            if (f == null) return;
-            timer.Stop(); timer.Dispose();
-            act(f);
-        };
-        timer.Start();
-    }
-
     static string[] Cot(DataGridView g, string cot)
     {
         return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[cot].Value.ToString()).Where(v => v.StartsWith("AT")).ToArray();
@@ -158,14 +144,13 @@ public class AttendanceTests
         Assert.Equal(2, g.Rows.Count);
         string inc = g.Rows[0].Cells["ID"].Value.ToString();
 
-        Khi<frmsuachamcong>(s =>
+        Ui.Run<frmsuachamcong>(() => { g.CurrentCell = g.Rows[0].Cells[0]; Ui.Call(f, "dgv_vao_DoubleClick", g, EventArgs.Empty); }, s =>
         {
             DateTime ngay = Ui.Get<DateTimeInput>(s, "dt_ngay").Value.Date;
             Ui.Get<DateTimeInput>(s, "dt_checkin").Value = ngay.AddHours(8.5);
             Ui.Get<DateTimeInput>(s, "dt_checkout").Value = ngay.AddHours(12);
             Ui.Get<ButtonX>(s, "btnok").PerformClick();
         });
-        Ui.Run(() => { g.CurrentCell = g.Rows[0].Cells[0]; Ui.Call(f, "dgv_vao_DoubleClick", g, EventArgs.Empty); });
         DataRow r = Db.Query("select DITRE,VESOM,TONGSOPHUT,GHICONG from CHECKINOUT where INC=@p0", int.Parse(inc)).Rows[0];
         Assert.Equal(new object[] { -30, -300, 210, 0.5 }, new object[] { Convert.ToInt32(r[0]), Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDouble(r[3]) });
 
@@ -228,7 +213,7 @@ public class AttendanceTests
     public void Lichnghi_them_ghi_lich_su()
     {
         frmlichnghi f = Lich();
-        Khi<frmthemlich>(t =>
+        Ui.Run<frmthemlich>(() => Ui.Get<ButtonX>(f, "btnthem").PerformClick(), t =>
         {
             t.GetValue("ATNV02", "AT Hai", "AT Bếp");
             t.dt_ngay.Value = new DateTime(2020, 3, 20);
@@ -236,7 +221,6 @@ public class AttendanceTests
             t.txtlydo.Text = "AT cưới";
             t.btnluu.PerformClick();
         });
-        Ui.Run(() => Ui.Get<ButtonX>(f, "btnthem").PerformClick());
         DataTable t2 = Db.Query("select SONGAYNGHI from LICHNGHI where NHANVIEN='ATNV02' and NGAYNGHI=@p0 and LYDONGHI=N'AT cưới'", new DateTime(2020, 3, 20));
         Assert.Equal(2.0, Convert.ToDouble(t2.Rows.Cast<DataRow>().Single()[0]));
         Assert.Equal(1, Db.Query("select * from LICHSU where TAIKHOAN=@p0 and THAOTAC=N'Thêm'", TK).Rows.Count);

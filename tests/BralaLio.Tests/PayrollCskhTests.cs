@@ -91,22 +91,6 @@ public class PayrollCskhTests
 
     static string Txt(Form f, string ten) { return Ui.Get<Control>(f, ten).Text; }
 
-    /// <summary>Ui.Run, also closing the payslip window the save opens; gives the names of the windows it closed.</summary>
-    static List<string> RunDongCuaSo(Action action, out List<string> msg)
-    {
-        var dong = new List<string>();
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o is frminbangluong).ToList())
-            { dong.Add(f.GetType().Name); f.Close(); }
-        };
-        timer.Start();
-        try { msg = Ui.Run(action); }
-        finally { timer.Stop(); timer.Dispose(); }
-        return dong;
-    }
-
     [Fact]
     public void Xem_tinh_luong_roi_luu_bang_luong()
     {
@@ -124,8 +108,9 @@ public class PayrollCskhTests
         Assert.Equal(new[] { "20", "2", "1", "22", "26", "12,500,000", "10,000,000", "5,200,000", "2", "2", "4,400,000",
             "200,000", "5,050,000", "2", "300000", "3", "90000", "390,000", "4,520,000", "4,560,000" }, thay);
 
-        List<string> msg;
-        Assert.Equal(new[] { "frminbangluong" }, RunDongCuaSo(() => Ui.Get<Button>(f, "btnluu").PerformClick(), out msg));
+        var dong = new List<string>();
+        List<string> msg = Ui.Run<frminbangluong>(() => Ui.Get<Button>(f, "btnluu").PerformClick(), p => dong.Add(p.GetType().Name));
+        Assert.Equal(new[] { "frminbangluong" }, dong);
         Assert.Equal(new[] { "Thông Báo: Lưu Thành Công !" }, msg);
         DataRow r = Db.Query("select MUCLUONG,NGAY_KY,TONGNGAYCONG,TIENLUONG,THUONG,THANHTIEN,TONGLOTIEUCHUAN,TONGCONG,THUCLANH,TUNGAY,DENNGAY" +
             " from BANGLUONG where NHANVIEN=@p0", Manv).Rows.Cast<DataRow>().Single();
@@ -141,8 +126,9 @@ public class PayrollCskhTests
         var f = MoForm();
         // Dates just picked: the figures are reset to 0, so no work days yet.
         int truoc = Db.Query("select 1 from BANGLUONG where NHANVIEN=@p0", Manv).Rows.Count;
-        List<string> msg;
-        Assert.Empty(RunDongCuaSo(() => Ui.Get<Button>(f, "btnluu").PerformClick(), out msg));
+        var dong = new List<string>();
+        List<string> msg = Ui.Run<frminbangluong>(() => Ui.Get<Button>(f, "btnluu").PerformClick(), p => dong.Add(p.GetType().Name));
+        Assert.Empty(dong);
         Assert.Equal(new[] { "Cảnh báo: Các lỗi nhập liệu: \n\n Kiểm tra lại ngày công của nhân viên này !" }, msg);
         Assert.Equal(truoc, Db.Query("select 1 from BANGLUONG where NHANVIEN=@p0", Manv).Rows.Count);
         f.Close();

@@ -69,7 +69,8 @@ public class PayrollPrnamTests
         return f;
     }
 
-    static List<string> bam(Form f, string nut) { return Ui.Run(() => Ui.Get<DevComponents.DotNetBar.ButtonX>(f, nut).PerformClick()); }
+    /// <summary>Clicks the button, answering message boxes and closing the payslip print a save opens.</summary>
+    static List<string> bam(Form f, string nut) { return Ui.Run<frminbangluong>(() => Ui.Get<DevComponents.DotNetBar.ButtonX>(f, nut).PerformClick(), p => { }); }
     static string o(Form f, string ten) { return Ui.Get<TextBoxX>(f, ten).Text; }
     static double so(Form f, string ten) { return double.Parse(o(f, ten)); }
 
@@ -77,29 +78,22 @@ public class PayrollPrnamTests
     public void TinhVaLuuBangLuong()
     {
         int nhom = duLieu();
-        var dong = new Timer { Interval = 50 };   // closes the payslip print the save opens
-        dong.Tick += (s, e) => { foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.Name == "frminbangluong").ToList()) p.Close(); };
-        dong.Start();
-        try
-        {
-            var f = moForm(nhom, "PRNAM1");
-            // Not yet computed: worked days are 0, the save is refused.
-            Assert.Contains(bam(f, "btnluu"), x => x.Contains("Kiểm tra lại ngày công"));
-            Assert.Empty(Db.Query("select MABL from BANGLUONG where NHANVIEN='PRNAM1'").Rows);
+        var f = moForm(nhom, "PRNAM1");
+        // Not yet computed: worked days are 0, the save is refused.
+        Assert.Contains(bam(f, "btnluu"), x => x.Contains("Kiểm tra lại ngày công"));
+        Assert.Empty(Db.Query("select MABL from BANGLUONG where NHANVIEN='PRNAM1'").Rows);
 
-            Assert.Empty(bam(f, "btnthem"));
-            // Revenue 12,500,000 - 20% = 10,000,000 -> band [5M,15M): 3%, level 6,000,000, standard 2 dishes.
-            // Days 1+1+0.5 (April's row out) = 2.5 of 25 -> 6,000,000/25*2.5 = 600,000; band bonus 3% = 300,000.
-            // Gross 600,000 + 500,000 (active fixed allowance only) + 150,000 + 300,000 = 1,550,000.
-            // On-menu signed dishes by order time: 1,1,2 -> the first 2 free, the third over: 2*100,000 = 200,000;
-            // off-menu 1*80,000; over the standard 280,000. Net 1,550,000 - 50,000 fine - 280,000 = 1,220,000.
-            Assert.Equal(new[] { "10,000,000", "3", "6,000,000", "2", "2.5", "600,000", "300,000", "1,550,000", "200000", "80000", "280,000", "1,220,000", "1,220,000" },
-                new[] { "txtdoanhthuconlai", "txttrichphantram", "txtmucluong", "txttieuchuan_dankhung", "txtngaycong", "txttienluong", "txtthuongkhung",
-                    "txtthanhtien", "txtthanhtien_trongtieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan", "txttongcong", "txtthuclanh" }.Select(t => o(f, t)));
-            Assert.Equal(new[] { "Thông Báo: Lưu Thành Công !" }, bam(f, "btnluu"));
-            f.Close();
-        }
-        finally { dong.Stop(); dong.Dispose(); }
+        Assert.Empty(bam(f, "btnthem"));
+        // Revenue 12,500,000 - 20% = 10,000,000 -> band [5M,15M): 3%, level 6,000,000, standard 2 dishes.
+        // Days 1+1+0.5 (April's row out) = 2.5 of 25 -> 6,000,000/25*2.5 = 600,000; band bonus 3% = 300,000.
+        // Gross 600,000 + 500,000 (active fixed allowance only) + 150,000 + 300,000 = 1,550,000.
+        // On-menu signed dishes by order time: 1,1,2 -> the first 2 free, the third over: 2*100,000 = 200,000;
+        // off-menu 1*80,000; over the standard 280,000. Net 1,550,000 - 50,000 fine - 280,000 = 1,220,000.
+        Assert.Equal(new[] { "10,000,000", "3", "6,000,000", "2", "2.5", "600,000", "300,000", "1,550,000", "200000", "80000", "280,000", "1,220,000", "1,220,000" },
+            new[] { "txtdoanhthuconlai", "txttrichphantram", "txtmucluong", "txttieuchuan_dankhung", "txtngaycong", "txttienluong", "txtthuongkhung",
+                "txtthanhtien", "txtthanhtien_trongtieuchuan", "txtthanhtien_ngoaitieuchuan", "txttongtien_lotieuchuan", "txttongcong", "txtthuclanh" }.Select(t => o(f, t)));
+        Assert.Equal(new[] { "Thông Báo: Lưu Thành Công !" }, bam(f, "btnluu"));
+        f.Close();
 
         DataRow r = Db.Query("select MUCLUONG,NGAYCONG,NGAY_KY,TIENLUONG,THUONG,THANHTIEN,TIENPHAT,TONGLOTIEUCHUAN,TONGCONG,THUCLANH,TUNGAY,DENNGAY"
             + " from BANGLUONG where NHANVIEN='PRNAM1'").Rows.Cast<DataRow>().Single();

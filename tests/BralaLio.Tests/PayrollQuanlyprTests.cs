@@ -92,11 +92,8 @@ public class PayrollQuanlyprTests
     /// <summary>Clicks Lưu, closing the payslip print it opens; returns the message boxes' texts.</summary>
     static List<string> Luu(Form f)
     {
-        var dong = new Timer { Interval = 100 };
-        dong.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(o => o is frminbangluong).ToList().ForEach(o => o.Close());
-        dong.Start();
-        try { return Ui.Run(() => Ui.Get<ButtonX>(f, "btnluu").PerformClick()); }
-        finally { dong.Stop(); dong.Dispose(); f.Close(); }
+        try { return Ui.Run<frminbangluong>(() => Ui.Get<ButtonX>(f, "btnluu").PerformClick(), p => { }); }
+        finally { f.Close(); }
     }
 
     static double So(Form f, string o) => double.Parse(Ui.Get<TextBoxX>(f, o).Text);

@@ -109,11 +109,7 @@ public class PayrollTests
     /// <summary>Clicks the button, answering message boxes and closing the dialog of type T it opens; returns the messages and what read took from the dialog.</summary>
     static List<string> Hop<T>(Form f, string nut, Func<T, object> read, List<object> seen) where T : Form
     {
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) => { foreach (T d in Application.OpenForms.OfType<T>().ToList()) { seen.Add(read(d)); d.Close(); } };
-        timer.Start();
-        try { return Ui.Run(() => Ui.Get<Button>(f, nut).PerformClick()); }
-        finally { timer.Stop(); timer.Dispose(); }
+        return Ui.Run<T>(() => Ui.Get<Button>(f, nut).PerformClick(), d => seen.Add(read(d)));
     }
 
     static DataRow Luu(Form f)

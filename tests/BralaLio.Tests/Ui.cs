@@ -53,6 +53,24 @@ public static class Ui
         return shown;
     }
 
+    /// <summary>Ui.Run, also handing each window of type T that the action opens to <paramref name="dialog"/> once, then closing it.</summary>
+    public static List<string> Run<T>(Action action, Action<T> dialog) where T : Form
+    {
+        var handled = new HashSet<Form>();
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (T f in Application.OpenForms.OfType<T>().Where(o => o.Visible && handled.Add(o)).ToList())
+            {
+                dialog(f);
+                if (!f.IsDisposed) f.Close();
+            }
+        };
+        timer.Start();
+        try { return Run(action); }
+        finally { timer.Stop(); timer.Dispose(); }
+    }
+
     /// <summary>Shows the form, so its Load handler runs, answering any message box it shows.</summary>
     public static List<string> Open(Form form)
     {
