@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -116,14 +117,7 @@ namespace BralaLio
         /// </summary>
         private void thangcong(frmxemtungnhanvien f)
         {
-            DataTable tb = new DataTable();
-            using (SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
-            using (SqlDataAdapter da = new SqlDataAdapter(
-                "select nv.HOTENNV,(select max(NGAY) from CHECKINOUT where NHANVIEN=nv.MANV) from NHANVIEN nv where nv.MANV=@manv", con))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@manv", f.txtmanv.Text);
-                da.Fill(tb);
-            }
+            DataTable tb = doc("select nv.HOTENNV,(select max(NGAY) from CHECKINOUT where NHANVIEN=nv.MANV) from NHANVIEN nv where nv.MANV=@id", f.txtmanv.Text);
             if (tb.Rows.Count == 0) return;
             f.txthotennv.Text = tb.Rows[0][0].ToString();
             if (tb.Rows[0][1] != DBNull.Value) f.dt_thang.Value = (DateTime)tb.Rows[0][1];
@@ -146,8 +140,7 @@ namespace BralaLio
             nhom.DropDownItems.Add(ten, null, (s, e) =>
             {
                 Form f = tao();
-                TextBox id = f.Controls.Find("txtid", true).Length > 0 ? f.Controls.Find("txtid", true)[0] as TextBox : null;
-                if (id != null) id.Text = txtid.Text;
+                foreach (TextBox id in f.Controls.Find("txtid", true).OfType<TextBox>()) id.Text = txtid.Text;
                 if (sql != null) dien(f, sql, o);
                 f.Show();
             });
@@ -157,13 +150,7 @@ namespace BralaLio
         {
             int so;
             if (!int.TryParse(txtid.Text, out so)) return;
-            DataTable tb = new DataTable();
-            using (SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
-            using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@id", so);
-                da.Fill(tb);
-            }
+            DataTable tb = doc(sql, so);
             for (int i = 0; tb.Rows.Count > 0 && i < o.Length; i++)
             {
                 object v = tb.Rows[0][i];
@@ -171,6 +158,19 @@ namespace BralaLio
                 if (c is CheckBox) ((CheckBox)c).Checked = v is bool && (bool)v;
                 else c.Text = Convert.ToString(v is decimal ? (double)(decimal)v : v);
             }
+        }
+
+        /// <summary>The rows of a query on the record named by @id.</summary>
+        private static DataTable doc(string sql, object id)
+        {
+            DataTable tb = new DataTable();
+            using (SqlConnection con = new CauHinhSerVer_version2.clsKetNoi().GetConnect())
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@id", id);
+                da.Fill(tb);
+            }
+            return tb;
         }
     }
 }
