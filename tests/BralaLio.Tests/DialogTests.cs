@@ -239,7 +239,7 @@ public class DialogTests
     [InlineData("Thêm", "Phụ cấp chung", "txtsotien", "btnluu_dong")]
     [InlineData("Sửa", "Phụ cấp chung", "txtsotien", "btnluu_them")]
     [InlineData("Sửa", "Phụ cấp thêm", "txtsotien", "btnluu_them")]
-    [InlineData("Thêm", "Loại tiền phạt", "txtsotien", "btnluu_dong")]
+    [InlineData("Thêm", "Loại tiền phạt", "txttenloai", "btnluu_dong")]
     [InlineData("Sửa", "Loại tiền phạt", "txttenloai", "btnluu_them")]
     [InlineData("Sửa", "Tiền phạt", "txtsotien", "btnluu_them")]
     [InlineData("Sửa", "Loại khen thưởng", "txttenloai", "btnluu_them")]
