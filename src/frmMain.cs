@@ -131,8 +131,8 @@ namespace BralaLio
         }
 
         /// <summary>
-        /// Adds a menu entry that creates the form, gives it the typed id and, for an edit dialog,
-        /// the columns of <paramref name="sql"/> (the record with that id as @id) in the public
+        /// Adds a menu entry that creates the form, gives an edit dialog the typed id and the
+        /// columns of <paramref name="sql"/> (the record with that id as @id) in the public
         /// controls named <paramref name="o"/>, as the dialog's list would, then shows it.
         /// </summary>
         private void mo(ToolStripMenuItem nhom, string ten, Func<Form> tao, string sql = null, params string[] o)
@@ -140,8 +140,11 @@ namespace BralaLio
             nhom.DropDownItems.Add(ten, null, (s, e) =>
             {
                 Form f = tao();
-                foreach (TextBox id in f.Controls.Find("txtid", true).OfType<TextBox>()) id.Text = txtid.Text;
-                if (sql != null) dien(f, sql, o);
+                if (sql != null)
+                {
+                    foreach (TextBox id in f.Controls.Find("txtid", true).OfType<TextBox>()) id.Text = txtid.Text;
+                    dien(f, sql, o);
+                }
                 f.Show();
             });
         }

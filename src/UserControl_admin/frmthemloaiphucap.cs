@@ -152,9 +152,9 @@ namespace BralaLio.UserControl_admin
                 {
                     double tienluong = double.Parse(txtsotien.Text.Trim(','));
                     string sql2 = "insert into loaiphucap(tenloaipc,sotienpc,ngayapdung,hethong)";
-                    // Save-and-close stores today's date as the start date, not the value in
-                    // dt_ngay.
-                    sql2 = sql2 + " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + tienluong + "',N'" + System.DateTime.Now.ToString("MM/dd/yyyy") + "',";
+                    // Save-and-close stores the date picked in dt_ngay as the start date, as
+                    // save-and-add does.
+                    sql2 = sql2 + " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + tienluong + "',N'" + dt_ngay.Value + "',";
                     sql2 = sql2 + " N'" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
                     tv.Excute_NonQuery(sql2);
                     label_thongbao.Text = "Thêm Thành Công !";

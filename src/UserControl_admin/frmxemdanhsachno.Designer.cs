@@ -227,6 +227,7 @@ namespace BralaLio.UserControl_admin
             this.btnrefesh.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnrefesh.TabIndex = 102;
             this.btnrefesh.Text = "Nạp Lại";
+            this.btnrefesh.Click += new System.EventHandler(this.btnrefesh_Click);
             // 
             // frmxemdanhsachno
             // 

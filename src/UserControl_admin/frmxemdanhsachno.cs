@@ -108,6 +108,10 @@ namespace BralaLio.UserControl_admin
         {
             laydl();
         }
+        private void btnrefesh_Click(object sender, EventArgs e)
+        {
+            laydl();
+        }
         public void GetValue(string manv, string tennv, string bophan)
         {
             txtmanv.Text = manv;

@@ -11,9 +11,9 @@ public class AllowanceDialogTests
         Db.Exec("delete from loaiphucap where tenloaipc like @p0", "D1 pc%");
         Form f = D.Mo("Thêm", "Loại phụ cấp");
         D.Bam(f, "btnluu_them", "txttenloai", "D1 pc ăn trưa", "txtsotien", "30000", "dt_ngay", new DateTime(2024, 3, 5));
-        D.Bam(f, "btnluu_dong", "txttenloai", "D1 pc xăng", "txtsotien", "50000");
-        Assert.Equal("D1 pc ăn trưa|30000;D1 pc xăng|50000", D.Doc("select tenloaipc,sotienpc from loaiphucap where tenloaipc like @p0 order by idlpc", "D1 pc%"));
-        Assert.Equal("2024-03-05", D.Doc("select ngayapdung from loaiphucap where tenloaipc=@p0", "D1 pc ăn trưa"));
+        D.Bam(f, "btnluu_dong", "txttenloai", "D1 pc xăng", "txtsotien", "50000", "dt_ngay", new DateTime(2024, 3, 6));
+        Assert.Equal("D1 pc ăn trưa|30000|2024-03-05;D1 pc xăng|50000|2024-03-06",
+            D.Doc("select tenloaipc,sotienpc,ngayapdung from loaiphucap where tenloaipc like @p0 order by idlpc", "D1 pc%"));
     }
 
     [Fact]

@@ -90,17 +90,23 @@ public class DeductionDialogTests
         return D.Them("lichsukhachhang_no", "id", "nhanvien,khachhang,sotienno,ngayno,datra,sohoadon,thungan", D.NV, "D1KH01", tien, DateTime.Now, false, "D1HD01", "D1 thu ngân");
     }
 
-    /// <summary>Opens the debt deduction, picks the debt in its list (employee chosen in the picker), enters the payment and confirms.</summary>
-    static System.Collections.Generic.List<string> TruNo(int id, string tien)
+    /// <summary>Opens the debt deduction from the menu and its debt list, the test employee chosen in the list's picker.</summary>
+    static frmxemdanhsachno DanhSach()
     {
         Form f = D.Mo("Nhân Viên", "Trừ nợ nhân viên");
         Ui.Run(() => Ui.Call(f, "txtmakh_DoubleClick", null, EventArgs.Empty));
         var ds = Application.OpenForms.OfType<frmxemdanhsachno>().Last();
         D.ChonNhanVien(ds, D.NV);
-        var dgv = Ui.Get<DataGridView>(ds, "dgv_lichsu");
+        return ds;
+    }
+
+    /// <summary>Picks the debt in the debt deduction's list, enters the payment and confirms.</summary>
+    static System.Collections.Generic.List<string> TruNo(int id, string tien)
+    {
+        var dgv = Ui.Get<DataGridView>(DanhSach(), "dgv_lichsu");
         dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id.ToString()).Cells[0];
         Ui.Run(() => Ui.Call(dgv, "OnDoubleClick", EventArgs.Empty));
-        return D.Bam(f, "btnok", "txtkhachtra", tien);
+        return D.Bam(Application.OpenForms.OfType<frmtrunonhanvien>().Last(), "btnok", "txtkhachtra", tien);
     }
 
     [Fact]
@@ -116,6 +122,26 @@ public class DeductionDialogTests
         Assert.Equal("True", D.Doc("select datra from lichsukhachhang_no where id=@p0", id));
         Assert.Equal("200000|False;300000|False", D.Doc("select sotien,hinhthuctra from khachang_tra where khachhang=@p0 order by sotien", "D1KH01"));
         Assert.Equal(id + "|200000;" + id + "|300000", D.Doc("select idlichsu,sotien from lichsukhachtra where khachhang=@p0 order by sotien", "D1KH01"));
+    }
+
+    [Fact]
+    public void DanhSachNo_NapLai_HienMoiNoChuaTra()
+    {
+        No(500000);
+        D.Them("lichsukhachhang_no", "id", "nhanvien,khachhang,sotienno,ngayno,datra,sohoadon,thungan", D.NV, "D1KH01", 100000, new DateTime(2024, 1, 2), false, "D1HD02", "D1 thu ngân");
+        frmxemdanhsachno ds = DanhSach();
+        var dgv = Ui.Get<DataGridView>(ds, "dgv_lichsu");
+        Assert.Equal(2, dgv.Rows.Count);
+        Ui.Run(() => Ui.Get<DateTimePicker>(ds, "dtlichsu").Value = new DateTime(2024, 1, 2));
+        Assert.Equal(1, dgv.Rows.Count);
+        Ui.Run(() => Ui.Get<Button>(ds, "btnrefesh").PerformClick());
+        Assert.Equal(2, dgv.Rows.Count);
+    }
+
+    [Fact]
+    public void TruNo_MoTuMenu_KhongNhanOId()
+    {
+        Assert.Equal("", Ui.Get<TextBox>(D.Mo("Nhân Viên", "Trừ nợ nhân viên", 2), "txtid").Text);
     }
 
     /// <summary>The payment's first statement goes through, the next one overflows the money column: nothing is kept.</summary>
