@@ -22,8 +22,8 @@ namespace BralaLio.Admin
             // time the ValueChanged handlers run locdulieu. The checkbox starts unticked, so those
             // handlers do not query yet.
             laybophan();
-            dt_den.Value = DateTime.Now;
-            dt_tu.Value = DateTime.Now;
+            dt_den.Value = DateTime.Today;
+            dt_tu.Value = DateTime.Today;
         }
         /// <summary>
         /// Fills the department combo. The text shown comes from tenbp, and the key used by the
@@ -68,9 +68,8 @@ namespace BralaLio.Admin
                 sql += " [Làm Thêm] = (select max(DITREVESOM) from CHAMCONG where NHANVIEN = cc.NHANVIEN and hethongin = cc.hethongin and THAOTAC = 'False' and DITREVESOM > 0),";
                 sql += " MAX(TONGSOPHUT)as [Tổng Số Phút],MAX(GHICONG) AS [Ghi Công] FROM NHANVIEN nv,CHAMCONG cc,BOPHAN bp";
                 // The two bounds are inserted as DateTime.ToString() text, so the server has to
-                // read them in the client's culture format. Both pickers also keep the current
-                // time of day, so records later that evening on the end date can fall outside the
-                // range.
+                // read them in the client's culture format. Both pickers start at today's date,
+                // so the range holds its first day.
                 sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '"+ dt_tu.Value + "' and '"+dt_den.Value+"'");
                 sql += " GROUP BY HETHONGIN,THAOTAC,TENBP,MANV,HOTENNV,NHANVIEN";
                 

@@ -1186,8 +1186,8 @@ namespace BralaLio.Admin
                         {
 
                             // First punch of the day. TONGSOPHUT is the literal N'0', so no
-                            // @tongsophut parameter is passed. ghicong is not recomputed, so
-                            // whatever value the field holds is stored.
+                            // @tongsophut parameter is passed, and no time has been worked yet.
+                            ghicong = 0;
                             string str = "insert into chamcong(nhanvien,thaotac,checkin,hethongin,gioquydinh,DITREVESOM,TONGSOPHUT,nuangayfrom,nuangayto,cangayfrom,cangayto,ghicong) values (@nhanvien,@thaotac,"
                                                            + " @checkin,@hethongin,"
                                                            + " @gioquydinh,@ditrevesom,N'0',"
@@ -1278,7 +1278,8 @@ namespace BralaLio.Admin
                         else
                         {
                             // Check-out with no check-in today: TONGSOPHUT is fixed at '0' and
-                            // ghicong keeps its previous value.
+                            // no time has been worked.
+                            ghicong = 0;
                             string str = "insert into chamcong(nhanvien,thaotac,checkin,hethongin,gioquydinh,DITREVESOM,TONGSOPHUT,nuangayfrom,nuangayto,cangayfrom,cangayto,ghicong) values (@nhanvien,@thaotac,"
                                                          + " @checkin,@hethongin,"
                                                          + " @gioquydinh,@ditrevesom,N'0',"

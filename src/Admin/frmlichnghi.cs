@@ -500,8 +500,8 @@ namespace BralaLio.Admin
             // Departments load first, so the department combo has a value before the date setters
             // below fire ValueChanged and trigger locdulieu.
             laybophan();
-            dt_den.Value=DateTime.Now;
-            dt_tu.Value=DateTime.Now;
+            dt_den.Value=DateTime.Today;
+            dt_tu.Value=DateTime.Today;
         }
         private void monthCalendar1_DateChanged(object sender, DateRangeEventArgs e)
         {
@@ -568,8 +568,8 @@ namespace BralaLio.Admin
                 string tv1 = @"select distinct ln.idl[ID],bp.tenbp[Bộ Phận],nv.HOTENNV[Nhân Viên],convert(nvarchar,ln.NGAYNGHI,103) as[Ngày Nghỉ],ln.LYDONGHI[Lý Do],ln.songaynghi[Số Ngày Nghỉ], 'Ghi Chú'=case when ln.nghiduoctinhluong='True' then N'Được Tính Ngày Công' else N'Không Tính Ngày Công' end";
                 // The range bounds are pasted in using DateTime's default ToString, so how the
                 // server reads them depends on the client culture and the server date format.
-                // BETWEEN is inclusive, and both bounds carry the time of day they were set with,
-                // so a record stored at midnight on the start day can fall outside the range.
+                // BETWEEN is inclusive, and both bounds start at today's date, so a record on
+                // the start day falls inside the range.
                 tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and nv.MANV=N'"+chuoisql(txtmanv.Text)+"' and ln.ngaynghi between '"+ dt_tu.Value +"' and '"+ dt_den.Value +"'";
                 DataTable t = tv.Excute_Query(tv1);
                 if (t.Rows.Count > 0)

@@ -47,10 +47,10 @@ namespace BralaLio.UserControl_admin
 
         private void frmluong_khungcskh_Load(object sender, EventArgs e)
         {
-            // Both pickers start at the current moment. The date-filtered queries below use this
+            // Both pickers start at today's date. The date-filtered queries below use this
             // pair as an inclusive BETWEEN range.
-            dtfrom.Value = DateTime.Now;
-            dtto.Value = DateTime.Now;
+            dtfrom.Value = DateTime.Today;
+            dtto.Value = DateTime.Today;
             // The groups must be bound before laydl_theonhom runs, because it reads
             // cmb_nhom.SelectedValue. Binding the DataSource selects the first group.
             laynhom();

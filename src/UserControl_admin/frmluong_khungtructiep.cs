@@ -29,10 +29,10 @@ namespace BralaLio.UserControl_admin
         //-------------------------------------------------------------------------------------------------
         private void frmluong_khungtructiep_Load(object sender, EventArgs e)
         {
-            // Both ends of the range start at the current moment. The user widens the range before
+            // Both ends of the range start at today's date. The user widens the range before
             // the totals mean anything.
-            dtfrom.Value = DateTime.Now;
-            dtto.Value = DateTime.Now;
+            dtfrom.Value = DateTime.Today;
+            dtto.Value = DateTime.Today;
             // Groups must be bound first, because the employee query reads cmb_nhom.SelectedValue.
             // Before binding, that value is null, and Convert.ToString turns null into an empty
             // string.
@@ -88,8 +88,7 @@ namespace BralaLio.UserControl_admin
                 String lenhsql;
                 // DateTime values are put into the SQL text through their default ToString, so the
                 // date format follows the client's culture settings. BETWEEN includes both ends.
-                // Because Load sets both pickers to DateTime.Now, they carry the time of day too,
-                // and the range holds the current instant only until the user changes it.
+                // Load sets both pickers to DateTime.Today, so the range holds its first day.
                 lenhsql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien='" + nhanvien + "'";
                 DataTable ngaycong_checkinout = tv.Excute_Query(lenhsql);
                 if (ngaycong_checkinout.Rows.Count > 0)
@@ -153,8 +152,8 @@ namespace BralaLio.UserControl_admin
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
                 // The standard value is taken from the first tier row of DANKHUNG_QLTTiep for the
-                // employee.
-                lenhsql = "select tieuchuan from dankhung_qlttiep where nhanvien='"+nhanvien+"'";
+                // employee, in the order of the tier's key.
+                lenhsql = "select tieuchuan from dankhung_qlttiep where nhanvien='"+nhanvien+"' order by idqltt";
                 DataTable sql_tieuchuan = tv.Excute_Query(lenhsql);
                 if (sql_tieuchuan.Rows.Count > 0)
                 {
@@ -395,7 +394,7 @@ namespace BralaLio.UserControl_admin
                 String lenhsql;
                 // The bracketed names become grid headers for the tier table. The same rows are
                 // queried again in tinhtienthuong for the lookup.
-                lenhsql = "select DTFROM[Doanh Thu Đạt Từ],DTTO[Doanh Thu Đến],TRICH[Thưởng],TIEUCHUAN[Tiêu Chuẩn] from DANKHUNG_QLTTiep where NHANVIEN='"+nhanvien+"'";
+                lenhsql = "select DTFROM[Doanh Thu Đạt Từ],DTTO[Doanh Thu Đến],TRICH[Thưởng],TIEUCHUAN[Tiêu Chuẩn] from DANKHUNG_QLTTiep where NHANVIEN='"+nhanvien+"' order by IDQLTT";
                 DataTable sql_dt = tv.Excute_Query(lenhsql);
                 if (sql_dt.Rows.Count > 0)
                 {

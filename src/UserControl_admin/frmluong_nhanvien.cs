@@ -34,8 +34,8 @@ namespace BralaLio.UserControl_admin
         /// </summary>
         private void frmluong_nhanvien_Load(object sender, EventArgs e)
         {
-            dtfrom.Value = DateTime.Now;
-            dtto.Value = DateTime.Now;
+            dtfrom.Value = DateTime.Today;
+            dtto.Value = DateTime.Today;
             laynhom();
             laydl_theonhom();
 

@@ -38,8 +38,8 @@ namespace BralaLio.UserControl_admin
 
         private void frmluong_nhomtruong_Load(object sender, EventArgs e)
         {
-            dtfrom.Value = DateTime.Now;
-            dtto.Value = DateTime.Now;
+            dtfrom.Value = DateTime.Today;
+            dtto.Value = DateTime.Today;
 
             laynhom();
             laydl_theonhom();

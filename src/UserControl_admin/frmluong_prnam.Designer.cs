@@ -812,6 +812,7 @@ namespace BralaLio.UserControl_admin
             this.txttientip.ReadOnly = true;
             this.txttientip.Size = new Size(0xaf, 20);
             this.txttientip.TabIndex = 0;
+            this.txttientip.TextChanged += new EventHandler(this.txttientip_TextChanged);
             this.labelX28.BackColor = Color.Transparent;
             this.labelX28.BackgroundStyle.CornerType = eCornerType.Square;
             this.labelX28.Location = new Point(9, 0x11);

@@ -42,10 +42,10 @@ namespace BralaLio.UserControl_admin
 
         private void frmluong_prnam_Load(object sender, EventArgs e)
         {
-            // Both pickers start at the current moment, time included, so until the user changes
-            // them the range is effectively a single instant.
-            dtfrom.Value = DateTime.Now;
-            dtto.Value = DateTime.Now;
+            // Both pickers start at today's date with no time of day, so a picked range holds
+            // its first day.
+            dtfrom.Value = DateTime.Today;
+            dtto.Value = DateTime.Today;
             // The group combo must be bound first, because laydl_theonhom reads
             // cmb_nhom.SelectedValue. The bracket grid is filled only from
             // SelectionChangeCommitted, and that event fires on user changes, not on this binding.
@@ -804,6 +804,11 @@ namespace BralaLio.UserControl_admin
             laytientip();
             laylo_trongtieuchuan();
             laylo_ngoaitieuchuan();
+        }
+
+        private void txttientip_TextChanged(object sender, EventArgs e)
+        {
+            thuclanh();
         }
 
         private void txttruphantram_TextChanged(object sender, EventArgs e)

@@ -45,9 +45,9 @@ namespace BralaLio.UserControl_admin
 
         private void frmluong_prnu_Load(object sender, EventArgs e)
         {
-            // Both pickers start at the current moment, so the default range spans no whole day.
-            dtfrom.Value = DateTime.Now;
-            dtto.Value = DateTime.Now;
+            // Both pickers start at today's date with no time of day, so a range holds its first day.
+            dtfrom.Value = DateTime.Today;
+            dtto.Value = DateTime.Today;
             // The group combo must be bound before laydl_theonhom, which reads its SelectedValue.
             laynhom();
             laydl_theonhom();
@@ -61,8 +61,8 @@ namespace BralaLio.UserControl_admin
                 // order in laydl_theonhom. A null current row throws and is reported by the catch.
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // The dates go into the SQL as DateTime.ToString() text in the current culture, so
-                // the server must read that format. The pickers start at DateTime.Now, so both
-                // bounds carry a time of day.
+                // the server must read that format. The pickers start at DateTime.Today, so the
+                // range holds its first day.
                 string query = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" +dtfrom.Value+"' and '"+dtto.Value+"' and nhanvien='"+sqlstr(_nv)+"'" ;
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)

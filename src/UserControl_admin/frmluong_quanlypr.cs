@@ -256,10 +256,10 @@ namespace BralaLio.UserControl_admin
         /// </param>
         private void frmluong_quanlypr_Load(object sender, EventArgs e)
         {
-            // Both ends start at the same moment, so the first range covers a single instant until
-            // the user changes it.
-            this.dtfrom.Value = DateTime.Now;
-            this.dtto.Value = DateTime.Now;
+            // Both ends start at today's date with no time of day, so a picked range holds its
+            // first day.
+            this.dtfrom.Value = DateTime.Today;
+            this.dtto.Value = DateTime.Today;
             // The group list must be bound before laydl_theonhom reads cmb_nhom.SelectedValue.
             this.laynhom();
             this.laydl_theonhom();

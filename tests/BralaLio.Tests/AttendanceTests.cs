@@ -14,20 +14,21 @@ public class AttendanceTests
 {
     const string TK = "at_admin";
 
-    /// <summary>Two departments (ATBP1 works 00:00:00-23:59:59), an employee in each; ATNV01 has fingerprint 9101.</summary>
+    /// <summary>Two departments (both work 00:00:00-23:59:59), an employee in each; ATNV01 has fingerprint 9101, ATNV02 9102.</summary>
     public AttendanceTests()
     {
         foreach (string t in new[] { "CHAMCONG", "CHECKINOUT", "LICHNGHI" })
             Db.Exec("delete from " + t + " where NHANVIEN in ('ATNV01','ATNV02')");
         Db.Exec("delete from LICHSU where TAIKHOAN=@p0", TK);
-        Db.Exec("delete from IDIFINGERPRINT where EMPID=9101");
-        Db.Exec("delete from GIOLAMVIEC where BOPHAN='ATBP1'");
+        Db.Exec("delete from IDIFINGERPRINT where EMPID in (9101,9102)");
+        Db.Exec("delete from GIOLAMVIEC where BOPHAN in ('ATBP1','ATBP2')");
         Db.Exec("delete from NHANVIEN where MANV in ('ATNV01','ATNV02')");
         Db.Exec("delete from BOPHAN where MABP in ('ATBP1','ATBP2')");
         Db.Exec("insert into BOPHAN(MABP,TENBP) values('ATBP1',N'AT Kho'),('ATBP2',N'AT Bếp')");
         Db.Exec("insert into NHANVIEN(MANV,HOTENNV,BOPHAN,MACHAMCONG) values('ATNV01',N'AT Một','ATBP1',9101),('ATNV02',N'AT Hai','ATBP2',9102)");
-        Db.Exec("insert into IDIFINGERPRINT(EMPID,FINGERINDEX,INDEXVALUE) values(9101,1,1)");
-        Db.Exec("insert into GIOLAMVIEC(BOPHAN,GIOVAO,GIORA,NUANGAYTU,NUANGAYDEN,CANGAYTU,CANGAYDEN) values('ATBP1','00:00:00','23:59:59',60,360,360,432)");
+        Db.Exec("insert into IDIFINGERPRINT(EMPID,FINGERINDEX,INDEXVALUE) values(9101,1,1),(9102,1,1)");
+        Db.Exec("insert into GIOLAMVIEC(BOPHAN,GIOVAO,GIORA,NUANGAYTU,NUANGAYDEN,CANGAYTU,CANGAYDEN) values('ATBP1','00:00:00','23:59:59',60,360,360,432),"
+            + "('ATBP2','00:00:00','23:59:59',60,360,360,432)");
     }
 
     static string[] Cot(DataGridView g, string cot)
@@ -72,6 +73,19 @@ public class AttendanceTests
         Assert.InRange(Convert.ToInt32(ra[0]), vesom - 1, vesom + 1);
         Assert.InRange(Convert.ToInt32(ra[1]), 299, 301);
         Assert.Equal(0.5, Convert.ToDouble(ra[2]));
+        f.Close();
+    }
+
+    [Fact]
+    public void Chamcong_vao_dau_ngay_sau_ra_ca_ngay_cua_nguoi_khac_ghi_cong_0()
+    {
+        var f = new frmchamcong { frmchamcong_taikhoan = TK };
+        Ui.Open(f);
+        Db.Exec("insert into CHAMCONG(NHANVIEN,THAOTAC,CHECKIN,HETHONGIN) values('ATNV01','True',@p0,@p1)", DateTime.Today, DateTime.Now.AddMinutes(-400));
+        Cham(f, "btn_ra", 9101);    // 400 minutes after ATNV01's first check-in: a full day
+        Assert.Equal(1, Convert.ToDouble(Dong(false)[2]));
+        Cham(f, "btn_vao", 9102);   // ATNV02's first punch of the day: no time worked yet
+        Assert.Equal(0, Convert.ToDouble(Db.Query("select GHICONG from CHAMCONG where NHANVIEN='ATNV02'").Rows.Cast<DataRow>().Single()[0]));
         f.Close();
     }
 
@@ -125,6 +139,20 @@ public class AttendanceTests
         });
         Assert.Equal("AT Một", f.txthotennv.Text);
         Assert.Equal(new[] { "ATNV01" }, Cot(g, "Nhân Viên"));
+        f.Close();
+    }
+
+    [Fact]
+    public void Bangcong_mo_tu_menu_hien_cham_cong_hom_nay()
+    {
+        Db.Exec("insert into CHAMCONG(NHANVIEN,THAOTAC,CHECKIN,HETHONGIN,DITREVESOM,TONGSOPHUT,GHICONG) values('ATNV01','True',@p0,@p1,0,0,0)", DateTime.Today, DateTime.Now);
+        Form f = D.Mo("Chấm Công", "Bảng công chi tiết");
+        Ui.Run(() =>
+        {
+            Ui.Get<CheckBoxX>(f, "rdb_toanbo").Checked = true;
+            Ui.Get<CheckBoxX>(f, "chk_theothang").Checked = true;   // "Từ Ngày" with the dates the form starts with
+        });
+        Assert.Equal(new[] { "ATNV01" }, Cot(Ui.Get<DataGridViewX>(f, "dgv_vao"), "Nhân Viên"));
         f.Close();
     }
 

@@ -16,7 +16,7 @@ public class PayrollPrnamTests
     /// revenue bands, and PRNAM1's rows for March 2024. Returns the group's id.</summary>
     static int duLieu()
     {
-        foreach (string bang in new[] { "XEMNHOM_KHUNG", "QUYDINHKY", "CHECKINOUT", "PHUCAPCODINH", "PHUCAPTHEM", "TIENPHAT", "BANGLUONG" })
+        foreach (string bang in new[] { "XEMNHOM_KHUNG", "QUYDINHKY", "CHECKINOUT", "PHUCAPCODINH", "PHUCAPTHEM", "TIENPHAT", "TIENTIP", "BANGLUONG" })
             Db.Exec("delete from " + bang + " where NHANVIEN in ('PRNAM1','PRNAM2')");
         Db.Exec("delete from DANKHUNG_PRNAM where NHOM in (select IDGN from GOMNHOM where TENNHOM=@p0)", Nhom);
         Db.Exec("delete from DANKHUNG_KYMOI where NHOM in (select IDGN from GOMNHOM where TENNHOM=@p0)", Nhom);
@@ -121,6 +121,19 @@ public class PayrollPrnamTests
         f = moForm(nhom, "PRNAM2");
         Assert.Empty(bam(f, "btnthem"));
         Assert.Equal(new double[] { 0, 0, 0 }, new[] { so(f, "txtthanhtien_trongtieuchuan"), so(f, "txtthanhtien_ngoaitieuchuan"), so(f, "txttongtien_lotieuchuan") });
+        f.Close();
+    }
+
+    [Fact]
+    public void ThucLanhCoTienTip_KhiKhongLoTieuChuan()
+    {
+        int nhom = duLieu();
+        Db.Exec("delete from CTDATMONAN where NGUOIKY='PRNAM1'");
+        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT) values('PRNAM1',120000)");
+        var f = moForm(nhom, "PRNAM1");
+        Assert.Empty(bam(f, "btnthem"));
+        // No signed dishes: the net total is 1,550,000 - 50,000 fine = 1,500,000; take-home adds the tip.
+        Assert.Equal(new double[] { 1500000, 120000, 1620000 }, new[] { "txttongcong", "txttientip", "txtthuclanh" }.Select(t => so(f, t)));
         f.Close();
     }
 }

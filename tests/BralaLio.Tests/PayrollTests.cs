@@ -88,7 +88,7 @@ public class PayrollTests
         }
     }
 
-    /// <summary>As the user does: opens the form, picks the group and the employee, sets the month and clicks "Xem".</summary>
+    /// <summary>As the user does: opens the form, picks the group and the employee, sets the month (the pickers keep their time of day) and clicks "Xem".</summary>
     static List<string> Xem(Form f, int nhom, string manv, int thang)
     {
         Ui.Open(f);
@@ -98,8 +98,9 @@ public class PayrollTests
             Ui.Call(f, "cmb_nhom_SelectionChangeCommitted", null, EventArgs.Empty);
             DataGridView dgv = Ui.Get<DataGridView>(f, "dgv_nhanvien");
             dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == manv).Cells[0];
-            Ui.Get<DateTimePicker>(f, "dtfrom").Value = D(thang, 1);
-            Ui.Get<DateTimePicker>(f, "dtto").Value = D(thang, 28);
+            DateTimePicker tu = Ui.Get<DateTimePicker>(f, "dtfrom"), den = Ui.Get<DateTimePicker>(f, "dtto");
+            tu.Value = D(thang, 1) + tu.Value.TimeOfDay;
+            den.Value = D(thang, 28) + den.Value.TimeOfDay;
             Ui.Get<Button>(f, "btnthem").PerformClick();
         });
     }
@@ -170,6 +171,21 @@ public class PayrollTests
     }
 
     [Fact]
+    public void KhungTrucTiep_SuaKhungDau_VanLayTieuChuanKhungDau()
+    {
+        int g = Nhom("PL nhóm trực tiếp sửa", "PL2NV04", true);
+        Khoan("PL2NV04", 11);
+        Db.Exec("insert into DANKHUNG_QLTTIEP(NHANVIEN,DTFROM,DTTO,TRICH,TIEUCHUAN) values('PL2NV04',0,50000,20000,2),('PL2NV04',50000,10000000,90000,4)");
+        int dau = Convert.ToInt32(Db.Query("select min(IDQLTT) from DANKHUNG_QLTTIEP where NHANVIEN='PL2NV04'").Rows[0][0]);
+        Assert.Empty(global::D.Bam(global::D.Mo("Sửa", "Dàn khung quản lý trực tiếp", dau), "btnluu_them", "txttrich", "30000"));
+        var f = new frmluong_khungtructiep();
+        Assert.Empty(Xem(f, g, "PL2NV04", 11));
+        Assert.Equal(2, So(f, "txttieuchuan_dankhung"));
+        Assert.Equal(30000, Convert.ToDouble(Ui.Get<DataGridView>(f, "dgv_khung").Rows[0].Cells["Thưởng"].Value));
+        f.Close();
+    }
+
+    [Fact]
     public void NhomTruong_TinhTheoDoanhThuNhomVaLuu()
     {
         int g = Nhom("PL nhóm trưởng", "PL3NV01", false, "PL3NV02", false);
@@ -221,6 +237,18 @@ public class PayrollTests
         Assert.Equal(new[] { "Cảnh báo: Các lỗi nhập liệu: \n\n Kiểm tra lại ngày công của nhân viên này !" },
             Ui.Run(() => Ui.Get<Button>(f, "btnluu").PerformClick()));
         Assert.Empty(Db.Query("select MABL from BANGLUONG where NHANVIEN='PL1NV02'").Rows);
+        f.Close();
+    }
+
+    [Fact]
+    public void NhanVien_NgayDauKhoang_DuocTinhCong()
+    {
+        int g = Nhom("PL nhóm ngày đầu", "PL1NV04", false);
+        Db.Exec("insert into QUYDINHKY(NHANVIEN,SONGAY) values('PL1NV04',26)");
+        Db.Exec("insert into CHECKINOUT(NGAY,NHANVIEN,GHICONG) values(@p0,'PL1NV04',1)", D(10, 1));
+        var f = new frmluong_nhanvien();
+        Assert.Empty(Xem(f, g, "PL1NV04", 10));
+        Assert.Equal(1, So(f, "txtngaycong"));
         f.Close();
     }
 
