@@ -71,7 +71,7 @@ namespace BralaLio.Admin
                 {
                     double i = 0;
 
-                    i += Math.Round((dt_qdgiovao.Value - dt_checkin.Value).TotalMinutes, 0);
+                    i += Math.Round((dt_checkin.Value - dt_qdgiovao.Value).TotalMinutes, 0);
                     this.txtditre.Text = i.ToString();
 
                 }
@@ -97,7 +97,7 @@ namespace BralaLio.Admin
                 {
                     double i = 0;
 
-                    i += Math.Round((dt_checkout.Value - dt_qdgiora.Value).TotalMinutes, 0);
+                    i += Math.Round((dt_qdgiora.Value - dt_checkout.Value).TotalMinutes, 0);
                     this.txtvesom.Text = i.ToString();
 
                 }
@@ -208,6 +208,7 @@ namespace BralaLio.Admin
         {
             try
             {
+                this.btnok.Enabled = true;
                 string sql = "select ngay,checkin,gioquydinhvao,ditre,checkout,gioquydinhra,vesom,tongsophut,ghicong from checkinout where inc='"+sqltext(this.txtmachamcong.Text)+"'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
@@ -243,9 +244,10 @@ namespace BralaLio.Admin
                     this.txtghicong.Text = "0";
 
                 }
-            }catch(Exception)
+            }catch(Exception ex)
             {
-
+                this.btnok.Enabled = false;
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>

@@ -180,7 +180,7 @@ public class AttendanceTests
             Ui.Get<ButtonX>(s, "btnok").PerformClick();
         });
         DataRow r = Db.Query("select DITRE,VESOM,TONGSOPHUT,GHICONG from CHECKINOUT where INC=@p0", int.Parse(inc)).Rows[0];
-        Assert.Equal(new object[] { -30, -300, 210, 0.5 }, new object[] { Convert.ToInt32(r[0]), Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDouble(r[3]) });
+        Assert.Equal(new object[] { 30, 300, 210, 0.5 }, new object[] { Convert.ToInt32(r[0]), Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDouble(r[3]) });
 
         Ui.Run(() => { g.CurrentCell = g.Rows[1].Cells[0]; Ui.Call(f, "dgv_vao_KeyUp", g, new KeyEventArgs(Keys.Delete)); });
         Assert.Equal(new[] { inc }, Db.Query("select INC from CHECKINOUT where NHANVIEN='ATNV01'").Rows.Cast<DataRow>().Select(o => o[0].ToString()));
