@@ -1,6 +1,7 @@
 using DevComponents.DotNetBar;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -115,22 +116,23 @@ namespace BralaLio.Admin
                     }
                     else
                     {
+                        if (idx_decimal == s.Length - 1)
+                            return;
                         string chuoi_so_le = s.Substring(idx_decimal + 1, 1);
                         if (!String.IsNullOrEmpty(chuoi_so_le))
                         {
                         }
                     }
                     // The text may still hold thousands separators from the last format pass;
-                    // Trim(',') only strips them at the ends, so an inner separator is left to
-                    // double.Parse and the current culture.
-                    double gia = double.Parse(txtluongcoban.Text.Trim(','));
+                    // they are read with the invariant culture, matching the '.' decimal point.
+                    double gia = double.Parse(txtluongcoban.Text.Trim(','), NumberStyles.Number, CultureInfo.InvariantCulture);
                     // Writing Text below raises TextChanged again; clearing the flag first makes
                     // that nested call only move the caret and reset the flag, instead of
                     // reformatting without end.
                     _fSetText = false;
                     // Example: 1234567.5 becomes "1,234,567.5"; a whole number keeps no decimal
                     // part.
-                    txtluongcoban.Text = gia.ToString("0,00.##");
+                    txtluongcoban.Text = gia.ToString("0,00.##", CultureInfo.InvariantCulture);
                 }
                 else
                 {
