@@ -69,6 +69,10 @@ namespace BralaLio.Admin
 
                     int i = s.IndexOf('.');
 
+                    // Chờ nhập chữ số sau dấu '.'
+                    if (i != -1 && i == s.Length - 1)
+                        return;
+
                     if (i != -1)
                     {
                         // Lấy ký tự sau dấu '.'
