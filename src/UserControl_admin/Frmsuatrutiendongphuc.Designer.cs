@@ -96,7 +96,7 @@ namespace BralaLio.UserControl_admin
                 {
 
                     double sotien = double.Parse(txtsotien.Text.Trim(','));
-                    string sql = "update trutiendongphuc set noidung=N'" + txtnoidung.Text.Replace("'", "''") + "',sotiendp=N'" + sotien + "',ngaydongtien=N'" + dt_ngay.Value + "',";
+                    string sql = "update trutiendongphuc set noidung=N'" + txtnoidung.Text.Replace("'", "''") + "',sotiendp=N'" + sotien + "',ngaydongtien=N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss") + "',";
                     sql += " hethong=N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "' where iddp='" + txtid.Text.Replace("'", "''") + "'";
 
                     tv.Excute_NonQuery(sql);
@@ -127,6 +127,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1) return;
                         string after = s.Substring(index + 1, 1);
                         if (!string.IsNullOrEmpty(after))
                         {
