@@ -25,6 +25,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                         if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                          aftercomma=a.Substring(index + 1,1);
                     }
                     double y = Double.Parse(this.txttongdoanhthu.Text.Trim(new char[] {','}));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -619,7 +620,7 @@ namespace BralaLio.UserControl_admin
                             string query1 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query1 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query1 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + manv + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + manv + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             query1 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + nhom + "')";
                             DataTable tb11 = tv.Excute_Query(query1);
 
