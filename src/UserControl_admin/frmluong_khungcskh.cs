@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace BralaLio.UserControl_admin
@@ -105,7 +106,7 @@ namespace BralaLio.UserControl_admin
                 // With no current row this throws NullReferenceException. The catch then shows and
                 // logs it, and the box keeps its old value.
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string s = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'"
+                string s = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'"
                             + " and nhanvien='" + chuoisql(manv) + "'";
                 // An aggregate without GROUP BY returns one row even when nothing matches. SUM is
                 // then NULL, DBNull prints as an empty string, and the check below turns that into
