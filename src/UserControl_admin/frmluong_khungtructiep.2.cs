@@ -181,6 +181,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtmucluong.Text.Trim(new char[] { ',' }));
@@ -223,6 +224,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttienluong.Text.Trim(new char[] { ',' }));
@@ -382,6 +384,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttongdoanhthu.Text.Trim(new char[] { ',' }));
@@ -418,6 +421,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttienchuongtrinh.Text.Trim(new char[] { ',' }));
@@ -454,6 +458,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtdoanhthuconlai.Text.Trim(new char[] { ',' }));
@@ -490,6 +495,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtphucapchung.Text.Trim(new char[] { ',' }));
@@ -525,6 +531,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtphucapkhac.Text.Trim(new char[] { ',' }));
@@ -563,6 +570,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtthuongkhung.Text.Trim(new char[] { ',' }));
@@ -598,6 +606,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtdoanhthutrungbinh.Text.Trim(new char[] { ',' }));
@@ -634,6 +643,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtthanhtien.Text.Trim(new char[] { ',' }));
@@ -669,6 +679,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttienphat.Text.Trim(new char[] { ',' }));
@@ -704,6 +715,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttruno.Text.Trim(new char[] { ',' }));
@@ -738,6 +750,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtdungcu.Text.Trim(new char[] { ',' }));
@@ -772,6 +785,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtdongphuc.Text.Trim(new char[] { ',' }));
@@ -806,6 +820,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtdongquy.Text.Trim(new char[] { ',' }));
@@ -844,6 +859,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttongtien_lotieuchuan.Text.Trim(new char[] { ',' }));
@@ -878,6 +894,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txttongcong.Text.Trim(new char[] { ',' }));
@@ -916,6 +933,7 @@ namespace BralaLio.UserControl_admin
 
                     if (dotPos != -1)
                     {
+                        if (dotPos == val.Length - 1 || val.Substring(dotPos + 1) == "0") return;
                         string decimalPlaces = val.Substring(dotPos + 1, 1);
                     }
                     double result = double.Parse(txtthuclanh.Text.Trim(new char[] { ',' }));
