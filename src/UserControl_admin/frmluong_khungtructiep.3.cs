@@ -36,7 +36,7 @@ namespace BralaLio.UserControl_admin
                             query_tcm += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
                             // Only ordered items with DONGIAMA equal to 0 are counted. Line is
                             // priced as GIAMA times SLMONAN, so 2 of a 35000 item gives 70000.
-                            query_tcm += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query_tcm += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             query_tcm += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoi_sql(cmb_nhom.SelectedValue) + "')";
                             DataTable tb_tcm = tv.Excute_Query(query_tcm);
                             //lấy bảng lố tiêu chuẩn
@@ -257,11 +257,11 @@ namespace BralaLio.UserControl_admin
         {
             string str = "";
             // A blank work-day field passes this check. It is only rejected when it holds a number
-            // of zero or less. Non-numeric text throws here, before the try in the save handler.
+            // of zero or less. Non-numeric text is rejected the same way.
             if (txtngaycong.Text != "")
             {
-                double soluong = double.Parse(txtngaycong.Text.ToString());
-                if (soluong <= 0)
+                double soluong;
+                if (!double.TryParse(txtngaycong.Text.ToString(), out soluong) || soluong <= 0)
                 {
                     str += "\n Kiểm tra lại ngày công của nhân viên này !";
                 }
