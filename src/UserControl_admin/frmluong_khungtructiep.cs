@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Globalization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CrystalDecisions.CrystalReports.Engine;
@@ -86,10 +87,10 @@ namespace BralaLio.UserControl_admin
                 // doubled so the code stays inside its SQL string literal.
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
-                // DateTime values are put into the SQL text through their default ToString, so the
-                // date format follows the client's culture settings. BETWEEN includes both ends.
+                // DateTime values are put into the SQL text in a fixed yyyyMMdd HH:mm:ss format, so
+                // the date format does not depend on the client's culture. BETWEEN includes both ends.
                 // Load sets both pickers to DateTime.Today, so the range holds its first day.
-                lenhsql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien='" + nhanvien + "'";
+                lenhsql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "' and nhanvien='" + nhanvien + "'";
                 DataTable ngaycong_checkinout = tv.Excute_Query(lenhsql);
                 if (ngaycong_checkinout.Rows.Count > 0)
                 {
@@ -613,8 +614,8 @@ namespace BralaLio.UserControl_admin
                         // upper bound DTTO is exclusive. Example: with tiers 0–10,000,000 and
                         // 10,000,000–20,000,000, an average of exactly 10,000,000 matches only the
                         // second tier. The number is put into the filter text through
-                        // Double.ToString, so it takes the current culture's format.
-                        String query = "DTFROM <= " + dtconlai + " AND " + dtconlai + "< DTTO";
+                        // Double.ToString with the invariant culture, as the filter syntax expects.
+                        String query = "DTFROM <= " + dtconlai.ToString(CultureInfo.InvariantCulture) + " AND " + dtconlai.ToString(CultureInfo.InvariantCulture) + "< DTTO";
                         DataRow[] foundAuthors = mantory.Select(query);
                         for (int i = 0; i < foundAuthors.Length; i++)
                         {
@@ -697,8 +698,8 @@ namespace BralaLio.UserControl_admin
                     // to whole units. Example: base 6,000,000, 26 standard days, 24 days counted
                     // gives 6,000,000 / 26 * 24 = 5,538,461.54, shown as 5538462. Math.Round with
                     // no mode rounds halves to the nearest even number, so 0.5 goes to 0 and 1.5
-                    // to 2.
-                    tienluong = tienluong + Math.Round(((mucluong / kyquydinh) * ngaytong), 0);
+                    // to 2. With 0 standard days the wage stays 0 instead of Infinity or NaN.
+                    tienluong = tienluong + (kyquydinh > 0 ? Math.Round(((mucluong / kyquydinh) * ngaytong), 0) : 0);
                     txttienluong.Text = tienluong.ToString();
                 }
                 catch (Exception ex)
