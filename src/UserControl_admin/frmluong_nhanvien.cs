@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using CauHinhSerVer_version2;
@@ -90,10 +91,10 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                // The dates are concatenated with the current culture's DateTime.ToString,
-                // including the time of day, so the server must parse that format. BETWEEN
+                // The dates are written as MM/dd/yyyy without the time of day, the same
+                // pattern used when saving. BETWEEN
                 // includes both bounds.
-                string sql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien='" + chuoi_sql(manv) + "'";
+                string sql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "' and nhanvien='" + chuoi_sql(manv) + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -551,9 +552,9 @@ namespace BralaLio.UserControl_admin
                     // value used is the one the user sees.
                     double tongngaycong = double.Parse(txttongngaycong.Text.ToString());
                     double tienluongthuclanh = 0;
-                    // Dividing a double by zero required days yields Infinity or NaN rather than
-                    // throwing, so this catch does not run in that case.
-                    tienluongthuclanh = tienluongthuclanh + (Math.Round((mucluong / songaytinhluong) * tongngaycong, 0));
+                    // Dividing a double by zero required days would yield Infinity or NaN rather
+                    // than throwing, so the salary stays 0 in that case.
+                    tienluongthuclanh = tienluongthuclanh + (songaytinhluong > 0 ? Math.Round((mucluong / songaytinhluong) * tongngaycong, 0) : 0);
                     txttienluong.Text = tienluongthuclanh.ToString();
                 }
                 catch (Exception ex)
