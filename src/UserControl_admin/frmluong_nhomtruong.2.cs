@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using CauHinhSerVer_version2;
@@ -43,6 +44,8 @@ namespace BralaLio.UserControl_admin
 
             laynhom();
             laydl_theonhom();
+            laybophan_theonhom();
+            laykhungthuong();
            
         }
 
@@ -54,9 +57,9 @@ namespace BralaLio.UserControl_admin
                 // When the grid has no current row, CurrentRow is null, so this throws and the
                 // catch shows the message.
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // The range values are written with DateTime.ToString, so their format follows the
-                // current culture and includes the time of day.
-                string sqlfrom = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '"+dtfrom.Value+"' and '"+dtto.Value+"' and nhanvien='" + chuoisql(manv) + "'";
+                // The range values are written in ISO 8601 form with the invariant culture, and the
+                // start of the range is taken from midnight of its day.
+                string sqlfrom = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '"+dtfrom.Value.Date.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)+"' and '"+dtto.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)+"' and nhanvien='" + chuoisql(manv) + "'";
                 DataTable dtngaucong = tv.Excute_Query(sqlfrom);
 
                 // A SUM with no GROUP BY always returns one row, holding NULL when nothing
@@ -897,7 +900,7 @@ namespace BralaLio.UserControl_admin
         /// <summary>
         /// Order matters. Days worked and the period length are loaded before tinhtienluong, and
         /// tinhtienluong also needs the paid-leave count loaded just before it. laytongdoanhthu
-        /// only runs if txtbophan1 and txtbophan2 were filled by a group change.
+        /// only runs if txtbophan1 and txtbophan2 were filled for the selected group.
         /// </summary>
         private void btnthem_Click(object sender, EventArgs e)
         {
