@@ -28,6 +28,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -72,6 +73,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -89,7 +91,8 @@ namespace BralaLio.UserControl_admin
             {
                 MessageBox.Show(ex.Message, "Giá trị nhập vào là số.");
             }
-            // This runs on every path except the empty-text return, including after an error. When
+            // This runs on every path except the early returns for empty text or a trailing point,
+            // including after an error. When
             // the text was reformatted, it runs once in the nested call and again here.
             thanhtien();
         }
@@ -107,6 +110,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -140,6 +144,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -173,6 +178,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -207,6 +213,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -240,6 +247,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -271,6 +279,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -301,6 +310,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -331,6 +341,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -364,6 +375,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -398,6 +410,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -431,6 +444,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -464,6 +478,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -497,6 +512,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
+                        if (viTriDauCham == textNumber.Length - 1) return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -551,10 +567,10 @@ namespace BralaLio.UserControl_admin
                             string sql1 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             sql1 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             sql1 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            // BETWEEN includes both ends. The dates go in as DateTime.ToString()
-                            // text in the current culture, and the server converts that text back
-                            // to dates.
-                            sql1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            // BETWEEN includes both ends. The dates go in as yyyyMMdd text, which
+                            // the server reads the same way in any language setting, and
+                            // converts back to dates.
+                            sql1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                             // DONGIAMA=0 keeps only lines with a zero unit price. IN keeps menus
                             // listed for the group.
                             sql1 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoisql(cmb_nhom.SelectedValue) + "')";
@@ -567,7 +583,7 @@ namespace BralaLio.UserControl_admin
                             string sql2 = "select top " + tieuchuan.ToString(CultureInfo.InvariantCulture) + " CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             sql2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             sql2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            sql2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            sql2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                             sql2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoisql(cmb_nhom.SelectedValue) + "') order by db.NGAYDAT asc";
                             DataTable tbl2 = tv.Excute_Query(sql2);
 
@@ -583,7 +599,7 @@ namespace BralaLio.UserControl_admin
                             string sql2 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             sql2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             sql2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            sql2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            sql2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                             sql2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoisql(cmb_nhom.SelectedValue) + "') order by db.NGAYDAT asc";
                             DataTable dt2 = tv.Excute_Query(sql2);
                             dgv_lotieuchuan.DataSource = dt2;
@@ -664,7 +680,7 @@ namespace BralaLio.UserControl_admin
                     string sql2 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                     sql2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                     sql2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                    sql2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                    sql2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                     // If the subquery returns any NULL MENU, NOT IN matches no row and the list
                     // comes back empty.
                     sql2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA NOT IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoisql(cmb_nhom.SelectedValue) + "')";
