@@ -21,6 +21,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (dotpos == str.Length - 1) return;
                         after = str.Substring(dotpos + 1, 1);
                         if (!string.IsNullOrEmpty(after))
                         { }
@@ -55,6 +56,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (dotpos == str.Length - 1) return;
                         after = str.Substring(dotpos + 1, 1);
                         if (!string.IsNullOrEmpty(after))
                         { }
@@ -81,7 +83,7 @@ namespace BralaLio.UserControl_admin
             double dcong;
             if (txtngaycong.Text != "")
             {
-                dcong = double.Parse(txtngaycong.Text.ToString());
+                if (!double.TryParse(txtngaycong.Text.ToString(), out dcong)) dcong = 0;
                 if (dcong <= 0)
                 {
                     a += "\n Kiểm tra lại ngày công của nhân viên này !";
