@@ -45,6 +45,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -96,6 +98,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -142,6 +146,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -186,6 +192,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -229,6 +237,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -272,6 +282,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -316,6 +328,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -358,6 +372,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -400,6 +416,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -442,6 +460,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -484,6 +504,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -526,6 +548,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -570,6 +594,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -613,6 +639,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -657,6 +685,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
@@ -698,6 +728,8 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (index == s.Length - 1)
+                            return;
                         s2 = s.Substring(index + 1, 1);
 
                         if (s2 != null && s2 != "")
