@@ -58,6 +58,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (k == tc.Length - 1) { return; }
                         y = tc.Substring(k + 1, 1);
                         if (!string.IsNullOrEmpty(y))
                         { }
@@ -98,8 +99,7 @@ namespace BralaLio.UserControl_admin
             double a;
             if (txtngaycong.Text != "")
             {
-                a = double.Parse(txtngaycong.Text.ToString());
-                if (a <= 0)
+                if (!double.TryParse(txtngaycong.Text.ToString(), out a) || a <= 0)
                 {
                     s = s + "\n Kiểm tra lại ngày công của nhân viên này !";
                 }
