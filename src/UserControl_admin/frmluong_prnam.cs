@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -64,10 +65,9 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
-                // BETWEEN includes both ends. The DateTime values go into the SQL as text in the
-                // current culture's format, so the server has to be able to read that format. They
-                // also carry the time of day, not just the date.
-                string sql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien='" + manv + "'";
+                // BETWEEN includes both ends. The dates go into the SQL in the unambiguous
+                // yyyyMMdd form, from the start of the first day to the end of the last day.
+                string sql = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" + dtfrom.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and '" + dtto.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + " 23:59:59' and nhanvien='" + manv + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 // A SUM with no GROUP BY always returns exactly one row. When nothing matches,
                 // that row holds NULL, so the real "no data" case is the blank check below, not
@@ -642,9 +642,11 @@ namespace BralaLio.UserControl_admin
                     double tongcong = double.Parse(txttongngaycong.Text.ToString());
                     double tien = 0;
                     // For example, 6,000,000 / 26 × 24 = 5,538,461.54, which rounds to 5,538,462.
-                    // If the required days are 0, double division gives Infinity or NaN instead of
-                    // throwing, so that value is displayed.
-                    tien = tien + Math.Round(((sotien / ngayquydinh) * tongcong), 0);
+                    // If the required days are 0, the salary is left at 0.
+                    if (ngayquydinh != 0)
+                    {
+                        tien = tien + Math.Round(((sotien / ngayquydinh) * tongcong), 0);
+                    }
                     txttienluong.Text = tien.ToString();
                 }
                 catch (Exception ex)
