@@ -38,6 +38,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -88,6 +90,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -131,6 +135,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -173,6 +179,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -217,6 +225,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -259,6 +269,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -301,6 +313,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -343,6 +357,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -384,6 +400,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -425,6 +443,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -467,6 +487,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -508,6 +530,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -550,6 +574,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -592,6 +618,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -638,6 +666,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -678,6 +708,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (viTriDauPhay == sgt.Length - 1)
+                            return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
                         {
@@ -738,10 +770,10 @@ namespace BralaLio.UserControl_admin
                             string query1 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query1 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query1 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            // The dates are spliced in through DateTime.ToString() under the
-                            // current culture, so the server must read that form as a date.
+                            // The dates are spliced in as yyyyMMdd, a form the server reads
+                            // the same under any language setting.
                             // BETWEEN includes both ends.
-                            query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd") + "' and '" + dtto.Value.ToString("yyyyMMdd") + "'";
                             // Only lines with DONGIAMA=0 are listed. IN here and NOT IN in
                             // laylo_ngoaitieuchuan split those lines by whether the menu belongs
                             // to the chosen group.
@@ -752,7 +784,7 @@ namespace BralaLio.UserControl_admin
                             string query2 = "select top " + txttieuchuan_dankhung.Text + " CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd") + "' and '" + dtto.Value.ToString("yyyyMMdd") + "'";
                             // The ORDER BY on NGAYDAT makes TOP take the earliest orders. query1
                             // has no ORDER BY, so its row order is not fixed.
                             query2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sql_chuoi(cmb_nhom.SelectedValue) + "') order by db.NGAYDAT asc";
@@ -765,7 +797,7 @@ namespace BralaLio.UserControl_admin
                             string query2 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd") + "' and '" + dtto.Value.ToString("yyyyMMdd") + "'";
                             query2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sql_chuoi(cmb_nhom.SelectedValue) + "') order by db.NGAYDAT asc";
                             DataTable tb_tieuchuan2 = tv.Excute_Query(query2);
                             dgv_lotieuchuan.DataSource = tb_tieuchuan2;
@@ -841,7 +873,7 @@ namespace BralaLio.UserControl_admin
                     string query2 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                     query2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                     query2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                    query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                    query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sql_chuoi(xem_nhanvien) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd") + "' and '" + dtto.Value.ToString("yyyyMMdd") + "'";
                     query2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA NOT IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sql_chuoi(cmb_nhom.SelectedValue) + "')";
                     DataTable tb_ngoaitieuchuan = tv.Excute_Query(query2);
                     dgv_ngoaitieuchuan.DataSource = tb_ngoaitieuchuan;
