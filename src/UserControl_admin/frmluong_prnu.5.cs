@@ -67,6 +67,11 @@ namespace BralaLio.UserControl_admin
                     int index = str.IndexOf('.');
                     if (index != -1)
                     {
+                        // A trailing decimal point is left as typed until the next digit arrives.
+                        if (index == str.Length - 1)
+                        {
+                            return;
+                        }
                         string str2 = str.Substring(index + 1, 1);
                     }
                     // Trim(',') strips only leading and trailing commas. Inner group separators
@@ -103,8 +108,8 @@ namespace BralaLio.UserControl_admin
 
         /// <summary>
         /// Returns the sentinel "ok" when there are no problems, otherwise every message joined by
-        /// newlines. An empty day count skips the day check, but a non-numeric one throws from
-        /// double.Parse.
+        /// newlines. An empty day count skips the day check, and a non-numeric one is reported as a
+        /// problem.
         /// </summary>
         private string kiemtra_giatrinhap()
         {
@@ -112,8 +117,7 @@ namespace BralaLio.UserControl_admin
             double num = 0.0;
             if (this.txtngaycong.Text != "")
             {
-                num = double.Parse(this.txtngaycong.Text.ToString());
-                if (num <= 0.0)
+                if (!double.TryParse(this.txtngaycong.Text.ToString(), out num) || num <= 0.0)
                 {
                     str += "\n Kiểm tra lại ngày công của nhân viên này !";
                 }
