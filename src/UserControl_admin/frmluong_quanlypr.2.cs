@@ -872,9 +872,9 @@ namespace BralaLio.UserControl_admin
                             _query_select += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             _query_select += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
                             _query_select += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + _manv + "'";
-                            // The date bounds are the picker values turned into text in the
-                            // current culture, so SQL Server has to read them in that form.
-                            _query_select += " and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            // The date bounds are the picker dates written as yyyyMMdd, a form
+                            // SQL Server reads the same way under any language setting.
+                            _query_select += " and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             _query_select += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + _nhom + "')";
                             DataTable dt_allmonan = tv.Excute_Query(_query_select);
                             // TOP takes the allowance formatted with the invariant culture, so a
@@ -883,7 +883,7 @@ namespace BralaLio.UserControl_admin
                             _query_kymoi += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             _query_kymoi += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
                             _query_kymoi += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + _manv + "'";
-                            _query_kymoi += " and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            _query_kymoi += " and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             // Ascending order by sign time decides which N items count as the
                             // earliest.
                             _query_kymoi += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + _nhom + "') order by db.NGAYDAT asc";
@@ -899,7 +899,7 @@ namespace BralaLio.UserControl_admin
                             _query_kymoi += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             _query_kymoi += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
                             _query_kymoi += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + _manv + "'";
-                            _query_kymoi += " and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            _query_kymoi += " and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             _query_kymoi += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + _nhom + "') order by db.NGAYDAT asc";
                             DataTable dt_lamoi = tv.Excute_Query(_query_kymoi);
                             // With no positive allowance, the grid shows the full ordered list.
