@@ -67,9 +67,9 @@ namespace BralaLio.UserControl_admin
                     string sqlngoaitieuchuanthreestar = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                     sqlngoaitieuchuanthreestar += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                     sqlngoaitieuchuanthreestar += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                    // Only bookings whose date falls between the two pickers are taken, in their
-                    // default string form.
-                    sqlngoaitieuchuanthreestar += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + thaynhaydon_sql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                    // Only bookings whose date falls between the two pickers' days are taken, the
+                    // same range as the list within the standard.
+                    sqlngoaitieuchuanthreestar += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + thaynhaydon_sql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' and '" + dtto.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     // Keeps items signed at unit price 0 whose menu is not in the selected group's
                     // DANKHUNG_KYMOI list.
                     sqlngoaitieuchuanthreestar += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA NOT IN (select MENU from DANKHUNG_KYMOI where NHOM='" + thaynhaydon_sql(Convert.ToString(cmb_nhom.SelectedValue));
@@ -260,8 +260,8 @@ namespace BralaLio.UserControl_admin
             // above zero.
             if (txtngaycong.Text != "")
             {
-                double sothapphan_ngaycong = double.Parse(txtngaycong.Text.ToString());
-                if (sothapphan_ngaycong <= 0)
+                double sothapphan_ngaycong;
+                if (!double.TryParse(txtngaycong.Text.ToString(), out sothapphan_ngaycong) || sothapphan_ngaycong <= 0)
                 {
                     kiemtra += "\n Kiểm tra lại ngày công của nhân viên này !";
                 }
