@@ -4,6 +4,7 @@ namespace BralaLio.UserControl_admin
 
     using System;
     using System.Data;
+    using System.Globalization;
     using System.Windows.Forms;
 
     using CauHinhSerVer_version2;
@@ -330,10 +331,10 @@ namespace BralaLio.UserControl_admin
                 // When no staff row is selected, CurrentRow is null. The exception this raises is
                 // caught below and shown as the error box.
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // Both dates are joined into the SQL as their current-culture DateTime text, time
-                // of day included. SQL Server must read that form, and BETWEEN includes both ends.
+                // Both dates are joined into the SQL as ISO 8601 text, time of day included, which
+                // SQL Server reads the same way under any language. BETWEEN includes both ends.
                 string query = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '"
-                               + this.dtfrom.Value + "' and '" + this.dtto.Value + "' and nhanvien='" + thaydaunhay(manv) + "'";
+                               + this.dtfrom.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "' and '" + this.dtto.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "' and nhanvien='" + thaydaunhay(manv) + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 // SUM with no GROUP BY always returns exactly one row. When nothing matches, that
                 // row holds NULL, which turns into empty text, and the check below replaces it
