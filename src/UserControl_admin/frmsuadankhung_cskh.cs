@@ -63,10 +63,10 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        // Throws ArgumentOutOfRangeException when the dot is the last character,
-                        // so typing "12." shows the number error box; the value of z is not used
-                        // afterwards.
-                        string z = y.Substring(dot + 1, 1);
+                        // A trailing dot, or a trailing zero after the dot, is left as typed so
+                        // the next digit can follow.
+                        string z = y.Substring(dot + 1);
+                        if (z.Length == 0 || z.EndsWith("0")) return;
                         if (!string.IsNullOrEmpty(z))
                         {
 
@@ -114,6 +114,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (dot == y.Length - 1) return;
                         string z = y.Substring(dot + 1, 1);
                         if (!string.IsNullOrEmpty(z))
                         {
@@ -154,6 +155,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (dot == y.Length - 1) return;
                         string z = y.Substring(dot + 1, 1);
                         if (!string.IsNullOrEmpty(z))
                         {
