@@ -63,6 +63,8 @@ namespace BralaLio.UserControl_admin
                     int iDot = text.IndexOf('.');
                     if (iDot != -1)
                     {
+                        if (iDot == text.Length - 1)
+                            return;
                         string bacSau = text.Substring(iDot + 1, 1);
                     }
 
@@ -108,6 +110,8 @@ namespace BralaLio.UserControl_admin
                     int iDot = text.IndexOf('.');
                     if (iDot != -1)
                     {
+                        if (iDot == text.Length - 1)
+                            return;
                         string bacSau = text.Substring(iDot + 1, 1);
                     }
 
@@ -144,6 +148,8 @@ namespace BralaLio.UserControl_admin
                     int iDot = text.IndexOf('.');
                     if (iDot != -1)
                     {
+                        if (iDot == text.Length - 1)
+                            return;
                         string bacSau = text.Substring(iDot + 1, 1);
                     }
 
