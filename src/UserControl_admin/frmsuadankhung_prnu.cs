@@ -65,9 +65,10 @@ namespace BralaLio.UserControl_admin
                     if (string.IsNullOrEmpty(t)) return;
 
                     int i = t.IndexOf('.');
-                    // If there is no dot, i is -1 and this reads the first character. If the text
-                    // ends in '.', this throws, so a trailing dot stays unformatted until a digit
-                    // follows it.
+                    if (i >= 0 && (i == t.Length - 1 || t.EndsWith("0"))) return;
+                    // If there is no dot, i is -1 and this reads the first character. A trailing
+                    // dot, or a decimal part ending in zero, returns above and stays unformatted
+                    // until another digit follows it.
                     string afterPoint = t.Substring(i + 1, 1);
 
                     // Parsing here rather than reading afterPoint is what rejects bad text; the
@@ -105,6 +106,7 @@ namespace BralaLio.UserControl_admin
                     if (string.IsNullOrEmpty(t)) return;
 
                     int i = t.IndexOf('.');
+                    if (i >= 0 && (i == t.Length - 1 || t.EndsWith("0"))) return;
                     string afterPoint = t.Substring(i + 1, 1);
 
                     double b = Double.Parse(this.txtden.Text.Trim(',').ToString());
@@ -133,6 +135,7 @@ namespace BralaLio.UserControl_admin
                     if (string.IsNullOrEmpty(t)) return;
 
                     int i = t.IndexOf('.');
+                    if (i >= 0 && (i == t.Length - 1 || t.EndsWith("0"))) return;
                     string afterPoint = t.Substring(i + 1, 1);
 
                     double b = Double.Parse(this.txtmucluong.Text.Trim(',').ToString());
