@@ -66,6 +66,8 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputdtu.IndexOf('.');
                     if (decimalIndex != -1)
                     {
+                        if (decimalIndex == inputdtu.Length - 1)
+                            return;
                         string decimalPart = inputdtu.Substring(decimalIndex + 1, 1);
                     }
                     // Trim drops only leading and trailing commas; inner group separators are
@@ -109,6 +111,8 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputden.IndexOf('.');
                     if (decimalIndex != -1)
                     {
+                        if (decimalIndex == inputden.Length - 1)
+                            return;
                         string decimalPart = inputden.Substring(decimalIndex + 1, 1);
                     }
                     double den = double.Parse(txtden.Text.Trim(new char[] { ',' }));
@@ -143,6 +147,8 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputmucluong.IndexOf('.');
                     if (decimalIndex != -1)
                     {
+                        if (decimalIndex == inputmucluong.Length - 1)
+                            return;
                         string decimalPart = inputmucluong.Substring(decimalIndex + 1, 1);
                     }
                     double mucluong = double.Parse(txtmucluong.Text.Trim(new char[] { ',' }));
@@ -177,6 +183,8 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputthuong.IndexOf('.');
                     if (decimalIndex != -1)
                     {
+                        if (decimalIndex == inputthuong.Length - 1)
+                            return;
                         string decimalPart = inputthuong.Substring(decimalIndex + 1, 1);
                     }
                     double thuong = double.Parse(txttrich.Text.Trim(new char[] { ',' }));
