@@ -93,9 +93,11 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == text.Length - 1) return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
+                            if (phan == "0") return;
                         }
                     }
                     // The format keeps at least two integer digits and up to two decimals. For
@@ -134,9 +136,11 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == text.Length - 1) return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
+                            if (phan == "0") return;
                         }
                     }
                     double so = double.Parse(txtden.Text.Trim(','));
@@ -169,9 +173,11 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == text.Length - 1) return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
+                            if (phan == "0") return;
                         }
                     }
                     double so = double.Parse(txtmucluong.Text.Trim(','));
@@ -204,9 +210,11 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == text.Length - 1) return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
+                            if (phan == "0") return;
                         }
                     }
                     double so = double.Parse(txttrich.Text.Trim(','));
