@@ -29,7 +29,7 @@ namespace BralaLio.UserControl_admin
                     int dot = value.IndexOf('.');
                     // A trailing '.' is left alone so the user can go on typing decimals. Parsing
                     // and reformatting "12." would drop the dot.
-                    if (dot != -1 && dot == value.Length - 1) return;
+                    if (dot != -1 && (dot == value.Length - 1 || value.EndsWith("0"))) return;
                     // Trim(',') strips only leading or trailing commas. Inner group separators are
                     // left for double.Parse under the current culture, and any parse failure lands
                     // in the catch below.
@@ -64,7 +64,7 @@ namespace BralaLio.UserControl_admin
                     string value = this.txtden.Text;
                     if (String.IsNullOrEmpty(value)) return;
                     int dot = value.IndexOf('.');
-                    if (dot != -1 && dot == value.Length - 1) return;
+                    if (dot != -1 && (dot == value.Length - 1 || value.EndsWith("0"))) return;
                     double d = double.Parse(this.txtden.Text.Trim(','));
                     _den = false;
                     this.txtden.Text = d.ToString("0,00.##");
@@ -93,7 +93,7 @@ namespace BralaLio.UserControl_admin
                     string value = this.txttrich.Text;
                     if (String.IsNullOrEmpty(value)) return;
                     int dot = value.IndexOf('.');
-                    if (dot != -1 && dot == value.Length - 1) return;
+                    if (dot != -1 && (dot == value.Length - 1 || value.EndsWith("0"))) return;
                     double d = double.Parse(this.txttrich.Text.Trim(','));
                     _fthuong = false;
                     this.txttrich.Text = d.ToString("0,00.##");
