@@ -48,6 +48,7 @@ namespace BralaLio.UserControl_admin
         {
             try
             {
+                object chon_cu = cmb_loaipc.SelectedValue;
                 string sql = "select * from quy";
                 DataTable dt = tv.Excute_Query(sql);
                 cmb_loaipc.DataSource = dt;
@@ -56,6 +57,8 @@ namespace BralaLio.UserControl_admin
                 // SelectedIndex = 0 throws on an empty table, and the catch then shows the error
                 // instead of leaving the combo half bound.
                 cmb_loaipc.SelectedIndex = 0;
+                if (chon_cu != null)
+                    cmb_loaipc.SelectedValue = chon_cu;
             }
             catch (Exception er)
             {
