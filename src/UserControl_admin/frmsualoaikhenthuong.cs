@@ -47,6 +47,8 @@ namespace BralaLio.UserControl_admin
                     int intSeparator = strng.IndexOf('.');
                     if (intSeparator != -1)
                     {
+                        if (strng.EndsWith(".") || strng.EndsWith("0"))
+                            return;
                         string test = strng.Substring(intSeparator + 1, 1);
                         if (!string.IsNullOrEmpty(test))
                         {
@@ -123,7 +125,7 @@ namespace BralaLio.UserControl_admin
                     // group separators.
                     double dl = double.Parse(txtsotien.Text.Trim(','));
                     string kt_loaisua = "update loaikhenthuong set tenloaikt=N'" + this.txttenloai.Text.Replace("'", "''") + "',sotienkt=N'" + dl.ToString() + "',";
-                    kt_loaisua = kt_loaisua + " ngayad=N'" + dt_ngay.Value + "',hethong=N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "' where idlkt='" + this.txtid.Text.Replace("'", "''") + "'";
+                    kt_loaisua = kt_loaisua + " ngayad=N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',hethong=N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "' where idlkt='" + this.txtid.Text.Replace("'", "''") + "'";
                     tv.Excute_NonQuery(kt_loaisua);
                     label_thongbao.Text = "Sửa Thành Công !";
                     this.Close();
