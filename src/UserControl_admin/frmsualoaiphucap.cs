@@ -64,7 +64,7 @@ namespace BralaLio.UserControl_admin
                     // whatever Parse accepts from the formatted text.
                     sotien = double.Parse(txtsotien.Text.Trim(new char[] { ',' }));
                     string s1;
-                    s1 = "update loaiphucap set tenloaipc=N'" + txttenloai.Text.Replace("'", "''") + "',sotienpc=N'" + sotien.ToString() + "',ngayapdung=N'" + dt_ngay.Value + "',";
+                    s1 = "update loaiphucap set tenloaipc=N'" + txttenloai.Text.Replace("'", "''") + "',sotienpc=N'" + sotien.ToString() + "',ngayapdung=N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss") + "',";
                     // The timestamp uses a fixed month-first format regardless of the UI culture.
                     s1 += " hethong=N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "' where idlpc='" + txtid.Text.Replace("'", "''") + "'";
                     tv.Excute_NonQuery(s1);
@@ -94,6 +94,7 @@ namespace BralaLio.UserControl_admin
                     int loc = txt.IndexOf('.');
                     if (loc != -1)
                     {
+                        if (loc == txt.Length - 1) return;
                         string a = txt.Substring(loc + 1, 1);
                     }
                     // Trim only strips commas at the ends, so a grouped value such as "1,234"
