@@ -49,10 +49,10 @@ namespace BralaLio.UserControl_admin
                         if (index == -1) { }
                         else
                         {
-                            // Reads one character after the dot; when the dot is last, Substring
-                            // throws and the catch shows the message box.
-                            string sCheck = s.Substring(index + 1, 1);
-                            if (!string.IsNullOrEmpty(sCheck)) { }
+                            // Reads what follows the dot; when the dot is last, the text is left
+                            // as typed so decimals can follow.
+                            string sCheck = s.Substring(index + 1);
+                            if (string.IsNullOrEmpty(sCheck)) return;
                         }
 
                     }
