@@ -73,8 +73,10 @@ namespace BralaLio.UserControl_admin
         private void cmb_loaipc_DropDown(object sender, EventArgs e)
         {
             // Every drop-down reloads all groups from gomnhom, replacing the single current-group
-            // row, so the current selection resets to the first group.
+            // row; the current selection is restored after the reload.
+            object chon = cmb_loaipc.SelectedValue;
             layloaiphucap_all();
+            if (chon != null) cmb_loaipc.SelectedValue = chon;
         }
 
         private void btnluu_them_Click(object sender, EventArgs e)
