@@ -183,6 +183,10 @@ namespace BralaLio.UserControl_admin
                     int num = text.IndexOf('.');
                     if (num != -1)
                     {
+                        if (num == text.Length - 1)
+                        {
+                            return;
+                        }
                         string chuso = text.Substring(num + 1, 1);
                         if (!string.IsNullOrEmpty(chuso))
                         {
@@ -211,8 +215,13 @@ namespace BralaLio.UserControl_admin
         private void cmb_loaipc_DropDown(object sender, EventArgs e)
         {
             // Rebinds the combo to every allowance type each time it opens, replacing the
-            // single-type list loaded at startup.
+            // single-type list loaded at startup. The current choice is kept.
+            object chon = cmb_loaipc.SelectedValue;
             layloaiphucap_all();
+            if (chon != null)
+            {
+                cmb_loaipc.SelectedValue = chon;
+            }
         }
     }
 }
