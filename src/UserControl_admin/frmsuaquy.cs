@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using System.Windows.Forms;
 using CauHinhSerVer_version2;
 
@@ -24,6 +25,8 @@ namespace BralaLio.UserControl_admin
                     if (String.IsNullOrEmpty(value))
                         return;
                     int present = value.IndexOf('.');
+                    if (present == value.Length - 1)
+                        return;
                     if (present != -1)
                     {
                         string chuoi = value.Substring(present + 1, 1);
@@ -91,7 +94,7 @@ namespace BralaLio.UserControl_admin
                 try
                 {
                     double sotien = double.Parse(txtsotien.Text.Trim(','));
-                    string sql = "update quy set tenquy=N'" + txttenloai.Text.Replace("'", "''") + "',sotienq=N'" + sotien.ToString() + "',ngay=N'" + dt_ngay.Value + "',";
+                    string sql = "update quy set tenquy=N'" + txttenloai.Text.Replace("'", "''") + "',sotienq=N'" + sotien.ToString(CultureInfo.InvariantCulture) + "',ngay=N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     sql += " hethong=N'" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "' where idtq='" + txtid.Text.Replace("'", "''") + "'";
                     tv.Excute_NonQuery(sql);
                     label_thongbao.Text = "Sửa Thành Công !";
