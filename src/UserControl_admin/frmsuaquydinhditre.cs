@@ -354,6 +354,10 @@ namespace BralaLio.UserControl_admin
                         string str2;
                         if (index != -1)
                         {
+                            if (index == str.Length - 1)
+                            {
+                                return;
+                            }
                             str2 = str.Substring(index + 1, 1);
                         }
                         // "0,00.##" pads to at least two integer digits and keeps up to two
