@@ -69,8 +69,8 @@ namespace BralaLio.UserControl_admin
             {
                 // Runs only when the amount is non-empty, so an empty box yields just the "blank"
                 // message, not a parse error.
-                double sotien = double.Parse(this.txtsotien.Text.Trim(','));
-                if (sotien <= 0)
+                double sotien;
+                if (!double.TryParse(this.txtsotien.Text.Trim(','), out sotien) || sotien <= 0)
                 {
                     tv += "\n Số tiền phải lớn hơn 0 !";
                 }
@@ -150,9 +150,10 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        phannguyen = txt.Substring(index + 1, 1);
-                        if (!string.IsNullOrEmpty(phannguyen))
+                        phannguyen = txt.Substring(index + 1);
+                        if (string.IsNullOrEmpty(phannguyen))
                         {
+                            return;
                         }
                     }
                     // Trim(',') only strips commas at the ends. Inner group separators are left
