@@ -75,10 +75,10 @@ namespace BralaLio.UserControl_admin
             }
             if (txtsotien.Text != "")
             {
-                // This runs only when the text is non-empty, but a non-numeric value still makes
-                // Parse throw, and this method does not catch it.
-                double sotien = double.Parse(txtsotien.Text.Trim(','));
-                if (sotien <= 0)
+                // This runs only when the text is non-empty; a non-numeric value is reported like
+                // an amount that is not above 0.
+                double sotien;
+                if (!double.TryParse(txtsotien.Text.Trim(','), out sotien) || sotien <= 0)
                 {
                     kt += ("\n Số tiền phải lớn hơn 0 !");
                 }
@@ -99,7 +99,10 @@ namespace BralaLio.UserControl_admin
         {
             // Each drop-down replaces the list with all program types, so a different type can be
             // chosen than the one loaded.
+            object chon = cmbbophan.SelectedValue;
             layloaichuongtrinh_all();
+            if (chon != null)
+                cmbbophan.SelectedValue = chon;
         }
 
         private void frmsuatienchuongtrinh_Load(object sender, EventArgs e)
@@ -118,10 +121,12 @@ namespace BralaLio.UserControl_admin
                     if (String.IsNullOrEmpty(txt))//kiem tra chuoi cos null hay khong?
                         return;
                     // Only the position of the first '.' is found; the extracted character is not
-                    // used afterwards, so this block has no effect on the formatting below.
+                    // used afterwards. A trailing '.' is left as typed until a digit follows it.
                     int i = txt.IndexOf('.');
                     if (i != -1)                // dau cham ton tai
                     {
+                        if (i + 1 == txt.Length)
+                            return;
                         string substring = txt.Substring(i + 1, 1);
                     }
                     /*chuyen it chuoi voi dinh dang vd:
