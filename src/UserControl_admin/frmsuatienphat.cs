@@ -33,12 +33,14 @@ namespace BralaLio.UserControl_admin
         {
             try
             {
+                object giatricu = cmb_loaipc.SelectedValue;
                 String sql = "select * from loaitienphat";
                 DataTable dt = tv.Excute_Query(sql);
                 cmb_loaipc.DataSource = dt;
                 cmb_loaipc.DisplayMember = "tenloaitp";
                 cmb_loaipc.ValueMember = "idltp";
                 cmb_loaipc.SelectedIndex = 0;
+                if (giatricu != null) cmb_loaipc.SelectedValue = giatricu;
             }
             catch (Exception ex)
             {
@@ -113,8 +115,12 @@ namespace BralaLio.UserControl_admin
             {
                 // Trim(',') strips only leading and trailing commas. Inner group separators are
                 // left for the parser to handle.
-                double sotien = double.Parse(txtsotien.Text.Trim(','));
-                if (sotien <= 0)
+                double sotien;
+                if (!double.TryParse(txtsotien.Text.Trim(','), out sotien))
+                {
+                    messLoi += "\n Số tiền phải là số !";
+                }
+                else if (sotien <= 0)
                 {
                     messLoi += "\n Số tiền phải lớn hơn 0 !";
                 }
