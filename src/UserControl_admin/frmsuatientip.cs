@@ -298,7 +298,7 @@ namespace BralaLio.UserControl_admin
                     // throws here. Parsing uses the current culture, which decides the decimal
                     // separator; the failure is shown and logged below.
                     double sotien = double.Parse(txtsotien.Text.Trim());
-                    string sql = "update tientip set sotient=N'" + sotien.ToString() + "',";
+                    string sql = "update tientip set sotient=N'" + sotien.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                     // Dates are written month-first ("MM/dd/yyyy"), unlike the day-first picker
                     // format, e.g. 5 March 2024 is sent as 03/05/2024. Changing either format
