@@ -25,9 +25,13 @@ namespace BralaLio.UserControl_admin
             if (txtsotien.Text != "")
             {
                 // Same parse as the save path, so an empty string never reaches it; a non-numeric
-                // text throws here rather than being reported in Loi.
-                double Tien=double.Parse(txtsotien.Text.Trim(','));
-                if (Tien <= 0)
+                // text is reported in Loi.
+                double Tien;
+                if (!double.TryParse(txtsotien.Text.Trim(','), out Tien))
+                {
+                    Loi += "\n Số tiền phải là số !";
+                }
+                else if (Tien <= 0)
                 {
                     Loi += "\n Số tiền phải lớn hơn 0 !";
                 }
@@ -135,7 +139,10 @@ namespace BralaLio.UserControl_admin
         {
             // Opening the list swaps in every tool, replacing the single preset entry;
             // SelectedIndex = 0 then throws when the table is empty.
+            object dangchon = cmb_loaipc.SelectedValue;
             laydungcu_all();
+            if (dangchon != null)
+                cmb_loaipc.SelectedValue = dangchon;
         }
 
         private void txtsotien_TextChanged(object sender, System.EventArgs e)
@@ -153,6 +160,8 @@ namespace BralaLio.UserControl_admin
                     int iPos = num.IndexOf('.');
                     if (iPos != -1)
                     {
+                        if (iPos + 1 >= num.Length)
+                            return;
                         string tail = num.Substring(iPos + 1, 1);
                         if (!string.IsNullOrEmpty(tail))
                         {
