@@ -37,6 +37,8 @@ namespace BralaLio.UserControl_admin
                     string str = "";
                     if (posn != -1)
                     {
+                        if (posn == temp.Length - 1)
+                            return;
                         str = temp.Substring(posn + 1, 1);
                         if (!String.IsNullOrEmpty(str))
                         { }
@@ -84,6 +86,8 @@ namespace BralaLio.UserControl_admin
                     string str = "";
                     if (posn != -1)
                     {
+                        if (posn == temp.Length - 1)
+                            return;
                         str = temp.Substring(posn + 1, 1);
                         if (!String.IsNullOrEmpty(str))
                         { }
@@ -121,6 +125,8 @@ namespace BralaLio.UserControl_admin
                     string str = "";
                     if (posn != -1)
                     {
+                        if (posn == temp.Length - 1)
+                            return;
                         str = temp.Substring(posn + 1, 1);
                         if (!String.IsNullOrEmpty(str))
                         { }
