@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -43,18 +44,18 @@ namespace BralaLio.UserControl_admin
                     if (indexnew == -1) { }
                     else
                     {
-                        var thapphan = convam.Substring(indexnew + 1, 1);
-                        if (!string.IsNullOrEmpty(thapphan)) { }
+                        var thapphan = convam.Substring(indexnew + 1);
+                        if (string.IsNullOrEmpty(thapphan)) { return; }
                     }
                     // Trim(',') removes only leading and trailing commas. Grouping commas inside
                     // the number are left to double.Parse, which accepts thousands separators in
-                    // the current culture.
-                    double cap1 = double.Parse(txttu.Text.Trim(','));
+                    // the invariant culture.
+                    double cap1 = double.Parse(txttu.Text.Trim(','), CultureInfo.InvariantCulture);
                     _tu = false;
                     // Requires at least two integer digits, groups thousands and keeps up to two
-                    // decimals. For example, 1234.5 becomes "1,234.5" and 5 becomes "05" under an
-                    // en-US culture.
-                    txttu.Text = cap1.ToString("0,00.##");
+                    // decimals. For example, 1234.5 becomes "1,234.5" and 5 becomes "05" under the
+                    // invariant culture.
+                    txttu.Text = cap1.ToString("0,00.##", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -86,12 +87,12 @@ namespace BralaLio.UserControl_admin
                     if (indexnew == -1) { }
                     else
                     {
-                        var thapphan = convam.Substring(indexnew + 1, 1);
-                        if (!string.IsNullOrEmpty(thapphan)) { }
+                        var thapphan = convam.Substring(indexnew + 1);
+                        if (string.IsNullOrEmpty(thapphan)) { return; }
                     }
-                    double cap1 = double.Parse(txtden.Text.Trim(','));
+                    double cap1 = double.Parse(txtden.Text.Trim(','), CultureInfo.InvariantCulture);
                     _den = false;
-                    txtden.Text = cap1.ToString("0,00.##");
+                    txtden.Text = cap1.ToString("0,00.##", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -119,12 +120,12 @@ namespace BralaLio.UserControl_admin
                     if (indexnew == -1) { }
                     else
                     {
-                        var thapphan = convam.Substring(indexnew + 1, 1);
-                        if (!string.IsNullOrEmpty(thapphan)) { }
+                        var thapphan = convam.Substring(indexnew + 1);
+                        if (string.IsNullOrEmpty(thapphan)) { return; }
                     }
-                    double cap1 = double.Parse(txtmucluong.Text.Trim(','));
+                    double cap1 = double.Parse(txtmucluong.Text.Trim(','), CultureInfo.InvariantCulture);
                     _fmucluong = false;
-                    txtmucluong.Text = cap1.ToString("0,00.##");
+                    txtmucluong.Text = cap1.ToString("0,00.##", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -254,9 +255,9 @@ namespace BralaLio.UserControl_admin
                 {
                     // The boxes hold the formatted text, for example "1,234.5", so they are parsed
                     // back the same way as in the TextChanged handlers.
-                    double doanhthutu = double.Parse(txttu.Text.Trim(','));
-                    double doanhthuden = double.Parse(txtden.Text.Trim(','));
-                    double mucthuong = double.Parse(txtmucluong.Text.Trim(','));
+                    double doanhthutu = double.Parse(txttu.Text.Trim(','), CultureInfo.InvariantCulture);
+                    double doanhthuden = double.Parse(txtden.Text.Trim(','), CultureInfo.InvariantCulture);
+                    double mucthuong = double.Parse(txtmucluong.Text.Trim(','), CultureInfo.InvariantCulture);
                     string sql;
                     sql = "insert into dankhung_nhanvien(nhom,dtfrom,dtto,thuong)";
                     // Single quotes in the group value are doubled so they stay inside the SQL
@@ -294,9 +295,9 @@ namespace BralaLio.UserControl_admin
             {
                 try
                 {
-                    double doanhthutu = double.Parse(txttu.Text.Trim(','));
-                    double doanhthuden = double.Parse(txtden.Text.Trim(','));
-                    double mucthuong = double.Parse(txtmucluong.Text.Trim(','));
+                    double doanhthutu = double.Parse(txttu.Text.Trim(','), CultureInfo.InvariantCulture);
+                    double doanhthuden = double.Parse(txtden.Text.Trim(','), CultureInfo.InvariantCulture);
+                    double mucthuong = double.Parse(txtmucluong.Text.Trim(','), CultureInfo.InvariantCulture);
                     string sql;
                     sql = "insert into dankhung_nhanvien(nhom,dtfrom,dtto,thuong)";
                     sql = sql + " values(N'" + Convert.ToString(cmb_nhom.SelectedValue).Replace("'", "''") + "',N'" + doanhthutu.ToString() + "',";
