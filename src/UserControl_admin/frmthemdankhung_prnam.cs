@@ -73,9 +73,9 @@ namespace BralaLio.UserControl_admin
                     if (iDecimal != -1)
                     {
 
-                        string str = a.Substring(iDecimal + 1, 1);
-                        if (!String.IsNullOrEmpty(str)) // có số ở hàng thập phân
-                        { }
+                        string str = a.Substring(iDecimal + 1);
+                        if (str.Length == 0 || str.EndsWith("0")) // decimal part still being typed
+                            return;
                     }
                     // Trim only strips commas at the ends of the text. Commas between digits are
                     // left for double.Parse to read as group separators under the current culture.
@@ -116,9 +116,9 @@ namespace BralaLio.UserControl_admin
                     if (iDecimal != -1)
                     {
 
-                        string str = a.Substring(iDecimal + 1, 1);
-                        if (!String.IsNullOrEmpty(str)) // có số ở hàng thập phân
-                        { }
+                        string str = a.Substring(iDecimal + 1);
+                        if (str.Length == 0 || str.EndsWith("0")) // decimal part still being typed
+                            return;
                     }
                     double f = double.Parse(txtden.Text.Trim(new char[] { ',' }));
                     _den = false;
@@ -152,9 +152,9 @@ namespace BralaLio.UserControl_admin
                     if (iDecimal != -1)
                     {
 
-                        string str = a.Substring(iDecimal + 1, 1);
-                        if (!String.IsNullOrEmpty(str)) // có số ở hàng thập phân
-                        { }
+                        string str = a.Substring(iDecimal + 1);
+                        if (str.Length == 0 || str.EndsWith("0")) // decimal part still being typed
+                            return;
                     }
                     double f = double.Parse(txtmucluong.Text.Trim(new char[] { ',' }));
                     _fmucluong = false;
