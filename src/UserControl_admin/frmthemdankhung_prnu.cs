@@ -105,8 +105,9 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        // Substring with length 1 throws when the dot is the last character, so a
-                        // trailing dot lands in the catch and shows the message.
+                        // A trailing dot is left as typed until a digit follows it, since the
+                        // reformat would drop it.
+                        if (indexofdot == moneystr.Length - 1) return;
                         string temp = moneystr.Substring(indexofdot + 1, 1); //điểm đến kí tự sau nó
                         if (!string.IsNullOrEmpty(temp))
                         {
@@ -156,6 +157,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (indexofdot == moneystr.Length - 1) return;
                         string temp = moneystr.Substring(indexofdot + 1, 1); //điểm đến kí tự sau nó
                         if (!string.IsNullOrEmpty(temp))
                         {
@@ -196,6 +198,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (indexofdot == moneystr.Length - 1) return;
                         string temp = moneystr.Substring(indexofdot + 1, 1); //điểm đến kí tự sau nó
                         if (!string.IsNullOrEmpty(temp))
                         {
