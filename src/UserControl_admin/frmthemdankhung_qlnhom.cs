@@ -41,6 +41,8 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == s.Length - 1)
+                            return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     // Trim(',') removes only leading and trailing commas. Inner group separators
