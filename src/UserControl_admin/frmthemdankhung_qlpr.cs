@@ -52,6 +52,8 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
+                            if (check.EndsWith(".") || check.EndsWith("0"))
+                                return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
                     }
@@ -100,6 +102,8 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
+                            if (check.EndsWith("."))
+                                return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
                     }
@@ -137,6 +141,8 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
+                            if (check.EndsWith("."))
+                                return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
                     }
@@ -175,6 +181,8 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
+                            if (check.EndsWith("."))
+                                return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
                     }
