@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using System.Data.SqlClient;
+using System.Globalization;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -43,10 +44,11 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        sAfeter = str.Substring(iindex + 1, 1);
+                        sAfeter = str.Substring(iindex + 1);
                         if (!string.IsNullOrEmpty(sAfeter))
                         {
                         }
+                        else return;
                     }
                     // Trim(',') strips commas only at the ends, not grouping commas inside. With a
                     // comma group separator, 1234.5 is shown as "1,234.5".
@@ -141,7 +143,7 @@ namespace BralaLio.UserControl_admin
                     string str = "insert into quy(tenquy,sotienq,ngay,hethong)";
                     // Single quotes in the name are doubled so they stay inside the SQL string
                     // literal.
-                    str += " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + Gia + "',N'" + dt_ngay.Value + "',";
+                    str += " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + Gia + "',N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     // hethong records when the row was entered, as MM/dd/yyyy HH:mm:ss, separate
                     // from the chosen effective date.
                     str += " N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
@@ -177,7 +179,7 @@ namespace BralaLio.UserControl_admin
                     double Gia = double.Parse(txtsotien.Text.Trim(','));
 
                     string str = "insert into quy(tenquy,sotienq,ngay,hethong)";
-                    str += " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + Gia + "',N'" + dt_ngay.Value + "',";
+                    str += " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + Gia + "',N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     str += " N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
 
                     tv.Excute_NonQuery(str);// goi thuc hien lenh
