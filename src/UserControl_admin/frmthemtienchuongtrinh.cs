@@ -86,6 +86,8 @@ namespace BralaLio.UserControl_admin
                     int index = strText.IndexOf('.');
                     if (index != -1)
                     {
+                        if (index == strText.Length - 1)
+                            return;
                         string strEND = strText.Substring(index + 1, 1);
                     }
                     double value = double.Parse(txtsotien.Text.Trim(','));
@@ -132,7 +134,7 @@ namespace BralaLio.UserControl_admin
                 try
                 {
                     double sotien = double.Parse(txtsotien.Text.Trim(','));
-                    string insert = "insert into tienchuongtrinh(loaichuongtrinh,sotienct,noidung,ngayct,hethong) values('" + cmbbophan.SelectedValue + "',N'" + sotien + "',";
+                    string insert = "insert into tienchuongtrinh(loaichuongtrinh,sotienct,noidung,ngayct,hethong) values('" + cmbbophan.SelectedValue + "',N'" + sotien.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                     insert += " N'" + txtnoidung.Text.Replace("'", "''") + "',N'" + dt_ngay.Value.ToString("MM/dd/yyyy") + "',N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
                     tv.Excute_NonQuery(insert);
                     label_thongbao.Text = "Thêm thành công !";
@@ -157,7 +159,7 @@ namespace BralaLio.UserControl_admin
                 try
                 {
                     double sotien = double.Parse(txtsotien.Text.Trim(','));
-                    string insert = "insert into tienchuongtrinh(loaichuongtrinh,sotienct,noidung,ngayct,hethong) values('" + cmbbophan.SelectedValue + "',N'" + sotien + "',";
+                    string insert = "insert into tienchuongtrinh(loaichuongtrinh,sotienct,noidung,ngayct,hethong) values('" + cmbbophan.SelectedValue + "',N'" + sotien.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                     insert += " N'" + txtnoidung.Text.Replace("'", "''") + "',N'" + dt_ngay.Value.ToString("MM/dd/yyyy") + "',N'" + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
                     tv.Excute_NonQuery(insert);
                     label_thongbao.Text = "Thêm thành công !";
