@@ -77,8 +77,8 @@ namespace BralaLio.UserControl_admin
             {
                 // Parsing runs only when the text is not empty, so the empty case is reported once
                 // by the check above.
-                Double _sotien = Double.Parse(txtsotien.Text.Trim(','));
-                if (_sotien <= 0)
+                Double _sotien;
+                if (!Double.TryParse(txtsotien.Text.Trim(','), out _sotien) || _sotien <= 0)
                 {
                     s_error += "\n Số tiền phải lớn hơn 0 !"; 
                 }
