@@ -82,8 +82,8 @@ namespace BralaLio.UserControl_admin {
             if (txtsotien.Text != "") {
                 // Grouping commas from the formatted display stay inside the text and are parsed
                 // as group separators, so "1,234" gives 1234.
-                double sotien = Double.Parse(txtsotien.Text.Trim(','));
-                if (sotien <= 0) {
+                double sotien;
+                if (!Double.TryParse(txtsotien.Text.Trim(','), out sotien) || sotien <= 0) {
                     _mess += "\n Số tiền phải lớn hơn 0 !";
                 }
             }
