@@ -331,10 +331,10 @@ namespace BralaLio.UserControl_admin
 
             if (txtkhachtra.Text != "")
             {
-                // Rejects zero and negative payments. Text that cannot be parsed throws here,
-                // inside the validation itself.
-                double sotienthem = double.Parse(txtkhachtra.Text.Trim(','));
-                if (sotienthem <= 0)
+                // Rejects zero and negative payments. Text that cannot be parsed is reported
+                // as an input error too.
+                double sotienthem;
+                if (!double.TryParse(txtkhachtra.Text.Trim(','), out sotienthem) || sotienthem <= 0)
                 {
                     s += "\n Số tiền nhập vào không đúng !";
                 }
