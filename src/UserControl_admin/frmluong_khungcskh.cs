@@ -56,6 +56,7 @@ namespace BralaLio.UserControl_admin
             // cmb_nhom.SelectedValue. Binding the DataSource selects the first group.
             laynhom();
             laydl_theonhom();
+            laykhungthuong();
         }
 
         void laynhom()

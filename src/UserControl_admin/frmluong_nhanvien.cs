@@ -39,6 +39,7 @@ namespace BralaLio.UserControl_admin
             dtto.Value = DateTime.Today;
             laynhom();
             laydl_theonhom();
+            laykhungthuong();
 
         }
         private void laynhom()

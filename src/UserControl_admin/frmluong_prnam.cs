@@ -48,10 +48,11 @@ namespace BralaLio.UserControl_admin
             dtfrom.Value = DateTime.Today;
             dtto.Value = DateTime.Today;
             // The group combo must be bound first, because laydl_theonhom reads
-            // cmb_nhom.SelectedValue. The bracket grid is filled only from
-            // SelectionChangeCommitted, and that event fires on user changes, not on this binding.
+            // cmb_nhom.SelectedValue. The bracket grid is filled here for the first group, and
+            // again from SelectionChangeCommitted when the user picks another.
             laynhom();
             laydl_theonhom();
+            laykhungthuong();
         }
 
 

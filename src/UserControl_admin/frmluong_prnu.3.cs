@@ -51,6 +51,7 @@ namespace BralaLio.UserControl_admin
             // The group combo must be bound before laydl_theonhom, which reads its SelectedValue.
             laynhom();
             laydl_theonhom();
+            laykhungthuong();
            
         }
         void layngaycong_checkinout() 

@@ -264,6 +264,8 @@ namespace BralaLio.UserControl_admin
             // The group list must be bound before laydl_theonhom reads cmb_nhom.SelectedValue.
             this.laynhom();
             this.laydl_theonhom();
+            this.laybophan_theonhom();
+            this.laykhungthuong();
         }
 
         /// <summary>
