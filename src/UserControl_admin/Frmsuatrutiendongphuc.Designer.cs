@@ -57,8 +57,8 @@ namespace BralaLio.UserControl_admin
 
             if (txtsotien.Text != "")
             {
-                double soTienTrutiendongphuc = double.Parse(txtsotien.Text.Trim(','));
-                if (soTienTrutiendongphuc <= 0)
+                double soTienTrutiendongphuc;
+                if (!double.TryParse(txtsotien.Text.Trim(','), out soTienTrutiendongphuc) || soTienTrutiendongphuc <= 0)
                 {
                     kt += "\n Số tiền phải lớn hơn 0 !";
                 }

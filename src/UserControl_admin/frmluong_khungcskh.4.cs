@@ -99,8 +99,7 @@ namespace BralaLio.UserControl_admin
             double num = 0.0;
             if (this.txtngaycong.Text != "")
             {
-                num = double.Parse(this.txtngaycong.Text.ToString());
-                if (num <= 0.0)
+                if (!double.TryParse(this.txtngaycong.Text.ToString(), out num) || num <= 0.0)
                 {
                     str += "\n Kiểm tra lại ngày công của nhân viên này !";
                 }

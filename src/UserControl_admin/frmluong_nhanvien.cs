@@ -1942,10 +1942,10 @@ namespace BralaLio.UserControl_admin
             string loi = "";
             if (txtngaycong.Text != "")
             {
-                // Throws on non-numeric text. The caller does not catch it, because this check
-                // runs before btnluu_Click's try block.
-                double ngaycong = double.Parse(txtngaycong.Text.ToString());
-                if (ngaycong <= 0)
+                // Non-numeric text is reported like a count that is not above 0; this check runs
+                // before btnluu_Click's try block.
+                double ngaycong;
+                if (!double.TryParse(txtngaycong.Text.ToString(), out ngaycong) || ngaycong <= 0)
                 {
                     loi += "\n Kiểm tra lại ngày công của nhân viên này !";
                 }

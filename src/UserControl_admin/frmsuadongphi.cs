@@ -132,8 +132,8 @@ namespace BralaLio.UserControl_admin
             {
                 // Trim(',') only strips commas at the ends, so a grouped value like 1,500,000 is
                 // left for Double.Parse to read with the current culture's group separator.
-                double tiendong = Double.Parse(txtsotien.Text.Trim(',')); // lấy số tiền đóng
-                if (tiendong <= 0) // nếu số tiền không lớn hơn 0
+                double tiendong; // lấy số tiền đóng
+                if (!Double.TryParse(txtsotien.Text.Trim(','), out tiendong) || tiendong <= 0) // nếu số tiền không lớn hơn 0
                 {
                     errot += "\n Số tiền phải lớn hơn 0 !";
                 }

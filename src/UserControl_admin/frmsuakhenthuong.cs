@@ -427,9 +427,9 @@ namespace BralaLio.UserControl_admin
             {
                 noidung = noidung + "\n Số tiền không được bỏ trống !";
             }
-            // Trim strips commas only at the ends, so "1,500" reaches Parse with its comma.
-            // Zero and negative amounts are rejected before any update.
-            else if (double.Parse(txtsotien.Text.Trim(new char[] { ',' })) <= 0)
+            // Trim strips commas only at the ends, so "1,500" reaches TryParse with its comma.
+            // Zero, negative and non-numeric amounts are rejected before any update.
+            else if (!double.TryParse(txtsotien.Text.Trim(new char[] { ',' }), out double sotien) || sotien <= 0)
             {
                 noidung = noidung + "\n Số tiền phải lớn hơn 0 !";
             }

@@ -131,7 +131,7 @@ namespace BralaLio.UserControl_admin
             {
                 loi += "\n Số tiền không được bỏ trống !";
             }
-            else if (double.Parse(txtsotien.Text.Trim(new char[] { ','})) <= 0)
+            else if (!double.TryParse(txtsotien.Text.Trim(new char[] { ','}), out double sotien) || sotien <= 0)
             {
                 loi += "\n Số tiền phải lớn hơn 0 !";
             }
