@@ -353,9 +353,9 @@ namespace BralaLio.UserControl_admin
                 cmb_loaikt.DataSource = dt;
                 cmb_loaikt.DisplayMember = "tenloaikt";
                 cmb_loaikt.ValueMember = "idlkt";
-                // Replaces the combo's one-row list with every bonus type. This resets the
-                // selection to the first row, but the amount refreshes only on
-                // SelectionChangeCommitted.
+                // Replaces the combo's one-row list with every bonus type and selects the first
+                // row; the drop-down then puts the current choice back. The amount refreshes only
+                // on SelectionChangeCommitted.
                 cmb_loaikt.SelectedIndex = 0;
             }
             catch (Exception ex)
@@ -483,7 +483,10 @@ namespace BralaLio.UserControl_admin
 
         private void cmb_loaipc_DropDown(object sender, EventArgs e)
         {
+            object chon = cmb_loaikt.SelectedValue;
             layloaikhenthuong_all();
+            if (chon != null)
+                cmb_loaikt.SelectedValue = chon;
         }
 
         private void btnluu_them_Click(object sender, EventArgs e)

@@ -57,8 +57,7 @@ namespace BralaLio.UserControl_admin
                 cmb_loaipc.DataSource = tb;
                 cmb_loaipc.DisplayMember = "tenloaipc";
                 cmb_loaipc.ValueMember = "idlpc";
-                // Rebinding on every drop-down resets the selection to the first type until the
-                // user commits a new choice.
+                // Rebinding selects the first type; the drop-down then puts the current choice back.
                 cmb_loaipc.SelectedIndex = 0;
             }
             catch (Exception ex)
@@ -215,7 +214,10 @@ namespace BralaLio.UserControl_admin
 
         private void cmb_loaipc_DropDown(object sender, EventArgs e)
         {
+            object chon = cmb_loaipc.SelectedValue;
             layloaiphucap_all();
+            if (chon != null)
+                cmb_loaipc.SelectedValue = chon;
         }
 
         protected override void Dispose(bool disposing)
