@@ -681,9 +681,9 @@ namespace BralaLio.UserControl_admin
                     // plus paid leave.
                     double tongngaynghi = double.Parse(txttongngaycong.Text.ToString());
                     double tienluong = 0;
-                    // Double division by a zero quota does not throw. It gives Infinity, or NaN
-                    // when the rate is also 0, and that text is shown.
-                    tienluong += Math.Round((mucluong / songayquydinh) * tongngaynghi, 0);
+                    // Double division by a zero quota would give Infinity or NaN rather than
+                    // throwing, so the pay stays 0 in that case.
+                    tienluong += songayquydinh > 0 ? Math.Round((mucluong / songayquydinh) * tongngaynghi, 0) : 0;
                     // Writing here fires txttienluong_TextChanged, which formats the value and
                     // recalculates thanhtien.
                     txttienluong.Text = tienluong.ToString();

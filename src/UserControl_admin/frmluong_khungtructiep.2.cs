@@ -58,9 +58,9 @@ namespace BralaLio.UserControl_admin
                     double doanhthuconlai = double.Parse(txtdoanhthuconlai.Text.Trim(new char[] { ',' }));
                     double sngayquydinh = double.Parse(txtsongayquydinh.Text.Trim(new char[] { ',' }));
                     double doanhthutrungbinh = 0;
-                    // Double division by zero does not throw. It yields Infinity, or NaN when the
-                    // numerator is also 0, so the catch below is not reached for a zero day count.
-                    doanhthutrungbinh += Math.Round((doanhthuconlai / sngayquydinh), 0);
+                    // Double division by zero would yield Infinity or NaN rather than throwing, so
+                    // the average stays 0 for a zero day count.
+                    doanhthutrungbinh += sngayquydinh > 0 ? Math.Round((doanhthuconlai / sngayquydinh), 0) : 0;
                     txtdoanhthutrungbinh.Text = doanhthutrungbinh.ToString();
                 }
                 catch (Exception ex)

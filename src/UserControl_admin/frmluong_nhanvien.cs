@@ -668,7 +668,7 @@ namespace BralaLio.UserControl_admin
                     double doanhthuconlai = double.Parse(txtdoanhthuconlai.Text.Trim(','));
                     double ngaytinhluong = double.Parse(txtsongayquydinh.Text.Trim(','));
                     double dtconlai = 0;
-                    dtconlai = dtconlai + (Math.Round(doanhthuconlai / ngaytinhluong, 0));
+                    dtconlai = dtconlai + (ngaytinhluong > 0 ? Math.Round(doanhthuconlai / ngaytinhluong, 0) : 0);
                     txtdoanhthutrungbinh.Text = dtconlai.ToString();
                 }
                 catch (Exception ex)

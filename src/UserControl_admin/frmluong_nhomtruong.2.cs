@@ -772,9 +772,9 @@ namespace BralaLio.UserControl_admin
                     double songay = double.Parse(txttongngaycong.Text.ToString());
 
                     double tienluong = 0;
-                    // With a period of 0 days the double division does not throw. It gives
-                    // Infinity, or NaN when the base pay is also 0.
-                    tienluong += Math.Round((mucluong / songaytinh) * songay, 0);
+                    // With a period of 0 days the double division would give Infinity or NaN
+                    // rather than throwing, so the pay stays 0 in that case.
+                    tienluong += songaytinh > 0 ? Math.Round((mucluong / songaytinh) * songay, 0) : 0;
 
                     txttienluong.Text = tienluong.ToString();
 

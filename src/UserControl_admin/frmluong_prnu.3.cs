@@ -600,9 +600,9 @@ namespace BralaLio.UserControl_admin
                     double tongtien = 0;
                     // Base pay is the salary level divided by required days, times (worked days +
                     // paid leave). For example, 6,000,000 / 26 * 24 = 5,538,461.54, rounded to
-                    // 5,538,462. If required days is 0, double division gives Infinity or NaN
-                    // instead of throwing, and that text is written to the box.
-                    tongtien = tongtien + Math.Round((mucluong / songay * sum), 0);
+                    // 5,538,462. If required days is 0, double division would give Infinity or NaN
+                    // instead of throwing, so the pay stays 0.
+                    tongtien = tongtien + (songay > 0 ? Math.Round((mucluong / songay * sum), 0) : 0);
                     txttienluong.Text = tongtien.ToString();
                 }
                 catch (Exception ex)

@@ -959,9 +959,9 @@ namespace BralaLio.UserControl_admin
                     // Salary is the band level divided by the required days, times the days
                     // counted. With a level of 6000000, 26 required days, 24 worked days and 2
                     // paid leave days, the pay is 6000000 / 26 * 26 = 6000000. Dividing by 0
-                    // required days is double division, so it gives Infinity or NaN rather than an
-                    // exception.
-                    tongtien += Math.Round(mucluong / songayquydinh * ttngaycong, 0);
+                    // required days would give Infinity or NaN rather than an exception, so the
+                    // pay stays 0 then.
+                    tongtien += songayquydinh > 0 ? Math.Round(mucluong / songayquydinh * ttngaycong, 0) : 0;
                     this.txttienluong.Text = tongtien.ToString();
                 }
                 catch (Exception ex)
