@@ -60,6 +60,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdoanhthuconlai.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -95,6 +96,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtphucapchung.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -129,6 +131,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtphucapkhac.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -163,6 +166,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtthuongkhung.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -197,6 +201,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtthuclanh.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -230,6 +235,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttongcong.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -264,6 +270,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttienphat.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -298,6 +305,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttruno.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -332,6 +340,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdungcu.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -366,6 +375,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdongphuc.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -400,6 +410,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdongquy.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -434,6 +445,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtthanhtien.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -580,6 +592,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
+                        if (index == a.Length - 1) return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttongtien_lotieuchuan.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE

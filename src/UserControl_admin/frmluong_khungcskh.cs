@@ -790,6 +790,7 @@ namespace BralaLio.UserControl_admin
                     int indexOfPoint = text.IndexOf('.');
                     if (indexOfPoint != -1)
                     {
+                        if (indexOfPoint == text.Length - 1) return;
                         string strAfterPoint = text.Substring(indexOfPoint + 1, 1);
                     }
                     double gia = double.Parse(txtmucluong.Text.Trim(new char[] { ',' }));
@@ -826,6 +827,7 @@ namespace BralaLio.UserControl_admin
                     int indexOfPoint = text.IndexOf('.');
                     if (indexOfPoint != -1)
                     {
+                        if (indexOfPoint == text.Length - 1) return;
                         string strAfterPoint = text.Substring(indexOfPoint + 1, 1);
                     }
                     // The parse uses the current culture. The formatted text it produced earlier

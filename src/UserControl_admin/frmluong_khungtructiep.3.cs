@@ -385,8 +385,8 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        // When the text ends in '.', this Substring reaches past the end and
-                        // throws. The catch then shows the "input must be a number" message.
+                        // A trailing dot is left as typed until a digit follows it.
+                        if (indexOfDecimal == amount.Length - 1) return;
                         decimals = amount.Substring(indexOfDecimal + 1, 1);
                         if (!string.IsNullOrEmpty(decimals))
                         {

@@ -840,6 +840,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -891,6 +892,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -941,6 +943,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -989,6 +992,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1038,6 +1042,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1087,6 +1092,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1137,6 +1143,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1182,6 +1189,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1227,6 +1235,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1272,6 +1281,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1320,6 +1330,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1369,6 +1380,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1425,6 +1437,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1620,6 +1633,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1665,6 +1679,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1714,6 +1729,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1762,6 +1778,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1811,6 +1828,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1907,6 +1925,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
+                        if (result == amount.Length - 1) return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {

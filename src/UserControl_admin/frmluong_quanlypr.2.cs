@@ -165,8 +165,8 @@ namespace BralaLio.UserControl_admin
                         { }
                         else
                         {
-                            // Substring(index + 1, 1) throws when the dot is the last character.
-                            // The catch then shows the "value must be a number" message.
+                            // A trailing dot is left as typed until a digit follows it.
+                            if (_indexOfPoint == _value.Length - 1) return;
                             string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                             if (!String.IsNullOrEmpty(_afterPointValue))
                             { }
@@ -209,6 +209,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -247,6 +248,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -284,6 +286,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -323,6 +326,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -364,6 +368,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -402,6 +407,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -439,6 +445,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -476,6 +483,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -513,6 +521,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -550,6 +559,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -590,6 +600,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -630,6 +641,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -670,6 +682,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -711,6 +724,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -817,6 +831,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
+                        if (_indexOfPoint == _value.Length - 1) return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }

@@ -459,6 +459,7 @@ namespace BralaLio.UserControl_admin
                     int index = str.IndexOf('.');
                     if (index != -1)
                     {
+                        if (index == str.Length - 1) return;
                         string strDecimal = str.Substring(index + 1, 1);
                     }
                     double db = double.Parse(txtsotien.Text.Trim(new char[] { ',' }));

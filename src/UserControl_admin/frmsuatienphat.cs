@@ -175,6 +175,7 @@ namespace BralaLio.UserControl_admin
                     int idx = sText.IndexOf('.');
                     if (idx != -1)
                     {
+                        if (idx == sText.Length - 1) return;
                         string sDau = sText.Substring(idx + 1, 1);
                         if (!string.IsNullOrEmpty(sDau)) { }
                     }

@@ -85,6 +85,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == s.Length - 1) return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     double myvalue = double.Parse(txtden.Text.Trim(','));
@@ -120,6 +121,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == s.Length - 1) return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     double myvalue = double.Parse(txtmucluong.Text.Trim(','));
@@ -155,6 +157,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
+                        if (i == s.Length - 1) return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     double myvalue = double.Parse(txttrich.Text.Trim(','));

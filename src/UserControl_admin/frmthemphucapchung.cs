@@ -267,6 +267,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else //If founded '.'
                     {
+                        if (index == text.Length - 1) return;
                         string fractional = text.Substring(index + 1, 1);
                         if (!string.IsNullOrEmpty(fractional))
                         {

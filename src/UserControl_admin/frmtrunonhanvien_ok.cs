@@ -195,6 +195,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else// '.' found
                     {
+                        if (Position == Original.Length - 1) return;
                         Remainder = Original.Substring(Position + 1, 1);
                         if (!string.IsNullOrEmpty(Remainder))
                         {
@@ -244,6 +245,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else// '.' found
                     {
+                        if (Position == Original.Length - 1) return;
                         Remainder = Original.Substring(Position + 1, 1);
                         if (!string.IsNullOrEmpty(Remainder))
                         {
@@ -289,6 +291,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else// '.' found
                     {
+                        if (Position == Original.Length - 1) return;
                         Remainder = Original.Substring(Position + 1, 1);
                         if (!string.IsNullOrEmpty(Remainder))
                         {
