@@ -116,7 +116,7 @@ namespace BralaLio.Admin
                     }
                     else
                     {
-                        if (idx_decimal == s.Length - 1)
+                        if (idx_decimal == s.Length - 1 || s.Substring(idx_decimal + 1) == "0")
                             return;
                         string chuoi_so_le = s.Substring(idx_decimal + 1, 1);
                         if (!String.IsNullOrEmpty(chuoi_so_le))

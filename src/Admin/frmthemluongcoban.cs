@@ -70,7 +70,7 @@ namespace BralaLio.Admin
                     int i = s.IndexOf('.');
 
                     // Chờ nhập chữ số sau dấu '.'
-                    if (i != -1 && i == s.Length - 1)
+                    if (i != -1 && (i == s.Length - 1 || s.Substring(i + 1) == "0"))
                         return;
 
                     if (i != -1)

@@ -127,7 +127,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1) return;
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0") return;
                         string after = s.Substring(index + 1, 1);
                         if (!string.IsNullOrEmpty(after))
                         {

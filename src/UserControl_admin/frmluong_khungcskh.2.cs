@@ -60,7 +60,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdoanhthuconlai.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -96,7 +96,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtphucapchung.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -131,7 +131,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtphucapkhac.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -166,7 +166,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtthuongkhung.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -201,7 +201,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtthuclanh.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -235,7 +235,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttongcong.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -270,7 +270,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttienphat.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -305,7 +305,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttruno.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -340,7 +340,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdungcu.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -375,7 +375,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdongphuc.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -410,7 +410,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtdongquy.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -445,7 +445,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txtthanhtien.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE
@@ -592,7 +592,7 @@ namespace BralaLio.UserControl_admin
                     string aftercomma;
                     if (index != -1)
                     {
-                        if (index == a.Length - 1) return;
+                        if (index == a.Length - 1 || a.Substring(index + 1) == "0") return;
                         aftercomma = a.Substring(index + 1, 1);
                     }
                     double y = Double.Parse(this.txttongtien_lotieuchuan.Text.Trim(new char[] { ',' }));  //CÃU Lá»†NH CHUYá»‚N KIá»‚U TEXT-DOUBLE

@@ -63,7 +63,7 @@ namespace BralaLio.UserControl_admin
                     int index = str.IndexOf('.');
                     if (index != -1)
                     {
-                        if (index == str.Length - 1) return;
+                        if (index == str.Length - 1 || str.Substring(index + 1) == "0") return;
                         string str2 = str.Substring(index + 1, 1);
                     }
                     // Trim(',') strips only leading and trailing commas. Inner group separators

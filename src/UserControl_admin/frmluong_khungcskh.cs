@@ -790,7 +790,7 @@ namespace BralaLio.UserControl_admin
                     int indexOfPoint = text.IndexOf('.');
                     if (indexOfPoint != -1)
                     {
-                        if (indexOfPoint == text.Length - 1) return;
+                        if (indexOfPoint == text.Length - 1 || text.Substring(indexOfPoint + 1) == "0") return;
                         string strAfterPoint = text.Substring(indexOfPoint + 1, 1);
                     }
                     double gia = double.Parse(txtmucluong.Text.Trim(new char[] { ',' }));
@@ -827,7 +827,7 @@ namespace BralaLio.UserControl_admin
                     int indexOfPoint = text.IndexOf('.');
                     if (indexOfPoint != -1)
                     {
-                        if (indexOfPoint == text.Length - 1) return;
+                        if (indexOfPoint == text.Length - 1 || text.Substring(indexOfPoint + 1) == "0") return;
                         string strAfterPoint = text.Substring(indexOfPoint + 1, 1);
                     }
                     // The parse uses the current culture. The formatted text it produced earlier

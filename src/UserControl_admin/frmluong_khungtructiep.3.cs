@@ -386,7 +386,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         // A trailing dot is left as typed until a digit follows it.
-                        if (indexOfDecimal == amount.Length - 1) return;
+                        if (indexOfDecimal == amount.Length - 1 || amount.Substring(indexOfDecimal + 1) == "0") return;
                         decimals = amount.Substring(indexOfDecimal + 1, 1);
                         if (!string.IsNullOrEmpty(decimals))
                         {

@@ -840,7 +840,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -892,7 +892,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -943,7 +943,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -992,7 +992,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1042,7 +1042,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1092,7 +1092,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1143,7 +1143,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1189,7 +1189,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1235,7 +1235,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1281,7 +1281,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1330,7 +1330,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1380,7 +1380,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1437,7 +1437,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1633,7 +1633,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1679,7 +1679,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1729,7 +1729,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1778,7 +1778,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1828,7 +1828,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {
@@ -1925,7 +1925,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (result == amount.Length - 1) return;
+                        if (result == amount.Length - 1 || amount.Substring(result + 1) == "0") return;
                         string digit = amount.Substring(result + 1, 1);
                         if (!string.IsNullOrEmpty(digit))
                         {

@@ -28,7 +28,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -73,7 +73,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -110,7 +110,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -144,7 +144,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -178,7 +178,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -213,7 +213,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -247,7 +247,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -279,7 +279,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -310,7 +310,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -341,7 +341,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -375,7 +375,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -410,7 +410,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -444,7 +444,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -478,7 +478,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }
@@ -512,7 +512,7 @@ namespace BralaLio.UserControl_admin
                     int viTriDauCham = textNumber.IndexOf('.');
                     if (viTriDauCham != -1)
                     {
-                        if (viTriDauCham == textNumber.Length - 1) return;
+                        if (viTriDauCham == textNumber.Length - 1 || textNumber.Substring(viTriDauCham + 1) == "0") return;
 
                         string soSauDauCham = textNumber.Substring(viTriDauCham + 1, 1);
                     }

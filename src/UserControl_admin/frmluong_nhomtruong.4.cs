@@ -21,7 +21,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (dotpos == str.Length - 1) return;
+                        if (dotpos == str.Length - 1 || str.Substring(dotpos + 1) == "0") return;
                         after = str.Substring(dotpos + 1, 1);
                         if (!string.IsNullOrEmpty(after))
                         { }
@@ -56,7 +56,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (dotpos == str.Length - 1) return;
+                        if (dotpos == str.Length - 1 || str.Substring(dotpos + 1) == "0") return;
                         after = str.Substring(dotpos + 1, 1);
                         if (!string.IsNullOrEmpty(after))
                         { }

@@ -45,7 +45,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -98,7 +98,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -146,7 +146,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -192,7 +192,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -237,7 +237,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -282,7 +282,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -328,7 +328,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -372,7 +372,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -416,7 +416,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -460,7 +460,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -504,7 +504,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -548,7 +548,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -594,7 +594,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -639,7 +639,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -685,7 +685,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 
@@ -728,7 +728,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (index == s.Length - 1)
+                        if (index == s.Length - 1 || s.Substring(index + 1) == "0")
                             return;
                         s2 = s.Substring(index + 1, 1);
 

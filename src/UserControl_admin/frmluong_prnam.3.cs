@@ -58,7 +58,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (k == tc.Length - 1) { return; }
+                        if (k == tc.Length - 1 || tc.Substring(k + 1) == "0") { return; }
                         y = tc.Substring(k + 1, 1);
                         if (!string.IsNullOrEmpty(y))
                         { }

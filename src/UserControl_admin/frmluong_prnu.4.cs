@@ -38,7 +38,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -90,7 +90,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -135,7 +135,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -179,7 +179,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -225,7 +225,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -269,7 +269,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -313,7 +313,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -357,7 +357,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -400,7 +400,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -443,7 +443,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -487,7 +487,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -530,7 +530,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -574,7 +574,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -618,7 +618,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -666,7 +666,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))
@@ -708,7 +708,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else
                     {
-                        if (viTriDauPhay == sgt.Length - 1)
+                        if (viTriDauPhay == sgt.Length - 1 || sgt.Substring(viTriDauPhay + 1) == "0")
                             return;
                         phanLeThapPhan = sgt.Substring(viTriDauPhay + 1, 1);
                         if (!string.IsNullOrEmpty(phanLeThapPhan.Trim()))

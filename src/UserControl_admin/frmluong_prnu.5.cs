@@ -68,7 +68,7 @@ namespace BralaLio.UserControl_admin
                     if (index != -1)
                     {
                         // A trailing decimal point is left as typed until the next digit arrives.
-                        if (index == str.Length - 1)
+                        if (index == str.Length - 1 || str.Substring(index + 1) == "0")
                         {
                             return;
                         }

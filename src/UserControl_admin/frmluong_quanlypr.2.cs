@@ -166,7 +166,7 @@ namespace BralaLio.UserControl_admin
                         else
                         {
                             // A trailing dot is left as typed until a digit follows it.
-                            if (_indexOfPoint == _value.Length - 1) return;
+                            if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                             string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                             if (!String.IsNullOrEmpty(_afterPointValue))
                             { }
@@ -209,7 +209,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -248,7 +248,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -286,7 +286,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -326,7 +326,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -368,7 +368,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -407,7 +407,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -445,7 +445,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -483,7 +483,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -521,7 +521,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -559,7 +559,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -600,7 +600,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -641,7 +641,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -682,7 +682,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -724,7 +724,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }
@@ -831,7 +831,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (_indexOfPoint == _value.Length - 1) return;
+                        if (_indexOfPoint == _value.Length - 1 || _value.Substring(_indexOfPoint + 1) == "0") return;
                         string _afterPointValue = _value.Substring(_indexOfPoint + 1, 1);
                         if (!String.IsNullOrEmpty(_afterPointValue))
                         { }

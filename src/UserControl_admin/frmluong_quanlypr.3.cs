@@ -217,7 +217,7 @@ namespace BralaLio.UserControl_admin
                     int index = strnumber.IndexOf('.');
                     if (index != -1)
                     {
-                        if (index == strnumber.Length - 1) return;
+                        if (index == strnumber.Length - 1 || strnumber.Substring(index + 1) == "0") return;
                         string lastnumber = strnumber.Substring(index + 1, 1);
                         if (!string.IsNullOrEmpty(lastnumber))
                         {

@@ -114,7 +114,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (dot == y.Length - 1) return;
+                        if (dot == y.Length - 1 || y.Substring(dot + 1) == "0") return;
                         string z = y.Substring(dot + 1, 1);
                         if (!string.IsNullOrEmpty(z))
                         {
@@ -155,7 +155,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (dot == y.Length - 1) return;
+                        if (dot == y.Length - 1 || y.Substring(dot + 1) == "0") return;
                         string z = y.Substring(dot + 1, 1);
                         if (!string.IsNullOrEmpty(z))
                         {

@@ -326,7 +326,7 @@ namespace BralaLio.UserControl_admin
                     // This check has no effect on the outcome. Parsing and reformatting always
                     // follow.
                     int num2 = str.IndexOf('.');
-                    if (num2 == str.Length - 1) return;
+                    if (num2 != -1 && (num2 == str.Length - 1 || str.Substring(num2 + 1) == "0")) return;
                     if ((num2 != -1) && !string.IsNullOrEmpty(str.Substring(num2 + 1, 1)))
                     {
                     }
@@ -364,7 +364,7 @@ namespace BralaLio.UserControl_admin
                         return;
                     }
                     int num2 = str.IndexOf('.');
-                    if (num2 == str.Length - 1) return;
+                    if (num2 != -1 && (num2 == str.Length - 1 || str.Substring(num2 + 1) == "0")) return;
                     if ((num2 != -1) && !string.IsNullOrEmpty(str.Substring(num2 + 1, 1)))
                     {
                     }
@@ -406,7 +406,7 @@ namespace BralaLio.UserControl_admin
                         return;
                     }
                     int num2 = str.IndexOf('.');
-                    if (num2 == str.Length - 1) return;
+                    if (num2 != -1 && (num2 == str.Length - 1 || str.Substring(num2 + 1) == "0")) return;
                     if ((num2 != -1) && !string.IsNullOrEmpty(str.Substring(num2 + 1, 1)))
                     {
                     }

@@ -63,7 +63,7 @@ namespace BralaLio.UserControl_admin
                     int iDot = text.IndexOf('.');
                     if (iDot != -1)
                     {
-                        if (iDot == text.Length - 1)
+                        if (iDot == text.Length - 1 || text.Substring(iDot + 1) == "0")
                             return;
                         string bacSau = text.Substring(iDot + 1, 1);
                     }
@@ -110,7 +110,7 @@ namespace BralaLio.UserControl_admin
                     int iDot = text.IndexOf('.');
                     if (iDot != -1)
                     {
-                        if (iDot == text.Length - 1)
+                        if (iDot == text.Length - 1 || text.Substring(iDot + 1) == "0")
                             return;
                         string bacSau = text.Substring(iDot + 1, 1);
                     }
@@ -148,7 +148,7 @@ namespace BralaLio.UserControl_admin
                     int iDot = text.IndexOf('.');
                     if (iDot != -1)
                     {
-                        if (iDot == text.Length - 1)
+                        if (iDot == text.Length - 1 || text.Substring(iDot + 1) == "0")
                             return;
                         string bacSau = text.Substring(iDot + 1, 1);
                     }

@@ -66,7 +66,7 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputdtu.IndexOf('.');
                     if (decimalIndex != -1)
                     {
-                        if (decimalIndex == inputdtu.Length - 1)
+                        if (decimalIndex == inputdtu.Length - 1 || inputdtu.Substring(decimalIndex + 1) == "0")
                             return;
                         string decimalPart = inputdtu.Substring(decimalIndex + 1, 1);
                     }
@@ -111,7 +111,7 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputden.IndexOf('.');
                     if (decimalIndex != -1)
                     {
-                        if (decimalIndex == inputden.Length - 1)
+                        if (decimalIndex == inputden.Length - 1 || inputden.Substring(decimalIndex + 1) == "0")
                             return;
                         string decimalPart = inputden.Substring(decimalIndex + 1, 1);
                     }
@@ -147,7 +147,7 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputmucluong.IndexOf('.');
                     if (decimalIndex != -1)
                     {
-                        if (decimalIndex == inputmucluong.Length - 1)
+                        if (decimalIndex == inputmucluong.Length - 1 || inputmucluong.Substring(decimalIndex + 1) == "0")
                             return;
                         string decimalPart = inputmucluong.Substring(decimalIndex + 1, 1);
                     }
@@ -183,7 +183,7 @@ namespace BralaLio.UserControl_admin
                     int decimalIndex = inputthuong.IndexOf('.');
                     if (decimalIndex != -1)
                     {
-                        if (decimalIndex == inputthuong.Length - 1)
+                        if (decimalIndex == inputthuong.Length - 1 || inputthuong.Substring(decimalIndex + 1) == "0")
                             return;
                         string decimalPart = inputthuong.Substring(decimalIndex + 1, 1);
                     }

@@ -93,7 +93,7 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == text.Length - 1) return;
+                        if (i == text.Length - 1 || text.Substring(i + 1) == "0") return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
@@ -136,7 +136,7 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == text.Length - 1) return;
+                        if (i == text.Length - 1 || text.Substring(i + 1) == "0") return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
@@ -173,7 +173,7 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == text.Length - 1) return;
+                        if (i == text.Length - 1 || text.Substring(i + 1) == "0") return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {
@@ -210,7 +210,7 @@ namespace BralaLio.UserControl_admin
                     int i = text.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == text.Length - 1) return;
+                        if (i == text.Length - 1 || text.Substring(i + 1) == "0") return;
                         string phan = text.Substring(i + 1, 1);
                         if (!string.IsNullOrEmpty(phan))
                         {

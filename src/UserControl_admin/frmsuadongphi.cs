@@ -207,7 +207,7 @@ namespace BralaLio.UserControl_admin
                     var dizzyDotIndex = sMoney.IndexOf('.');
                     if (dizzyDotIndex != -1)
                     {
-                        if (dizzyDotIndex == sMoney.Length - 1) return;
+                        if (dizzyDotIndex == sMoney.Length - 1 || sMoney.Substring(dizzyDotIndex + 1) == "0") return;
                         var reserveOdd = sMoney.Substring(dizzyDotIndex + 1, 1); // so tien phia sau dau phay .
                     }
                     double value = Double.Parse(txtsotien.Text.Trim(',')); // lấy số tiền

@@ -459,7 +459,7 @@ namespace BralaLio.UserControl_admin
                     int index = str.IndexOf('.');
                     if (index != -1)
                     {
-                        if (index == str.Length - 1) return;
+                        if (index == str.Length - 1 || str.Substring(index + 1) == "0") return;
                         string strDecimal = str.Substring(index + 1, 1);
                     }
                     double db = double.Parse(txtsotien.Text.Trim(new char[] { ',' }));

@@ -94,7 +94,7 @@ namespace BralaLio.UserControl_admin
                     int loc = txt.IndexOf('.');
                     if (loc != -1)
                     {
-                        if (loc == txt.Length - 1) return;
+                        if (loc == txt.Length - 1 || txt.Substring(loc + 1) == "0") return;
                         string a = txt.Substring(loc + 1, 1);
                     }
                     // Trim only strips commas at the ends, so a grouped value such as "1,234"

@@ -52,7 +52,7 @@ namespace BralaLio.UserControl_admin
                             // Reads what follows the dot; when the dot is last, the text is left
                             // as typed so decimals can follow.
                             string sCheck = s.Substring(index + 1);
-                            if (string.IsNullOrEmpty(sCheck)) return;
+                            if (string.IsNullOrEmpty(sCheck) || sCheck == "0") return;
                         }
 
                     }

@@ -183,7 +183,7 @@ namespace BralaLio.UserControl_admin
                     int num = text.IndexOf('.');
                     if (num != -1)
                     {
-                        if (num == text.Length - 1)
+                        if (num == text.Length - 1 || text.Substring(num + 1) == "0")
                         {
                             return;
                         }

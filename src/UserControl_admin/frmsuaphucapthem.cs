@@ -191,7 +191,7 @@ namespace BralaLio.UserControl_admin
                     if (iPos != -1) //đã tồn tại dấu .
                     {
                         //đoạn đằng sau dấu chấm 
-                        if (iPos == sValue.Length - 1) return;
+                        if (iPos == sValue.Length - 1 || sValue.Substring(iPos + 1) == "0") return;
                         string sN = sValue.Substring(iPos + 1, 1);
                     }
                     double dV = double.Parse(txtsotien.Text.Trim(new char[] { ','}));

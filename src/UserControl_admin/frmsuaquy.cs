@@ -25,7 +25,7 @@ namespace BralaLio.UserControl_admin
                     if (String.IsNullOrEmpty(value))
                         return;
                     int present = value.IndexOf('.');
-                    if (present == value.Length - 1)
+                    if (present != -1 && (present == value.Length - 1 || value.Substring(present + 1) == "0"))
                         return;
                     if (present != -1)
                     {

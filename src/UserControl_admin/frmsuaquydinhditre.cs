@@ -354,7 +354,7 @@ namespace BralaLio.UserControl_admin
                         string str2;
                         if (index != -1)
                         {
-                            if (index == str.Length - 1)
+                            if (index == str.Length - 1 || str.Substring(index + 1) == "0")
                             {
                                 return;
                             }

@@ -151,7 +151,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         phannguyen = txt.Substring(index + 1);
-                        if (string.IsNullOrEmpty(phannguyen))
+                        if (string.IsNullOrEmpty(phannguyen) || phannguyen == "0")
                         {
                             return;
                         }

@@ -125,7 +125,7 @@ namespace BralaLio.UserControl_admin
                     int i = txt.IndexOf('.');
                     if (i != -1)                // dau cham ton tai
                     {
-                        if (i + 1 == txt.Length)
+                        if (i + 1 == txt.Length || txt.Substring(i + 1) == "0")
                             return;
                         string substring = txt.Substring(i + 1, 1);
                     }

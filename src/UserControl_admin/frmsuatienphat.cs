@@ -175,7 +175,7 @@ namespace BralaLio.UserControl_admin
                     int idx = sText.IndexOf('.');
                     if (idx != -1)
                     {
-                        if (idx == sText.Length - 1) return;
+                        if (idx == sText.Length - 1 || sText.Substring(idx + 1) == "0") return;
                         string sDau = sText.Substring(idx + 1, 1);
                         if (!string.IsNullOrEmpty(sDau)) { }
                     }

@@ -160,7 +160,7 @@ namespace BralaLio.UserControl_admin
                     int iPos = num.IndexOf('.');
                     if (iPos != -1)
                     {
-                        if (iPos + 1 >= num.Length)
+                        if (iPos + 1 >= num.Length || num.Substring(iPos + 1) == "0")
                             return;
                         string tail = num.Substring(iPos + 1, 1);
                         if (!string.IsNullOrEmpty(tail))

@@ -37,7 +37,7 @@ namespace BralaLio.UserControl_admin
                     string str = "";
                     if (posn != -1)
                     {
-                        if (posn == temp.Length - 1)
+                        if (posn == temp.Length - 1 || temp.Substring(posn + 1) == "0")
                             return;
                         str = temp.Substring(posn + 1, 1);
                         if (!String.IsNullOrEmpty(str))
@@ -86,7 +86,7 @@ namespace BralaLio.UserControl_admin
                     string str = "";
                     if (posn != -1)
                     {
-                        if (posn == temp.Length - 1)
+                        if (posn == temp.Length - 1 || temp.Substring(posn + 1) == "0")
                             return;
                         str = temp.Substring(posn + 1, 1);
                         if (!String.IsNullOrEmpty(str))
@@ -125,7 +125,7 @@ namespace BralaLio.UserControl_admin
                     string str = "";
                     if (posn != -1)
                     {
-                        if (posn == temp.Length - 1)
+                        if (posn == temp.Length - 1 || temp.Substring(posn + 1) == "0")
                             return;
                         str = temp.Substring(posn + 1, 1);
                         if (!String.IsNullOrEmpty(str))

@@ -45,7 +45,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         var thapphan = convam.Substring(indexnew + 1);
-                        if (string.IsNullOrEmpty(thapphan)) { return; }
+                        if (string.IsNullOrEmpty(thapphan) || thapphan == "0") { return; }
                     }
                     // Trim(',') removes only leading and trailing commas. Grouping commas inside
                     // the number are left to double.Parse, which accepts thousands separators in
@@ -88,7 +88,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         var thapphan = convam.Substring(indexnew + 1);
-                        if (string.IsNullOrEmpty(thapphan)) { return; }
+                        if (string.IsNullOrEmpty(thapphan) || thapphan == "0") { return; }
                     }
                     double cap1 = double.Parse(txtden.Text.Trim(','), CultureInfo.InvariantCulture);
                     _den = false;
@@ -121,7 +121,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         var thapphan = convam.Substring(indexnew + 1);
-                        if (string.IsNullOrEmpty(thapphan)) { return; }
+                        if (string.IsNullOrEmpty(thapphan) || thapphan == "0") { return; }
                     }
                     double cap1 = double.Parse(txtmucluong.Text.Trim(','), CultureInfo.InvariantCulture);
                     _fmucluong = false;

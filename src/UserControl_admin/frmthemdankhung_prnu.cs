@@ -107,7 +107,7 @@ namespace BralaLio.UserControl_admin
                     {
                         // A trailing dot is left as typed until a digit follows it, since the
                         // reformat would drop it.
-                        if (indexofdot == moneystr.Length - 1) return;
+                        if (indexofdot == moneystr.Length - 1 || moneystr.Substring(indexofdot + 1) == "0") return;
                         string temp = moneystr.Substring(indexofdot + 1, 1); //điểm đến kí tự sau nó
                         if (!string.IsNullOrEmpty(temp))
                         {
@@ -157,7 +157,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (indexofdot == moneystr.Length - 1) return;
+                        if (indexofdot == moneystr.Length - 1 || moneystr.Substring(indexofdot + 1) == "0") return;
                         string temp = moneystr.Substring(indexofdot + 1, 1); //điểm đến kí tự sau nó
                         if (!string.IsNullOrEmpty(temp))
                         {
@@ -198,7 +198,7 @@ namespace BralaLio.UserControl_admin
                     { }
                     else
                     {
-                        if (indexofdot == moneystr.Length - 1) return;
+                        if (indexofdot == moneystr.Length - 1 || moneystr.Substring(indexofdot + 1) == "0") return;
                         string temp = moneystr.Substring(indexofdot + 1, 1); //điểm đến kí tự sau nó
                         if (!string.IsNullOrEmpty(temp))
                         {

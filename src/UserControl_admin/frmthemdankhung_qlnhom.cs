@@ -41,7 +41,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == s.Length - 1)
+                        if (i == s.Length - 1 || s.Substring(i + 1) == "0")
                             return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
@@ -85,7 +85,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == s.Length - 1) return;
+                        if (i == s.Length - 1 || s.Substring(i + 1) == "0") return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     double myvalue = double.Parse(txtden.Text.Trim(','));
@@ -121,7 +121,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == s.Length - 1) return;
+                        if (i == s.Length - 1 || s.Substring(i + 1) == "0") return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     double myvalue = double.Parse(txtmucluong.Text.Trim(','));
@@ -157,7 +157,7 @@ namespace BralaLio.UserControl_admin
                     int i = s.IndexOf('.');
                     if (i != -1)
                     {
-                        if (i == s.Length - 1) return;
+                        if (i == s.Length - 1 || s.Substring(i + 1) == "0") return;
                         string _lequy = s.Substring(i + 1, 1);
                     }
                     double myvalue = double.Parse(txttrich.Text.Trim(','));

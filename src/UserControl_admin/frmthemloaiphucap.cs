@@ -40,6 +40,10 @@ namespace BralaLio.UserControl_admin
                     // no parse error is shown.
                     if (string.IsNullOrEmpty(value))
                         return;
+                    // A trailing '.', or '.0', waits for the next digit.
+                    int i = value.IndexOf('.');
+                    if (i != -1 && (i == value.Length - 1 || value.Substring(i + 1) == "0"))
+                        return;
                     // Trim(',') strips commas only at the ends. Any group separators left inside
                     // are handled by double.Parse.
                     double newValue = double.Parse(txtsotien.Text.Trim(','));

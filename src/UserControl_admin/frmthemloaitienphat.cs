@@ -42,7 +42,7 @@ namespace BralaLio.UserControl_admin
                     int iDotIndex = ksd.IndexOf('.');
                     if (iDotIndex != -1)
                     {
-                        if (iDotIndex == ksd.Length - 1) return;
+                        if (iDotIndex == ksd.Length - 1 || ksd.Substring(iDotIndex + 1) == "0") return;
                         string formatPhanThapPhan = ksd.Substring(iDotIndex + 1, 1);
                         if (!string.IsNullOrEmpty(formatPhanThapPhan))
                         {

@@ -267,7 +267,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else //If founded '.'
                     {
-                        if (index == text.Length - 1) return;
+                        if (index == text.Length - 1 || text.Substring(index + 1) == "0") return;
                         string fractional = text.Substring(index + 1, 1);
                         if (!string.IsNullOrEmpty(fractional))
                         {

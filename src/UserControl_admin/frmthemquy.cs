@@ -45,7 +45,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         sAfeter = str.Substring(iindex + 1);
-                        if (!string.IsNullOrEmpty(sAfeter))
+                        if (!string.IsNullOrEmpty(sAfeter) && sAfeter != "0")
                         {
                         }
                         else return;

@@ -32,7 +32,7 @@ namespace BralaLio.UserControl_admin
                     else
                     {
                         //Extra the decimal part string.
-                        if (index == str.Length - 1)
+                        if (index == str.Length - 1 || str.Substring(index + 1) == "0")
                             return;
                         string str1 = str.Substring(index + 1, 1);
                         if (!string.IsNullOrEmpty(str1))

@@ -86,7 +86,7 @@ namespace BralaLio.UserControl_admin
                     int index = strText.IndexOf('.');
                     if (index != -1)
                     {
-                        if (index == strText.Length - 1)
+                        if (index == strText.Length - 1 || strText.Substring(index + 1) == "0")
                             return;
                         string strEND = strText.Substring(index + 1, 1);
                     }

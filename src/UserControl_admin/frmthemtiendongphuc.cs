@@ -187,7 +187,7 @@ namespace BralaLio.UserControl_admin
                      if (iFindC != -1)
                      {
                          string sFloat = iFindC + 1 < sDataF.Length ? sDataF.Substring(iFindC + 1, 1) : "";
-                         if (string.IsNullOrEmpty(sFloat))
+                         if (string.IsNullOrEmpty(sFloat) || sDataF.Substring(iFindC + 1) == "0")
                          {
                              return;
                          }

@@ -151,7 +151,7 @@ namespace BralaLio.UserControl_admin {
                     if (chiso == -1) {
                     }
                     else {// xuất hiện dâấu
-                        if (chiso == str.Length - 1) return;
+                        if (chiso == str.Length - 1 || str.Substring(chiso + 1) == "0") return;
                         chuoiCat = str.Substring(chiso + 1, 1);//cắt chuỗi tính từ chisô+1 trở đi 1 ký tự
                         if (!string.IsNullOrEmpty(chuoiCat)) {
                         }

@@ -195,7 +195,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else// '.' found
                     {
-                        if (Position == Original.Length - 1) return;
+                        if (Position == Original.Length - 1 || Original.Substring(Position + 1) == "0") return;
                         Remainder = Original.Substring(Position + 1, 1);
                         if (!string.IsNullOrEmpty(Remainder))
                         {
@@ -245,7 +245,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else// '.' found
                     {
-                        if (Position == Original.Length - 1) return;
+                        if (Position == Original.Length - 1 || Original.Substring(Position + 1) == "0") return;
                         Remainder = Original.Substring(Position + 1, 1);
                         if (!string.IsNullOrEmpty(Remainder))
                         {
@@ -291,7 +291,7 @@ namespace BralaLio.UserControl_admin
                     }
                     else// '.' found
                     {
-                        if (Position == Original.Length - 1) return;
+                        if (Position == Original.Length - 1 || Original.Substring(Position + 1) == "0") return;
                         Remainder = Original.Substring(Position + 1, 1);
                         if (!string.IsNullOrEmpty(Remainder))
                         {
