@@ -67,10 +67,10 @@ namespace BralaLio.Admin
                 sql += " [Về Sớm]  = (select min(DITREVESOM) from CHAMCONG where NHANVIEN = cc.NHANVIEN and hethongin = cc.hethongin and THAOTAC = 'False' and DITREVESOM < 0),";
                 sql += " [Làm Thêm] = (select max(DITREVESOM) from CHAMCONG where NHANVIEN = cc.NHANVIEN and hethongin = cc.hethongin and THAOTAC = 'False' and DITREVESOM > 0),";
                 sql += " MAX(TONGSOPHUT)as [Tổng Số Phút],MAX(GHICONG) AS [Ghi Công] FROM NHANVIEN nv,CHAMCONG cc,BOPHAN bp";
-                // The two bounds are inserted as DateTime.ToString() text, so the server has to
-                // read them in the client's culture format. Both pickers start at today's date,
+                // The two bounds are inserted as month-first MM/dd/yyyy HH:mm:ss text, as the saved
+                // timestamps are. Both pickers start at today's date,
                 // so the range holds its first day.
-                sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '"+ dt_tu.Value + "' and '"+dt_den.Value+"'");
+                sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '"+ dt_tu.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '"+dt_den.Value.ToString("MM/dd/yyyy HH:mm:ss")+"'");
                 sql += " GROUP BY HETHONGIN,THAOTAC,TENBP,MANV,HOTENNV,NHANVIEN";
                 
                 System.Data.DataTable select = tv.Excute_Query(sql);
@@ -103,7 +103,7 @@ namespace BralaLio.Admin
                 sql += " MAX(TONGSOPHUT)as [Tổng Số Phút],MAX(GHICONG) AS [Ghi Công] FROM NHANVIEN nv,CHAMCONG cc,BOPHAN bp";
                 // Any single quote in the department key is doubled before it goes into the
                 // literal, so the value cannot end the string early.
-                sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '" + dt_tu.Value + "' and '" + dt_den.Value + "'  and bp.mabp='" + Convert.ToString(cmbbophan.SelectedValue).Replace("'", "''") + "'");
+                sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '" + dt_tu.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dt_den.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'  and bp.mabp='" + Convert.ToString(cmbbophan.SelectedValue).Replace("'", "''") + "'");
                 sql += " GROUP BY HETHONGIN,THAOTAC,TENBP,MANV,HOTENNV,NHANVIEN";
 
                 System.Data.DataTable select = tv.Excute_Query(sql);
@@ -134,7 +134,7 @@ namespace BralaLio.Admin
                 sql += " [Làm Thêm] = (select max(DITREVESOM) from CHAMCONG where NHANVIEN = cc.NHANVIEN and hethongin = cc.hethongin and THAOTAC = 'False' and DITREVESOM > 0),";
                 sql += " MAX(TONGSOPHUT)as [Tổng Số Phút],MAX(GHICONG) AS [Ghi Công] FROM NHANVIEN nv,CHAMCONG cc,BOPHAN bp";
                 // Any quote in the employee code is doubled in the same way as the department key.
-                sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '" + dt_tu.Value + "' and '" + dt_den.Value + "' and nv.manv='" + txtmanv.Text.Replace("'", "''") + "'");
+                sql += (" WHERE nv.BOPHAN = bp.MABP AND nv.MANV = cc.NHANVIEN and cc.CHECKIN between '" + dt_tu.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dt_den.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nv.manv='" + txtmanv.Text.Replace("'", "''") + "'");
                 sql += " GROUP BY HETHONGIN,THAOTAC,TENBP,MANV,HOTENNV,NHANVIEN";
 
                 System.Data.DataTable select = tv.Excute_Query(sql);

@@ -566,11 +566,11 @@ namespace BralaLio.Admin
             try
             {
                 string tv1 = @"select distinct ln.idl[ID],bp.tenbp[Bộ Phận],nv.HOTENNV[Nhân Viên],convert(nvarchar,ln.NGAYNGHI,103) as[Ngày Nghỉ],ln.LYDONGHI[Lý Do],ln.songaynghi[Số Ngày Nghỉ], 'Ghi Chú'=case when ln.nghiduoctinhluong='True' then N'Được Tính Ngày Công' else N'Không Tính Ngày Công' end";
-                // The range bounds are pasted in using DateTime's default ToString, so how the
-                // server reads them depends on the client culture and the server date format.
+                // The range bounds are pasted in as month-first MM/dd/yyyy HH:mm:ss text, the
+                // format the saved timestamps use.
                 // BETWEEN is inclusive, and both bounds start at today's date, so a record on
                 // the start day falls inside the range.
-                tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and nv.MANV=N'"+chuoisql(txtmanv.Text)+"' and ln.ngaynghi between '"+ dt_tu.Value +"' and '"+ dt_den.Value +"'";
+                tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and nv.MANV=N'"+chuoisql(txtmanv.Text)+"' and ln.ngaynghi between '"+ dt_tu.Value.ToString("MM/dd/yyyy HH:mm:ss") +"' and '"+ dt_den.Value.ToString("MM/dd/yyyy HH:mm:ss") +"'";
                 DataTable t = tv.Excute_Query(tv1);
                 if (t.Rows.Count > 0)
                 {
@@ -619,7 +619,7 @@ namespace BralaLio.Admin
                 string tv1 = @"select distinct ln.idl[ID],bp.tenbp[Bộ Phận],nv.HOTENNV[Nhân Viên],convert(nvarchar,ln.NGAYNGHI,103) as[Ngày Nghỉ],ln.LYDONGHI[Lý Do],ln.songaynghi[Số Ngày Nghỉ], 'Ghi Chú'=case when ln.nghiduoctinhluong='True' then N'Được Tính Ngày Công' else N'Không Tính Ngày Công' end";
                 // Same range rule as the per-employee range query, with no employee or department
                 // filter; the calendar date parsed above is not used by this query.
-                tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and ln.ngaynghi between '" + dt_tu.Value + "' and '" + dt_den.Value + "'";
+                tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and ln.ngaynghi between '" + dt_tu.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dt_den.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable t = tv.Excute_Query(tv1);
                 if (t.Rows.Count > 0)
                 {
@@ -670,7 +670,7 @@ namespace BralaLio.Admin
                 string tv1 = @"select distinct ln.idl[ID],bp.tenbp[Bộ Phận],nv.HOTENNV[Nhân Viên],convert(nvarchar,ln.NGAYNGHI,103) as[Ngày Nghỉ],ln.LYDONGHI[Lý Do],ln.songaynghi[Số Ngày Nghỉ],'Ghi Chú'=case when ln.nghiduoctinhluong='True' then N'Được Tính Ngày Công' else N'Không Tính Ngày Công' end";
                 // The department filter comes from the combo's SelectedValue (mabp); if nothing is
                 // selected it becomes an empty string and no rows match.
-                tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and bp.mabp=N'"+chuoisql(cmbbophan.SelectedValue)+"' and ln.ngaynghi between '"+ dt_tu.Value +"' and '"+ dt_den.Value +"'";
+                tv1 += " from NHANVIEN nv,LICHNGHI ln,bophan bp where bp.mabp=nv.bophan and ln.NHANVIEN=nv.MANV and bp.mabp=N'"+chuoisql(cmbbophan.SelectedValue)+"' and ln.ngaynghi between '"+ dt_tu.Value.ToString("MM/dd/yyyy HH:mm:ss") +"' and '"+ dt_den.Value.ToString("MM/dd/yyyy HH:mm:ss") +"'";
                 DataTable t = tv.Excute_Query(tv1);
                 if (t.Rows.Count > 0)
                 {

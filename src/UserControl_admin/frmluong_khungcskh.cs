@@ -202,7 +202,7 @@ namespace BralaLio.UserControl_admin
                 // This counts only leave flagged as paid. layngaynghi_khongluong uses the same
                 // query with the flag set to 'False'.
                 string s = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + chuoisql(manv) + "'"
-                            + " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='True'";
+                            + " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='True'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count > 0)
                 {
@@ -231,7 +231,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string s = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + chuoisql(manv) + "'"
-                            + " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='False'";
+                            + " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='False'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count > 0)
                 {
@@ -290,7 +290,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Extra allowances are limited to the period, by NGAYPC.
-                string s = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value + "' and '" + dtto.Value + "'"
+                string s = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'"
                             + " and nhanvien=N'" + chuoisql(manv) + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count > 0)
@@ -345,8 +345,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string s = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value + "' and"
-                           + " '" + dtto.Value + "' and NHANVIEN='" + chuoisql(manv) + "'";
+                string s = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and"
+                           + " '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + chuoisql(manv) + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count>0)
                 {
@@ -377,7 +377,7 @@ namespace BralaLio.UserControl_admin
                 // This counts only repayments with HINHTHUCTRA 'False', linked to this employee
                 // through the debt-history ID. The period is taken from the repayment date.
                 string s = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU"
-                           + " and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + chuoisql(manv) + "' and kt.NGAYTRA between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                           + " and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + chuoisql(manv) + "' and kt.NGAYTRA between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count>0)
                 {
@@ -405,7 +405,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string s = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value + "' and '" + dtto.Value + "'"
+                string s = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'"
                             + " and NHANVIEN='" + chuoisql(manv) + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count>0)
@@ -434,8 +434,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string s = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value + "'"
-                            + " and '" + dtto.Value + "' and NHANVIEN='" + chuoisql(manv) + "'";
+                string s = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'"
+                            + " and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + chuoisql(manv) + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count>0)
                 {
@@ -526,7 +526,7 @@ namespace BralaLio.UserControl_admin
                 // Revenue is the invoice totals of bookings where this employee is the care staff
                 // (NVCHAMSOC), dated by the booking day.
                 string s = "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd where db.MADB=hd.DATBAN"
-                    + " and db.NVCHAMSOC='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                    + " and db.NVCHAMSOC='" + chuoisql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count > 0)
                 {
@@ -640,7 +640,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Other bonuses are limited to the period by NGAYTHUONG.
                 string s = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='" + chuoisql(manv) + "'"
-                           + " and NGAYTHUONG between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                           + " and NGAYTHUONG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count > 0)
                 {

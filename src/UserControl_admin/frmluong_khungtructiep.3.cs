@@ -48,7 +48,7 @@ namespace BralaLio.UserControl_admin
                             string query_top = "select top " + soluong_top.ToString(System.Globalization.CultureInfo.InvariantCulture) + " CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query_top += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query_top += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query_top += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query_top += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                             query_top += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoi_sql(cmb_nhom.SelectedValue) + "')";
                             query_top += " order by db.NGAYDAT asc";
                             DataTable tb_lotop = tv.Excute_Query(query_top);
@@ -63,7 +63,7 @@ namespace BralaLio.UserControl_admin
                             string query_top = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query_top += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query_top += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query_top += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query_top += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                             query_top += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoi_sql(cmb_nhom.SelectedValue) + "')";
                             query_top += " order by db.NGAYDAT asc";
                             DataTable tb_lotop = tv.Excute_Query(query_top);
@@ -141,7 +141,7 @@ namespace BralaLio.UserControl_admin
                     string query_tcm = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                     query_tcm += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                     query_tcm += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                    query_tcm += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                    query_tcm += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + chuoi_sql(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                     // NOT IN is the complement of the in-allowance list: items signed for that are
                     // not on the group's menu.
                     query_tcm += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA NOT IN (select MENU from DANKHUNG_KYMOI where NHOM='" + chuoi_sql(cmb_nhom.SelectedValue) + "')";

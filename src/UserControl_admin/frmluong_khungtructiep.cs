@@ -215,7 +215,7 @@ namespace BralaLio.UserControl_admin
                 lenhsql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + nhanvien + "'";
                 // Only leave flagged as paid is summed here. The string 'True' is compared against
                 // the flag column.
-                lenhsql += " and ngaynghi between '"+dtfrom.Value+"' and '"+dtto.Value+"' and nghiduoctinhluong='True'";
+                lenhsql += " and ngaynghi between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and nghiduoctinhluong='True'";
                 DataTable ngaynghi = tv.Excute_Query(lenhsql);
                 if (ngaynghi.Rows.Count > 0)
                 {
@@ -245,7 +245,7 @@ namespace BralaLio.UserControl_admin
                 String lenhsql;
                 lenhsql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + nhanvien + "'";
                 // Same leave table as paid leave, but only rows flagged 'False'.
-                lenhsql += " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='False'";
+                lenhsql += " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='False'";
                 DataTable ngaynghi = tv.Excute_Query(lenhsql);
                 if (ngaynghi.Rows.Count > 0)
                 {
@@ -275,7 +275,7 @@ namespace BralaLio.UserControl_admin
                 String lenhsql;
                 // The sum is filtered by date range only. The employee code read above is not part
                 // of this query.
-                lenhsql = "select SUM(TONGTONCUOI) as TONGDT from DOANHTHU_NHANVIEN where TUNGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                lenhsql = "select SUM(TONGTONCUOI) as TONGDT from DOANHTHU_NHANVIEN where TUNGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable sql_tongdt = tv.Excute_Query(lenhsql);
                 if (sql_tongdt.Rows.Count > 0)
                 {
@@ -305,7 +305,7 @@ namespace BralaLio.UserControl_admin
                 String lenhsql;
                 // The sum is filtered by date range only. The employee code read above is not part
                 // of this query.
-                lenhsql = "select SUM(SOTIENCT) as TONGTIENCT from TIENCHUONGTRINH where NGAYCT between '"+dtfrom.Value+"' and '"+dtto.Value+"'";
+                lenhsql = "select SUM(SOTIENCT) as TONGTIENCT from TIENCHUONGTRINH where NGAYCT between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"'";
                 DataTable sql_tientq = tv.Excute_Query(lenhsql);
                 if (sql_tientq.Rows.Count > 0)
                 {
@@ -365,7 +365,7 @@ namespace BralaLio.UserControl_admin
                 String lenhsql;
                 // Extra allowances are limited to the selected period, unlike the fixed ones
                 // above.
-                lenhsql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien=N'" + nhanvien + "'";
+                lenhsql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nhanvien=N'" + nhanvien + "'";
                 DataTable sql_pc = tv.Excute_Query(lenhsql);
                 if (sql_pc.Rows.Count > 0)
                 {
@@ -420,7 +420,7 @@ namespace BralaLio.UserControl_admin
             {
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
-                lenhsql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '"+dtfrom.Value+"' and '"+dtto.Value+"' and NHANVIEN='"+nhanvien+"'";
+                lenhsql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and NHANVIEN='"+nhanvien+"'";
                 DataTable sql_tp = tv.Excute_Query(lenhsql);
                 if (sql_tp.Rows.Count > 0)
                 {
@@ -452,7 +452,7 @@ namespace BralaLio.UserControl_admin
                 // They are joined to the employee through the debt history row's ID.
                 lenhsql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False'";
                 // The period filter applies to the repayment date, not to the date the debt arose.
-                lenhsql += " and kn.NHANVIEN='"+nhanvien+"' and kt.NGAYTRA between '"+dtfrom.Value+"' and '"+dtto.Value+"'";
+                lenhsql += " and kn.NHANVIEN='"+nhanvien+"' and kt.NGAYTRA between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"'";
                 DataTable sql_tn = tv.Excute_Query(lenhsql);
                 if (sql_tn.Rows.Count > 0)
                 {
@@ -480,7 +480,7 @@ namespace BralaLio.UserControl_admin
             {
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
-                lenhsql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + nhanvien + "'";
+                lenhsql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + nhanvien + "'";
                 DataTable sql_dc = tv.Excute_Query(lenhsql);
                 if (sql_dc.Rows.Count > 0)
                 {
@@ -508,7 +508,7 @@ namespace BralaLio.UserControl_admin
             {
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
-                lenhsql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + nhanvien + "'";
+                lenhsql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + nhanvien + "'";
                 DataTable sql_dp = tv.Excute_Query(lenhsql);
                 if (sql_dp.Rows.Count > 0)
                 {
@@ -646,7 +646,7 @@ namespace BralaLio.UserControl_admin
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
                 // Other rewards are summed only within the selected period.
-                lenhsql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='"+nhanvien+"' and NGAYTHUONG between '"+dtfrom.Value+"' and '"+dtto.Value+"'";
+                lenhsql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='"+nhanvien+"' and NGAYTHUONG between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"'";
                 DataTable sql_thuong = tv.Excute_Query(lenhsql);
                 if (sql_thuong.Rows.Count > 0)
                 {

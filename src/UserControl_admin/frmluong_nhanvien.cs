@@ -218,7 +218,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
                 string sql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + chuoi_sql(manv) + "'";
-                sql += " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='True'"; // co tinh luong 
+                sql += " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='True'"; // co tinh luong 
                 DataTable dt;
 
                 dt = tv.Excute_Query(sql);
@@ -255,7 +255,7 @@ namespace BralaLio.UserControl_admin
                 DataTable dt;
 
                 string sql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + chuoi_sql(manv) + "'";
-                sql += " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='False'"; // khong tinh luong 
+                sql += " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='False'"; // khong tinh luong 
                 dt = tv.Excute_Query(sql);
 
                 if (dt.Rows.Count > 0)
@@ -322,7 +322,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien=N'" + chuoi_sql(manv) + "'";
+                string sql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nhanvien=N'" + chuoi_sql(manv) + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -350,7 +350,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + chuoi_sql(manv) + "'";
+                string sql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + chuoi_sql(manv) + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -382,7 +382,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + chuoi_sql(manv) + "' and kt.NGAYTRA between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + chuoi_sql(manv) + "' and kt.NGAYTRA between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -410,7 +410,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + chuoi_sql(manv) + "'";
+                string sql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + chuoi_sql(manv) + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -438,7 +438,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + chuoi_sql(manv) + "'";
+                string sql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + chuoi_sql(manv) + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -738,7 +738,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='" + chuoi_sql(manv) + "' and NGAYTHUONG between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='" + chuoi_sql(manv) + "' and NGAYTHUONG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -1538,7 +1538,7 @@ namespace BralaLio.UserControl_admin
                 // Sums revenue of all rows whose TUNGAY falls in the period, with no employee
                 // filter. The manv read above is unused, but reading it still throws when no row
                 // is current.
-                string sql = "select SUM(TONGTONCUOI) as TONGDT from DOANHTHU_NHANVIEN where TUNGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(TONGTONCUOI) as TONGDT from DOANHTHU_NHANVIEN where TUNGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -1566,7 +1566,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
                 // Program money is summed for the whole period with no employee filter.
-                string sql = "select SUM(SOTIENCT) as TONGTIENCT from TIENCHUONGTRINH where NGAYCT between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(SOTIENCT) as TONGTIENCT from TIENCHUONGTRINH where NGAYCT between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {

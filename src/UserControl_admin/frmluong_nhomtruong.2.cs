@@ -234,7 +234,7 @@ namespace BralaLio.UserControl_admin
 
                 // The shared base query is narrowed here. nghiduoctinhluong='True' selects paid
                 // leave, and the unpaid variant below uses 'False'.
-                DataTable dtngaynghiluong = tv.Excute_Query(sql + " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='True'");
+                DataTable dtngaynghiluong = tv.Excute_Query(sql + " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='True'");
 
                 if (dtngaynghiluong.Rows.Count > 0)
                 {
@@ -268,7 +268,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string sql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + chuoisql(manv) + "'";
 
-                DataTable dtngaynghi_khongluong = tv.Excute_Query(sql + " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='False'");
+                DataTable dtngaynghi_khongluong = tv.Excute_Query(sql + " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='False'");
 
                 if (dtngaynghi_khongluong.Rows.Count > 0)
                 {
@@ -336,7 +336,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string sql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '"+dtfrom.Value+"' and '"+dtto.Value+"' and nhanvien=N'" + chuoisql(manv) + "'";
+                string sql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and nhanvien=N'" + chuoisql(manv) + "'";
                 DataTable dtphucap = tv.Excute_Query(sql);
 
                 if (dtphucap.Rows.Count > 0)
@@ -370,7 +370,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string sql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '"+dtfrom.Value+"' and '"+dtto.Value+"' and NHANVIEN='" + chuoisql(manv) + "'";
+                string sql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and NHANVIEN='" + chuoisql(manv) + "'";
 
                 DataTable dttienphat = tv.Excute_Query(sql);
 
@@ -406,7 +406,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Only repayments with HINHTHUCTRA='False' are deducted, matched to the employee
                 // through the debt record that kt.IDLICHSU points to.
-                string sql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + chuoisql(manv) + "' and kt.NGAYTRA between '"+dtfrom.Value+"' and '"+dtto.Value+"'";
+                string sql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + chuoisql(manv) + "' and kt.NGAYTRA between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"'";
 
                 DataTable dttruno = tv.Excute_Query(sql);
 
@@ -440,7 +440,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string sql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '"+dtfrom.Value+"' and '"+dtto.Value+"' and NHANVIEN='" + chuoisql(manv) + "'";
+                string sql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and NHANVIEN='" + chuoisql(manv) + "'";
 
                 DataTable dttiendungcu = tv.Excute_Query(sql);
 
@@ -474,7 +474,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string sql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '"+dtfrom.Value+"' and '"+dtto.Value+"' and NHANVIEN='" + chuoisql(manv) + "'";
+                string sql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and NHANVIEN='" + chuoisql(manv) + "'";
 
                 DataTable dttiendongphuc = tv.Excute_Query(sql);
 
@@ -589,7 +589,7 @@ namespace BralaLio.UserControl_admin
                     // Revenue is the sum of bill totals for bookings whose care staff belong to
                     // either department, by booking date.
                     string sql = "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd,NHANVIEN nv,BOPHAN bp where db.MADB=hd.DATBAN and nv.MANV=db.NVCHAMSOC";
-                    sql += " and nv.BOPHAN=bp.MABP and db.NGAY between '"+dtfrom.Value+"' and '"+dtto.Value+"' and bp.MABP in('" + chuoisql(bophan1) + "','" + chuoisql(bophan2) + "')";
+                    sql += " and nv.BOPHAN=bp.MABP and db.NGAY between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and bp.MABP in('" + chuoisql(bophan1) + "','" + chuoisql(bophan2) + "')";
 
                     DataTable dt = tv.Excute_Query(sql);
 
@@ -712,7 +712,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string sql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='"+chuoisql(manv)+"' and NGAYTHUONG between '"+dtfrom.Value+"' and '"+dtto.Value+"'";
+                string sql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='"+chuoisql(manv)+"' and NGAYTHUONG between '"+dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"'";
 
                 DataTable dt = tv.Excute_Query(sql);
 

@@ -787,14 +787,14 @@ namespace BralaLio.UserControl_admin
                             string query1 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query1 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query1 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                             query1 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sqlchuoi(cmb_nhom.SelectedValue) + "')";
                             DataTable dt1 = tv.Excute_Query(query1);
 
                             string query2 = "select top " + txttieuchuan_dankhung.Text + " CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                             // Ascending NGAYDAT makes the first N rows the earliest ones in the
                             // range.
                             query2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sqlchuoi(cmb_nhom.SelectedValue) + "') order by db.NGAYDAT asc";
@@ -811,7 +811,7 @@ namespace BralaLio.UserControl_admin
                             string query2 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                             query2 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                             query2 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                            query2 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                             query2 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sqlchuoi(cmb_nhom.SelectedValue) + "') order by db.NGAYDAT asc";
                             DataTable dt2 = tv.Excute_Query(query2);
 
@@ -898,7 +898,7 @@ namespace BralaLio.UserControl_admin
                     string query1 = "select CONVERT(nvarchar,db.NGAYDAT,103) as [Ngày],CONVERT(nvarchar,db.NGAYDAT,8) as [Giờ],";
                     query1 += " nv.MANV[Mã NV],nv.HOTENNV[Tên NV],ma.TENMA[Menu],ma.GIAMA[Đơn Giá],ct.SLMONAN[SL],(ma.GIAMA*ct.SLMONAN) as [Thành Tiền]";
                     query1 += " from DATBAN db,CTDATMONAN ct,MONAN ma,NHANVIEN nv";
-                    query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                    query1 += " where nv.MANV=ct.NGUOIKY and db.MADB=ct.CTDATMONAN and nv.MANV='" + sqlchuoi(manv) + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                     query1 += " and ct.MONAN=ma.MAMA and ct.DONGIAMA=0 and ma.MAMA NOT IN (select MENU from DANKHUNG_KYMOI where NHOM='" + sqlchuoi(cmb_nhom.SelectedValue) + "')";
                     DataTable dt1 = tv.Excute_Query(query1);
 

@@ -193,7 +193,7 @@ namespace BralaLio.UserControl_admin
                 // text 'True' and 'False' to bit values 1 and 0 when it compares them with a bit
                 // column.
                 string sql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + manv + "'";
-                sql = sql + " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='True'";
+                sql = sql + " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='True'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -222,7 +222,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 string sql = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + manv + "'";
                 // Same query as paid leave, but only rows flagged as unpaid.
-                sql = sql + " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='False'";
+                sql = sql + " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='False'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -279,7 +279,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 // Extra allowances, unlike fixed ones, are limited to the chosen date range.
-                string sql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien=N'" + manv + "'";
+                string sql = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nhanvien=N'" + manv + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -306,7 +306,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
-                string sql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + manv + "'";
+                string sql = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + manv + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -336,7 +336,7 @@ namespace BralaLio.UserControl_admin
                 // Only repayments with HINHTHUCTRA = 'False' count. They are matched to the
                 // employee through the debt record's NHANVIEN, and dated by the repayment date,
                 // not the debt date.
-                string sql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + manv + "' and kt.NGAYTRA between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + manv + "' and kt.NGAYTRA between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -365,7 +365,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
-                string sql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + manv + "'";
+                string sql = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + manv + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -392,7 +392,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
-                string sql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + manv + "'";
+                string sql = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + manv + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -479,7 +479,7 @@ namespace BralaLio.UserControl_admin
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 // Revenue is credited to the employee in the booking's NVCHAMSOC column and dated
                 // by the booking's NGAY, not by the invoice.
-                string sql = "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd where db.MADB=hd.DATBAN and db.NVCHAMSOC='" + manv + "' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd where db.MADB=hd.DATBAN and db.NVCHAMSOC='" + manv + "' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {
@@ -598,7 +598,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
-                string sql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='" + manv + "' and NGAYTHUONG between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string sql = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='" + manv + "' and NGAYTHUONG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {

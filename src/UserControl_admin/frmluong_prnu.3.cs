@@ -61,10 +61,10 @@ namespace BralaLio.UserControl_admin
                 // Column 0 of the employee grid is the employee code (MANV), because of the select
                 // order in laydl_theonhom. A null current row throws and is reported by the catch.
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // The dates go into the SQL as DateTime.ToString() text in the current culture, so
-                // the server must read that format. The pickers start at DateTime.Today, so the
+                // The dates go into the SQL as month-first MM/dd/yyyy HH:mm:ss text, as the saved
+                // timestamps do. The pickers start at DateTime.Today, so the
                 // range holds its first day.
-                string query = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" +dtfrom.Value+"' and '"+dtto.Value+"' and nhanvien='"+sqlstr(_nv)+"'" ;
+                string query = "select SUM(ghicong) as TONGNGAYCONG from CHECKINOUT where NGAY between '" +dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and '"+dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")+"' and nhanvien='"+sqlstr(_nv)+"'" ;
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -183,7 +183,7 @@ namespace BralaLio.UserControl_admin
                 // Leave is split by nghiduoctinhluong. The 'True' rows here count as paid days,
                 // and the 'False' rows are summed separately in layngaynghi_khongluong.
                 string query = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" +sqlstr(_nv)+"'";
-                query += " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='True'";
+                query += " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='True'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -211,7 +211,7 @@ namespace BralaLio.UserControl_admin
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string query = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + sqlstr(_nv) + "'";
-                query += " and ngaynghi between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nghiduoctinhluong='False'";
+                query += " and ngaynghi between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nghiduoctinhluong='False'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -268,7 +268,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string query = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value + "' and '" + dtto.Value + "' and nhanvien=N'" + sqlstr(_nv) + "'";
+                string query = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nhanvien=N'" + sqlstr(_nv) + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -296,7 +296,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string query = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + sqlstr(_nv)+"'";
+                string query = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + sqlstr(_nv)+"'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -323,7 +323,7 @@ namespace BralaLio.UserControl_admin
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Only repayments with HINHTHUCTRA='False' in the date range count. They are
                 // matched to the employee through the debt record, not the repayment row.
-                string query = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + sqlstr(_nv) + "' and kt.NGAYTRA between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string query = "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='" + sqlstr(_nv) + "' and kt.NGAYTRA between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -348,7 +348,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string query= "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + sqlstr(_nv) + "'";
+                string query= "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + sqlstr(_nv) + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -373,7 +373,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string query ="select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value + "' and '" + dtto.Value + "' and NHANVIEN='" + sqlstr(_nv) + "'";
+                string query ="select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + sqlstr(_nv) + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -452,7 +452,7 @@ namespace BralaLio.UserControl_admin
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Revenue is credited to the employee recorded as NVCHAMSOC on the booking, dated
                 // by the booking day rather than the invoice.
-                string query = "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd where db.MADB=hd.DATBAN and db.NVCHAMSOC='"+sqlstr(_nv)+"' and db.NGAY between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string query = "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd where db.MADB=hd.DATBAN and db.NVCHAMSOC='"+sqlstr(_nv)+"' and db.NGAY between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {
@@ -562,7 +562,7 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                string query = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='"+sqlstr(_nv)+"' and NGAYTHUONG between '" + dtfrom.Value + "' and '" + dtto.Value + "'";
+                string query = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='"+sqlstr(_nv)+"' and NGAYTHUONG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {

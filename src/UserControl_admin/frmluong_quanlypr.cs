@@ -423,7 +423,7 @@ namespace BralaLio.UserControl_admin
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Bonuses are summed by their award date inside the chosen range.
                 string query = "select SUM(SOTIENT) as TONGTIENT from KHENTHUONG WHERE NHANVIEN='" + thaydaunhay(manv)
-                               + "' and NGAYTHUONG between '" + this.dtfrom.Value + "' and '" + this.dtto.Value + "'";
+                               + "' and NGAYTHUONG between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {
@@ -490,8 +490,8 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 // Extra allowances are filtered by NGAYPC inside the range.
-                string query = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + this.dtfrom.Value
-                               + "' and '" + this.dtto.Value + "' and nhanvien=N'" + thaydaunhay(manv) + "'";
+                string query = "select SUM(SOTIEN) as PCKHAC from PHUCAPTHEM where NGAYPC between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss")
+                               + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and nhanvien=N'" + thaydaunhay(manv) + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {
@@ -523,7 +523,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string query = "select SUM(SOTIENPHAT) as TIENPHAT from TIENPHAT where NGAYPHAT between '"
-                               + this.dtfrom.Value + "' and '" + this.dtto.Value + "' and NHANVIEN='" + thaydaunhay(manv) + "'";
+                               + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + thaydaunhay(manv) + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {
@@ -589,7 +589,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string query = "select SUM(SOTIENDP) as TIENDP from TRUTIENDONGPHUC where NGAYDONGTIEN between '"
-                               + this.dtfrom.Value + "' and '" + this.dtto.Value + "' and NHANVIEN='" + thaydaunhay(manv) + "'";
+                               + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + thaydaunhay(manv) + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {
@@ -621,7 +621,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string query = "select SUM(SOTIENDC) as TIENDC from TRUTIENDUNGCU where NGAYTRU between '"
-                               + this.dtfrom.Value + "' and '" + this.dtto.Value + "' and NHANVIEN='" + thaydaunhay(manv) + "'";
+                               + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and NHANVIEN='" + thaydaunhay(manv) + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {
@@ -656,7 +656,7 @@ namespace BralaLio.UserControl_admin
                 // staff member through the debt record, and filtered by repayment date.
                 string query =
                     "select SUM(kt.SOTIEN) as TRUNO from LICHSUKHACHTRA kt, LICHSUKHACHHANG_NO kn where kn.ID=kt.IDLICHSU and kt.HINHTHUCTRA='False' and kn.NHANVIEN='"
-                    + thaydaunhay(manv) + "' and kt.NGAYTRA between '" + this.dtfrom.Value + "' and '" + this.dtto.Value + "'";
+                    + thaydaunhay(manv) + "' and kt.NGAYTRA between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {
@@ -728,8 +728,8 @@ namespace BralaLio.UserControl_admin
                     // either of the group's two departments, by booking date.
                     string query =
                         "select SUM(hd.TONGCONG) as TONGDT from DATBAN db,HOADONTINHTIEN hd,NHANVIEN nv,BOPHAN bp where db.MADB=hd.DATBAN and nv.MANV=db.NVCHAMSOC";
-                    query += " and nv.BOPHAN=bp.MABP and db.NGAY between '" + this.dtfrom.Value + "' and '"
-                             + this.dtto.Value + "' and bp.MABP in('" + thaydaunhay(bophan1) + "','" + thaydaunhay(bophan2) + "')";
+                    query += " and nv.BOPHAN=bp.MABP and db.NGAY between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '"
+                             + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and bp.MABP in('" + thaydaunhay(bophan1) + "','" + thaydaunhay(bophan2) + "')";
                     DataTable dt = this.tv.Excute_Query(query);
                     if (dt.Rows.Count > 0)
                     {
@@ -800,7 +800,7 @@ namespace BralaLio.UserControl_admin
                 // These are unpaid leave days, the ones with nghiduoctinhluong set to False. Paid
                 // leave uses True and is added to the worked days.
                 string query = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + thaydaunhay(manv) + "'";
-                query += " and ngaynghi between '" + this.dtfrom.Value + "' and '" + this.dtto.Value
+                query += " and ngaynghi between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")
                          + "' and nghiduoctinhluong='False'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
@@ -833,7 +833,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
                 string query = "select SUM(songaynghi) as TOTALL from LICHNGHI where nhanvien=N'" + thaydaunhay(manv) + "'";
-                query += " and ngaynghi between '" + this.dtfrom.Value + "' and '" + this.dtto.Value
+                query += " and ngaynghi between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss")
                          + "' and nghiduoctinhluong='True'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)

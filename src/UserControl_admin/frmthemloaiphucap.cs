@@ -126,7 +126,7 @@ namespace BralaLio.UserControl_admin
                     double tienluong = double.Parse(txtsotien.Text.Trim(','));
                     string sql2 = "insert into loaiphucap(tenloaipc,sotienpc,ngayapdung,hethong)";
                     // Save-and-add stores the date picked in dt_ngay as the start date.
-                    sql2 = sql2 + " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + tienluong + "',N'" + dt_ngay.Value + "',";
+                    sql2 = sql2 + " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + tienluong + "',N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss") + "',";
                     sql2 = sql2 + " N'" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
                     tv.Excute_NonQuery(sql2);
                     label_thongbao.Text = "Thêm Thành Công !";
@@ -158,7 +158,7 @@ namespace BralaLio.UserControl_admin
                     string sql2 = "insert into loaiphucap(tenloaipc,sotienpc,ngayapdung,hethong)";
                     // Save-and-close stores the date picked in dt_ngay as the start date, as
                     // save-and-add does.
-                    sql2 = sql2 + " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + tienluong + "',N'" + dt_ngay.Value + "',";
+                    sql2 = sql2 + " values(N'" + txttenloai.Text.Replace("'", "''") + "',N'" + tienluong + "',N'" + dt_ngay.Value.ToString("MM/dd/yyyy HH:mm:ss") + "',";
                     sql2 = sql2 + " N'" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + "')";
                     tv.Excute_NonQuery(sql2);
                     label_thongbao.Text = "Thêm Thành Công !";
