@@ -98,9 +98,12 @@ public class AllowanceDialogTests
     [Fact]
     public void SuaKhenThuong()
     {
+        D.Them("loaikhenthuong", "idlkt", "tenloaikt,sotienkt", "D1 thưởng khác", 1);
         int loai = D.Them("loaikhenthuong", "idlkt", "tenloaikt,sotienkt", "D1 thưởng", 200000);
         int id = D.Them("khenthuong", "idkt", "nhanvien,loaikhenthuong,sotient,ngaythuong", D.NV, loai, 200000, new DateTime(2024, 1, 2));
         Form f = D.Mo("Sửa", "Khen thưởng", id);
+        // Opening the type list without picking keeps the record's type.
+        Ui.Run(() => Ui.Call(f, "cmb_loaipc_DropDown", null, EventArgs.Empty));
         D.Bam(f, "btnluu_them", "txtsotien", "300000");
         Assert.Equal(loai + "|300000|2024-01-02", D.Doc("select loaikhenthuong,sotient,ngaythuong from khenthuong where idkt=@p0", id));
     }
@@ -127,9 +130,12 @@ public class AllowanceDialogTests
     [Fact]
     public void SuaDongQuy()
     {
+        D.Them("quy", "idtq", "tenquy,sotienq", "D1 quỹ khác", 1);
         int quy = D.Them("quy", "idtq", "tenquy,sotienq", "D1 quỹ", 50000);
         int id = D.Them("dongquy", "iddq", "nhanvien,loaiquy,sotienq,ngaydongq,kichhoat", D.NV, quy, 50000, new DateTime(2024, 1, 2), true);
         Form f = D.Mo("Sửa", "Đóng quỹ", id);
+        // Opening the fund list without picking keeps the record's fund.
+        Ui.Run(() => Ui.Call(f, "cmb_loaipc_DropDown", null, EventArgs.Empty));
         D.Bam(f, "btnluu_them", "dt_ngay", new DateTime(2024, 2, 3));
         Assert.Equal(quy + "|50000|2024-02-03|True", D.Doc("select loaiquy,sotienq,ngaydongq,kichhoat from dongquy where iddq=@p0", id));
     }

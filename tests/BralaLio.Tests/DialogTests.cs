@@ -308,4 +308,61 @@ public class DialogTests
         Assert.Contains(Ui.Run(() => Ui.Call(f, xuly, Ui.Get<object>(f, o), phim)), m => m.Contains("Chỉ được nhập số!"));
         Assert.True(phim.Handled);
     }
+
+    /// <summary>An amount typed key by key keeps its decimals: the point, and a zero after it, wait for the next digit.</summary>
+    [Theory]
+    [InlineData("Thêm", "Lương cơ bản", "txtluongcoban")]
+    [InlineData("Sửa", "Lương cơ bản", "txtluongcoban")]
+    [InlineData("Thêm", "Dàn khung CSKH", "txttu")]
+    [InlineData("Thêm", "Dàn khung nhân viên", "txtden")]
+    [InlineData("Thêm", "Dàn khung PR nam", "txtmucluong")]
+    [InlineData("Thêm", "Dàn khung quản lý PR", "txttu")]
+    [InlineData("Sửa", "Dàn khung nhân viên", "txtmucluong")]
+    [InlineData("Sửa", "Dàn khung PR nữ", "txttu")]
+    [InlineData("Sửa", "Dàn khung quản lý nhóm", "txtden")]
+    [InlineData("Sửa", "Dàn khung quản lý PR", "txtmucluong")]
+    [InlineData("Sửa", "Dàn khung quản lý trực tiếp", "txttrich")]
+    [InlineData("Thêm", "Loại phụ cấp", "txtsotien")]
+    [InlineData("Sửa", "Loại phụ cấp", "txtsotien")]
+    [InlineData("Thêm", "Loại tiền phạt", "txtsotien")]
+    [InlineData("Sửa", "Loại tiền phạt", "txtsotien")]
+    [InlineData("Sửa", "Loại khen thưởng", "txtsotien")]
+    [InlineData("Thêm", "Quỹ", "txtsotien")]
+    [InlineData("Sửa", "Quỹ", "txtsotien")]
+    [InlineData("Thêm", "Quy định đi trễ", "txttrutien")]
+    [InlineData("Thêm", "Tiền chương trình", "txtsotien")]
+    [InlineData("Sửa", "Tiền chương trình", "txtsotien")]
+    [InlineData("Thêm", "Trừ tiền dụng cụ", "txtsotien")]
+    [InlineData("Sửa", "Trừ tiền dụng cụ", "txtsotien")]
+    [InlineData("Thêm", "Trừ tiền đồng phục", "txtsotien")]
+    [InlineData("Sửa", "Trừ tiền đồng phục", "txtsotien")]
+    [InlineData("Sửa", "Tạm ứng", "txtsotien")]
+    [InlineData("Nhân Viên", "Trừ nợ nhân viên", "txtkhachtra")]
+    public void SoTienGoTungPhim_GiuPhanLe(string nhom, string menu, string o)
+    {
+        Form f = D.Mo(nhom, menu);
+        TextBox box = Ui.Get<TextBox>(f, o);
+        Assert.Empty(Ui.Run(() => { box.Text = ""; foreach (char c in "1234.05") box.Text += c; }));
+        Assert.Equal(1234.05, double.Parse(box.Text));
+    }
+
+    /// <summary>An amount that is only a point is refused with the input warning, not an exception.</summary>
+    [Theory]
+    [InlineData("Sửa", "Tiền chương trình", "txtsotien", "btnluu_them")]
+    [InlineData("Thêm", "Trừ tiền dụng cụ", "txtsotien", "btnluu_dong")]
+    [InlineData("Sửa", "Trừ tiền dụng cụ", "txtsotien", "btnluu_them")]
+    [InlineData("Thêm", "Trừ tiền đồng phục", "txtsotien", "btnluu_dong")]
+    [InlineData("Sửa", "Trừ tiền đồng phục", "txtsotien", "btnluu_them")]
+    [InlineData("Sửa", "Tạm ứng", "txtsotien", "btnluu_them")]
+    [InlineData("Sửa", "Tiền phạt", "txtsotien", "btnluu_them")]
+    [InlineData("Sửa", "Phụ cấp thêm", "txtsotien", "btnluu_them")]
+    [InlineData("Sửa", "Khen thưởng", "txtsotien", "btnluu_them")]
+    [InlineData("Sửa", "Đóng quỹ", "txtsotien", "btnluu_them")]
+    [InlineData("Nhân Viên", "Trừ nợ nhân viên", "txtkhachtra", "btnok")]
+    public void SoTienChiCoDauCham_BaoLoiNhapLieu(string nhom, string menu, string o, string nut)
+    {
+        Form f = D.Mo(nhom, menu);
+        Assert.Contains(D.Bam(f, nut, o, "."), m => m.StartsWith("Cảnh báo: Các lỗi nhập liệu"));
+        Assert.True(f.Visible);
+    }
 }

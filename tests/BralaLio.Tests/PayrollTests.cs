@@ -241,6 +241,44 @@ public class PayrollTests
     }
 
     [Fact]
+    public void NhanVien_KhongNgayQuyDinh_LuongKhong()
+    {
+        int g = Nhom("PL nhóm không kỳ", "PL1NV05", false);
+        Db.Exec("insert into QUYDINHKY(NHANVIEN,SONGAY) values('PL1NV05',0)");
+        Db.Exec("insert into LUONGCOBAN(NHANVIEN,LUONGCOBAN) values('PL1NV05',2600000)");
+        Db.Exec("insert into CHECKINOUT(NGAY,NHANVIEN,GHICONG) values(@p0,'PL1NV05',1)", D(11, 3));
+        var f = new frmluong_nhanvien();
+        Xem(f, g, "PL1NV05", 11);
+        Assert.Equal(0, So(f, "txttienluong"));
+        f.Close();
+    }
+
+    /// <summary>On opening, the group shown first already has its departments and bands, before any pick.</summary>
+    [Fact]
+    public void NhomTruong_MoForm_NhomDauCoBoPhanVaKhung()
+    {
+        if (Db.Query("select IDGN from GOMNHOM").Rows.Count == 0) Nhom("PL nhóm đầu");
+        object dau = Db.Query("select * from GOMNHOM").Rows[0]["IDGN"];
+        Db.Exec("insert into GOPNHOM(NHOM,BOPHAN1,BOPHAN2) values(@p0,'PLBP','PLBP2')", dau);
+        Db.Exec("insert into DANKHUNG_QLNHOM(NHOM,MUCLUONG,DTFROM,DTTO,TRICH,TIEUCHUAN) values(@p0,4000000,0,8000000,100000,0)", dau);
+        object khung = Db.Query("select max(IDQLN) from DANKHUNG_QLNHOM").Rows[0][0];
+        try
+        {
+            var f = new frmluong_nhomtruong();
+            Ui.Open(f);
+            Assert.Equal(dau, Ui.Get<ComboBox>(f, "cmb_nhom").SelectedValue);
+            Assert.NotEqual("", Ui.Get<TextBox>(f, "txtbophan1").Text);
+            Assert.NotNull(Ui.Get<DataGridView>(f, "dgv_khung").DataSource);
+            f.Close();
+        }
+        finally
+        {
+            Db.Exec("delete from GOPNHOM where NHOM=@p0 and BOPHAN1='PLBP'", dau);
+            Db.Exec("delete from DANKHUNG_QLNHOM where IDQLN=@p0", khung);
+        }
+    }
+
+    [Fact]
     public void NhanVien_NgayDauKhoang_DuocTinhCong()
     {
         int g = Nhom("PL nhóm ngày đầu", "PL1NV04", false);
