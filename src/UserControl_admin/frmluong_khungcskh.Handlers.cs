@@ -151,7 +151,7 @@ namespace BralaLio.UserControl_admin
             }
             thanhtien();
         }
-        private void txttienthuong_TextChanged(object sender, EventArgs e)
+        private void txtthuongkhung_TextChanged(object sender, EventArgs e)
         {
             try
             {

@@ -844,7 +844,7 @@ namespace BralaLio.UserControl_admin
             this.txtthuongkhung.ReadOnly = true;
             this.txtthuongkhung.Size = new Size(0x6b, 20);
             this.txtthuongkhung.TabIndex = 7;
-            this.txtthuongkhung.TextChanged += new EventHandler(this.txttienthuong_TextChanged);
+            this.txtthuongkhung.TextChanged += new EventHandler(this.txtthuongkhung_TextChanged);
             this.labelX20.BackColor = Color.Transparent;
             this.labelX20.BackgroundStyle.CornerType = eCornerType.Square;
             this.labelX20.Location = new Point(6, 70);

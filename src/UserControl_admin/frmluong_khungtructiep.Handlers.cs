@@ -555,7 +555,7 @@ namespace BralaLio.UserControl_admin
         /// This handler formats txtthuongkhung, the tier bonus box, and then recomputes the
         /// subtotal.
         /// </summary>
-        private void txttienthuong_TextChanged(object sender, EventArgs e)
+        private void txtthuongkhung_TextChanged(object sender, EventArgs e)
         {
             try
             {

@@ -1354,7 +1354,7 @@ namespace BralaLio.UserControl_admin
             this.txtthuongkhung.ReadOnly = true;
             this.txtthuongkhung.Size = new Size(107, 20);
             this.txtthuongkhung.TabIndex = 7;
-            this.txtthuongkhung.TextChanged += new EventHandler(this.txttienthuong_TextChanged);
+            this.txtthuongkhung.TextChanged += new EventHandler(this.txtthuongkhung_TextChanged);
             // 
             // labelX20
             // 

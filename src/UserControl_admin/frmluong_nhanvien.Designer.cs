@@ -764,7 +764,7 @@ namespace BralaLio.UserControl_admin
             this.txtthuongkhung.ReadOnly = true;
             this.txtthuongkhung.Size = new System.Drawing.Size(107, 20);
             this.txtthuongkhung.TabIndex = 9;
-            this.txtthuongkhung.TextChanged += new System.EventHandler(this.txttienthuong_TextChanged);
+            this.txtthuongkhung.TextChanged += new System.EventHandler(this.txtthuongkhung_TextChanged);
             // 
             // labelX20
             // 

@@ -1809,7 +1809,7 @@ namespace BralaLio.UserControl_admin
         /// The designer wires this handler to txtthuongkhung, the bracket-bonus box, despite the
         /// name. It reformats that box and recomputes the gross amount.
         /// </summary>
-        private void txttienthuong_TextChanged(object sender, EventArgs e)
+        private void txtthuongkhung_TextChanged(object sender, EventArgs e)
         {
             try
             {

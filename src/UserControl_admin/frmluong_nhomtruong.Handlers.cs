@@ -167,7 +167,7 @@ namespace BralaLio.UserControl_admin
         /// <summary>
         /// This handler formats txtthuongkhung under the _ftienthuong flag, then feeds thanhtien.
         /// </summary>
-        private void txttienthuong_TextChanged(object sender, EventArgs e)
+        private void txtthuongkhung_TextChanged(object sender, EventArgs e)
         {
             try
             {

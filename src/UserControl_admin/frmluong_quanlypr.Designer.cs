@@ -820,7 +820,7 @@ namespace BralaLio.UserControl_admin
             this.txtthuongkhung.ReadOnly = true;
             this.txtthuongkhung.Size = new System.Drawing.Size(107, 20);
             this.txtthuongkhung.TabIndex = 7;
-            this.txtthuongkhung.TextChanged += new System.EventHandler(this.txttienthuong_TextChanged);
+            this.txtthuongkhung.TextChanged += new System.EventHandler(this.txtthuongkhung_TextChanged);
             this.labelX20.BackColor = System.Drawing.Color.Transparent;
             this.labelX20.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX20.Location = new System.Drawing.Point(6, 70);

@@ -311,7 +311,7 @@ namespace BralaLio.UserControl_admin
         /// <summary>
         /// This handler watches the bonus box txtthuongkhung, despite its name.
         /// </summary>
-        private void txttienthuong_TextChanged(object sender, EventArgs e)
+        private void txtthuongkhung_TextChanged(object sender, EventArgs e)
         {
             try
             {
