@@ -31,7 +31,7 @@ namespace BralaLio
                 them = nhom("Thêm"), sua = nhom("Sửa");
             mo(chamcong, "Chấm công vân tay", () => new frmchamcong { frmchamcong_taikhoan = taikhoan });
             mo(chamcong, "Bảng công chi tiết", () => new frmbangcongchitiet { frmghinhanbangcong_taikhoan = taikhoan });
-            mo(chamcong, "Lịch nghỉ", () => { var f = new frmlichnghi { frmxeplich_taikhoan = taikhoan }; f.txzttaikhoan.Text = taikhoan; return f; });
+            mo(chamcong, "Lịch nghỉ", () => { var f = new frmlichnghi { frmxeplich_taikhoan = taikhoan }; f.txttaikhoan.Text = taikhoan; return f; });
             mo(chamcong, "Xem chấm công từng nhân viên (mã NV ở ô ID)", () => { var f = new frmxemtungnhanvien(); f.txtmanv.Text = txtid.Text; thangcong(f); return f; });
             mo(nhanvien, "Nhân viên", () => new frmnhanvien { frmnhanvien_taikhoan = taikhoan });
             mo(nhanvien, "Trừ nợ nhân viên", () => new frmtrunonhanvien { frmtrunonhanvien_taikhoan = taikhoan });

@@ -37,7 +37,7 @@ namespace BralaLio.Admin
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dt_den;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dt_tu;
-        public DevComponents.DotNetBar.Controls.TextBoxX txzttaikhoan;
+        public DevComponents.DotNetBar.Controls.TextBoxX txttaikhoan;
         public string frmxeplich_taikhoan;
         clsKetNoi tv = new clsKetNoi();
         public frmlichnghi()
@@ -67,7 +67,7 @@ namespace BralaLio.Admin
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.monthCalendar1 = new System.Windows.Forms.MonthCalendar();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.txzttaikhoan = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txttaikhoan = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.dt_den = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.dt_tu = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
@@ -219,7 +219,7 @@ namespace BralaLio.Admin
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.txzttaikhoan);
+            this.groupBox2.Controls.Add(this.txttaikhoan);
             this.groupBox2.Controls.Add(this.labelX1);
             this.groupBox2.Controls.Add(this.dt_den);
             this.groupBox2.Controls.Add(this.dt_tu);
@@ -238,15 +238,15 @@ namespace BralaLio.Admin
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             // 
-            // txzttaikhoan
+            // txttaikhoan
             // 
-            this.txzttaikhoan.Border.Class = "TextBoxBorder";
-            this.txzttaikhoan.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.txzttaikhoan.Location = new System.Drawing.Point(156, 66);
-            this.txzttaikhoan.Name = "txzttaikhoan";
-            this.txzttaikhoan.Size = new System.Drawing.Size(100, 20);
-            this.txzttaikhoan.TabIndex = 87;
-            this.txzttaikhoan.Visible = false;
+            this.txttaikhoan.Border.Class = "TextBoxBorder";
+            this.txttaikhoan.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txttaikhoan.Location = new System.Drawing.Point(156, 66);
+            this.txttaikhoan.Name = "txttaikhoan";
+            this.txttaikhoan.Size = new System.Drawing.Size(100, 20);
+            this.txttaikhoan.TabIndex = 87;
+            this.txttaikhoan.Visible = false;
             // 
             // labelX1
             // 
@@ -714,10 +714,10 @@ namespace BralaLio.Admin
         private void btnthem_Click(object sender, EventArgs e)
         {
             frmthemlich frm = new frmthemlich();
-            frm.frmthemxeplich_taikhoan = txzttaikhoan.Text;
+            frm.frmthemxeplich_taikhoan = txttaikhoan.Text;
             // The add is logged before the dialog opens, so it is recorded even if the user closes
             // the dialog without saving anything.
-            tv.ghilichsu(txzttaikhoan.Text, "Danh Mục Xếp Lịch Nghỉ", "Thêm");
+            tv.ghilichsu(txttaikhoan.Text, "Danh Mục Xếp Lịch Nghỉ", "Thêm");
             frm.ShowDialog();
             // Runs after ShowDialog returns, so the grid shows whatever the dialog saved.
             locdulieu();
@@ -811,7 +811,7 @@ namespace BralaLio.Admin
                         // The grid is refreshed before the history entry is written, so if the
                         // refresh path throws, the catch below reports it and the delete is not
                         // logged. This entry uses frmxeplich_taikhoan, while the add handler logs
-                        // txzttaikhoan.Text; the two are set separately.
+                        // txttaikhoan.Text; the two are set separately.
                         locdulieu();
                         tv.ghilichsu(frmxeplich_taikhoan.ToString(), "Danh Mục Xếp Lịch Nghỉ", "Xoá");
                     }

@@ -195,7 +195,7 @@ public class AttendanceTests
         Db.Exec("insert into LICHNGHI(NHANVIEN,NGAYNGHI,LYDONGHI,SONGAYNGHI,NGHIDUOCTINHLUONG) values('ATNV01',@p0,N'AT ốm',1,'True'),('ATNV02',@p1,N'AT việc nhà',0.5,'False')",
             new DateTime(2020, 3, 10), new DateTime(2020, 3, 12));
         var f = new frmlichnghi { frmxeplich_taikhoan = TK };
-        f.txzttaikhoan.Text = TK;
+        f.txttaikhoan.Text = TK;
         Ui.Open(f);
         return f;
     }
