@@ -102,7 +102,7 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
-                            if (check.EndsWith("."))
+                            if (check.EndsWith(".") || check.EndsWith("0"))
                                 return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
@@ -141,7 +141,7 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
-                            if (check.EndsWith("."))
+                            if (check.EndsWith(".") || check.EndsWith("0"))
                                 return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
@@ -181,7 +181,7 @@ namespace BralaLio.UserControl_admin
                         // tieng hanh kiem tra dau cham thay cho dau phay
                         if (check.IndexOf('.') != -1)
                         {
-                            if (check.EndsWith("."))
+                            if (check.EndsWith(".") || check.EndsWith("0"))
                                 return;
                             string decimalPart = check.Substring(check.IndexOf('.') + 1, 1);
                         }
