@@ -1085,7 +1085,7 @@ namespace BralaLio.Admin
         /// finger has matched (txtfinger_nv) and an employee row was found (txtmanv). A successful
         /// insert ends with xoatext(), which clears both fields, so the next tick writes nothing
         /// until another finger is matched. If the insert throws, the fields stay filled and the
-        /// next tick tries again.
+        /// timer waits while the error is shown; the next tick after it is closed tries again.
         /// </summary>
         private void timer_them_Tick(object sender, EventArgs e)
         {
@@ -1137,9 +1137,8 @@ namespace BralaLio.Admin
                             double caden = double.Parse(txtcangay_den.Text.ToString());
                             // The checks run in order and the first match wins. Below nutu there
                             // is no credit. From nutu to nuden is half a day. From catu to caden,
-                            // or anything above caden, is a full day. If songay falls in a gap
-                            // between nuden and catu, no branch matches and ghicong keeps the
-                            // value from the previous punch, because it is a field.
+                            // or anything above caden, is a full day. A gap between nuden and
+                            // catu is past the half-day band, so it is still half a day.
                             if (songay < nutu)
                             {
                                 ghicong = 0;
@@ -1156,6 +1155,10 @@ namespace BralaLio.Admin
                             {
                                 ghicong = 1;
                             }
+                            else
+                            {
+                                ghicong = 0.5;
+                            }
 
                             // Every value is sent as a string, so SQL Server converts it to the
                             // column types. The dates use MM/dd/yyyy, so they depend on the
@@ -1169,8 +1172,8 @@ namespace BralaLio.Admin
                                 new SqlParameter("@nhanvien", txtmanv.Text),
                                 new SqlParameter("@thaotac", thaotac.ToString()),
                                 new SqlParameter("@checkin", System.DateTime.Now.ToString("MM/dd/yyyy")),
-                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss tt")),
-                                new SqlParameter("@gioquydinh", hethongin.ToString()),
+                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss")),
+                                new SqlParameter("@gioquydinh", hethongin.ToString("MM/dd/yyyy HH:mm:ss")),
                                 new SqlParameter("@ditrevesom", ditre.ToString()),
                                 new SqlParameter("@tongsophut", songay.ToString()),
                                 new SqlParameter("@nuangayfrom", txtnuangay_tu.Text),
@@ -1197,8 +1200,8 @@ namespace BralaLio.Admin
                                 new SqlParameter("@nhanvien", txtmanv.Text),
                                 new SqlParameter("@thaotac", thaotac.ToString()),
                                 new SqlParameter("@checkin", System.DateTime.Now.ToString("MM/dd/yyyy")),
-                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss tt")),
-                                new SqlParameter("@gioquydinh", hethongin.ToString()),
+                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss")),
+                                new SqlParameter("@gioquydinh", hethongin.ToString("MM/dd/yyyy HH:mm:ss")),
                                 new SqlParameter("@ditrevesom", ditre.ToString()),
                                 new SqlParameter("@nuangayfrom", txtnuangay_tu.Text),
                                 new SqlParameter("@nuangayto", txtnuangay_den.Text),
@@ -1237,8 +1240,8 @@ namespace BralaLio.Admin
                             double nuden = double.Parse(txtnuangay_den.Text.ToString());
                             double catu = double.Parse(txtcangay_tu.Text.ToString());
                             double caden = double.Parse(txtcangay_den.Text.ToString());
-                            // Same ordered credit bands as for check-in, and ghicong keeps its
-                            // previous value when songay lands between nuden and catu.
+                            // Same ordered credit bands as for check-in, a gap between nuden and
+                            // catu included.
                             if (songay < nutu)
                             {
                                 ghicong = 0;
@@ -1255,6 +1258,10 @@ namespace BralaLio.Admin
                             {
                                 ghicong = 1;
                             }
+                            else
+                            {
+                                ghicong = 0.5;
+                            }
                             string str = "insert into chamcong(nhanvien,thaotac,checkin,hethongin,gioquydinh,DITREVESOM,TONGSOPHUT,nuangayfrom,nuangayto,cangayfrom,cangayto,ghicong) values (@nhanvien,@thaotac,"
                                                           + " @checkin,@hethongin,"
                                                           + " @gioquydinh,@ditrevesom,@tongsophut,"
@@ -1264,8 +1271,8 @@ namespace BralaLio.Admin
                                 new SqlParameter("@nhanvien", txtmanv.Text),
                                 new SqlParameter("@thaotac", thaotac.ToString()),
                                 new SqlParameter("@checkin", System.DateTime.Now.ToString("MM/dd/yyyy")),
-                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss tt")),
-                                new SqlParameter("@gioquydinh", hethongin.ToString()),
+                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss")),
+                                new SqlParameter("@gioquydinh", hethongin.ToString("MM/dd/yyyy HH:mm:ss")),
                                 new SqlParameter("@ditrevesom", ditre.ToString()),
                                 new SqlParameter("@tongsophut", songay.ToString()),
                                 new SqlParameter("@nuangayfrom", txtnuangay_tu.Text),
@@ -1289,8 +1296,8 @@ namespace BralaLio.Admin
                                 new SqlParameter("@nhanvien", txtmanv.Text),
                                 new SqlParameter("@thaotac", thaotac.ToString()),
                                 new SqlParameter("@checkin", System.DateTime.Now.ToString("MM/dd/yyyy")),
-                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss tt")),
-                                new SqlParameter("@gioquydinh", hethongin.ToString()),
+                                new SqlParameter("@hethongin", System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss")),
+                                new SqlParameter("@gioquydinh", hethongin.ToString("MM/dd/yyyy HH:mm:ss")),
                                 new SqlParameter("@ditrevesom", ditre.ToString()),
                                 new SqlParameter("@nuangayfrom", txtnuangay_tu.Text),
                                 new SqlParameter("@nuangayto", txtnuangay_den.Text),
@@ -1304,7 +1311,9 @@ namespace BralaLio.Admin
                 }
                 catch (Exception ex)
                 {
+                    timer_them.Enabled = false;
                     MessageBox.Show(ex.Message, "Lỗi chấm công !");
+                    timer_them.Enabled = true;
                 }
             }
         }

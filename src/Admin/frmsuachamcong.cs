@@ -146,7 +146,7 @@ namespace BralaLio.Admin
 
                 // Bands are checked in order, so with the defaults (half day 60–360, full day
                 // 360–432) exactly 360 minutes gives 0.5, not 1. A total above nu_den but below
-                // ca_tu matches no branch and leaves the previous text in place.
+                // ca_tu is past the half-day band, so it is still 0.5.
                 if (tongsophut < nu_tu)
                 {
                     this.txtghicong.Text = "0";
@@ -175,6 +175,10 @@ namespace BralaLio.Admin
                     this.txtghicong.Text = "1";
 
 
+                }
+                else
+                {
+                    this.txtghicong.Text = "0.5";
                 }
             }catch(Exception)
             {

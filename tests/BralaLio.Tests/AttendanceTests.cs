@@ -90,6 +90,65 @@ public class AttendanceTests
     }
 
     [Fact]
+    public void Chamcong_ra_giua_nua_ngay_va_ca_ngay_ghi_nua_cong()
+    {
+        Db.Exec("update GIOLAMVIEC set NUANGAYDEN=200,CANGAYTU=400 where BOPHAN='ATBP2'");
+        Db.Exec("insert into CHAMCONG(NHANVIEN,THAOTAC,CHECKIN,HETHONGIN) values('ATNV01','True',@p0,@p1),('ATNV02','True',@p0,@p2)",
+            DateTime.Today, DateTime.Now.AddMinutes(-400), DateTime.Now.AddMinutes(-300));
+        var f = new frmchamcong { frmchamcong_taikhoan = TK };
+        Ui.Open(f);
+        Cham(f, "btn_ra", 9101);    // a full day first
+        Cham(f, "btn_ra", 9102);    // 300 minutes: past the half day (60-200), short of the full day (400-432)
+        Assert.Equal(0.5, Convert.ToDouble(Db.Query("select GHICONG from CHAMCONG where NHANVIEN='ATNV02' and THAOTAC='False'").Rows.Cast<DataRow>().Single()[0]));
+        f.Close();
+    }
+
+    [Fact]
+    public void Chamcong_may_tieng_viet_ghi_ngay_thang_truoc()
+    {
+        var f = new frmchamcong { frmchamcong_taikhoan = TK };
+        Ui.Open(f);
+        var vanhoa = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");   // writes "SA"/"CH" and day-first dates
+        try { Cham(f, "btn_vao", 9102); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = vanhoa; }
+        DataRow r = Db.Query("select GIOQUYDINH,HETHONGIN from CHAMCONG where NHANVIEN='ATNV02'").Rows.Cast<DataRow>().Single();
+        Assert.Equal(DateTime.Today, Convert.ToDateTime(r[0]));
+        Assert.InRange(Convert.ToDateTime(r[1]), DateTime.Now.AddMinutes(-1), DateTime.Now);
+        f.Close();
+    }
+
+    [Fact]
+    public void Chamcong_loi_ghi_chi_mot_hop_bao_loi()
+    {
+        Db.Exec("delete from GIOLAMVIEC where BOPHAN='ATBP2'");    // no schedule: the punch can't be written
+        var f = new frmchamcong { frmchamcong_taikhoan = TK };
+        Ui.Open(f);
+        Ui.Run(() =>
+        {
+            Ui.Get<ButtonX>(f, "btn_vao").PerformClick();
+            Ui.Call(f, "IdiWrapper_OnIdentEvent", new IdentEventArgs(new IdentMessage { MsgID = 0, Tag = 9102 }));
+        });
+        var timer = Ui.Get<Timer>(f, "timer_them");
+        var chay = new System.Collections.Generic.List<bool>();
+        var dong = new Timer { Interval = 50 };
+        dong.Tick += (s, e) =>
+        {
+            foreach (Form b in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
+            {
+                chay.Add(timer.Enabled);    // the 5-second timer must not open another box over this one
+                b.Close();
+            }
+        };
+        dong.Start();
+        Ui.Call(f, "timer_them_Tick", null, EventArgs.Empty);
+        dong.Stop();
+        Assert.Equal(new[] { false }, chay);
+        Assert.True(timer.Enabled);     // the next tick tries again
+        f.Close();
+    }
+
+    [Fact]
     public void Chamcong_van_tay_la_khong_ghi()
     {
         int truoc = Convert.ToInt32(Db.Query("select count(*) from CHAMCONG").Rows[0][0]);
@@ -171,15 +230,23 @@ public class AttendanceTests
         var g = Ui.Get<DataGridViewX>(f, "dgv_vao");
         Assert.Equal(2, g.Rows.Count);
         string inc = g.Rows[0].Cells["ID"].Value.ToString();
+        string khoang = null;
 
         Ui.Run<frmsuachamcong>(() => { g.CurrentCell = g.Rows[0].Cells[0]; Ui.Call(f, "dgv_vao_DoubleClick", g, EventArgs.Empty); }, s =>
         {
             DateTime ngay = Ui.Get<DateTimeInput>(s, "dt_ngay").Value.Date;
+            Ui.Get<TextBoxX>(s, "txtnuangay_den").Text = "200";
+            Ui.Get<TextBoxX>(s, "txtcangay_tu").Text = "400";
+            Ui.Get<DateTimeInput>(s, "dt_checkout").Value = ngay.AddHours(13.5);    // 330 minutes, between the half day and the full day
+            khoang = Ui.Get<TextBoxX>(s, "txtghicong").Text;
+            Ui.Get<TextBoxX>(s, "txtnuangay_den").Text = "360";
+            Ui.Get<TextBoxX>(s, "txtcangay_tu").Text = "360";
             Ui.Get<DateTimeInput>(s, "dt_checkin").Value = ngay.AddHours(8.5);
             Ui.Get<DateTimeInput>(s, "dt_checkout").Value = ngay.AddHours(12);
             Ui.Get<ButtonX>(s, "btnok").PerformClick();
         });
         DataRow r = Db.Query("select DITRE,VESOM,TONGSOPHUT,GHICONG from CHECKINOUT where INC=@p0", int.Parse(inc)).Rows[0];
+        Assert.Equal("0.5", khoang);
         Assert.Equal(new object[] { 30, 300, 210, 0.5 }, new object[] { Convert.ToInt32(r[0]), Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDouble(r[3]) });
 
         Ui.Run(() => { g.CurrentCell = g.Rows[1].Cells[0]; Ui.Call(f, "dgv_vao_KeyUp", g, new KeyEventArgs(Keys.Delete)); });
