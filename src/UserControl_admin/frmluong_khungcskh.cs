@@ -493,9 +493,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // Tips are summed with no date condition, so every recorded tip for the employee
-                // is included.
-                string s = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + chuoisql(manv) + "'";
+                // Tips are limited to the period by NGAYAPDUNG.
+                string s = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + chuoisql(manv) + "' and NGAYAPDUNG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(s);
                 if (dt.Rows.Count>0)
                 {

@@ -565,9 +565,8 @@ namespace BralaLio.UserControl_admin
             {
                 String nhanvien = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
                 String lenhsql;
-                // Tips are summed over all dates for the employee, not limited to the selected
-                // range.
-                lenhsql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + nhanvien + "'";
+                // Tips are limited to the selected range by NGAYAPDUNG.
+                lenhsql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + nhanvien + "' and NGAYAPDUNG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable sql_tips = tv.Excute_Query(lenhsql);
                 if (sql_tips.Rows.Count > 0)
                 {

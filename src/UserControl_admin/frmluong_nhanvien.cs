@@ -492,7 +492,7 @@ namespace BralaLio.UserControl_admin
             }
         }
         /// <summary>
-        /// Sums every tip row for the employee, with no period filter.
+        /// Sums the employee's tip rows whose NGAYAPDUNG falls in the period.
         /// </summary>
         private void laytientip()
         {
@@ -500,7 +500,7 @@ namespace BralaLio.UserControl_admin
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
 
-                string sql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + chuoi_sql(manv) + "'";
+                string sql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + chuoi_sql(manv) + "' and NGAYAPDUNG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
 
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)

@@ -544,8 +544,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // All tip rows of the employee are summed, with no date filter.
-                string sql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + chuoisql(manv) + "'";
+                // The employee's tip rows are summed over the period, by NGAYAPDUNG.
+                string sql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + chuoisql(manv) + "' and NGAYAPDUNG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
 
                 DataTable dttientip = tv.Excute_Query(sql);
 

@@ -448,9 +448,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
-                // There is no date or active filter, so this sums every tip row ever stored for
-                // the employee.
-                string sql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + manv + "'";
+                // Only the tip rows whose NGAYAPDUNG falls in the period are summed.
+                string sql = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + manv + "' and NGAYAPDUNG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = tv.Excute_Query(sql);
                 if (dt.Rows.Count > 0)
                 {

@@ -423,9 +423,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string _nv = dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // Tips are summed over every date for the employee; the picked range does not
-                // apply here.
-                string query = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + sqlstr(_nv) + "'";
+                // Tips are summed over the picked range, by NGAYAPDUNG.
+                string query = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + sqlstr(_nv) + "' and NGAYAPDUNG between '" + dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable tbl = tv.Excute_Query(query);
                 if (tbl.Rows.Count > 0)
                 {

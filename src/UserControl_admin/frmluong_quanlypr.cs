@@ -687,8 +687,8 @@ namespace BralaLio.UserControl_admin
             try
             {
                 string manv = this.dgv_nhanvien.CurrentRow.Cells[0].Value.ToString();
-                // Tips are summed over all dates, with no range filter.
-                string query = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + thaydaunhay(manv) + "'";
+                // Tips are limited to the range by NGAYAPDUNG.
+                string query = "select SUM(SOTIENT) as TIENTIP from TIENTIP where NHANVIEN='" + thaydaunhay(manv) + "' and NGAYAPDUNG between '" + this.dtfrom.Value.ToString("MM/dd/yyyy HH:mm:ss") + "' and '" + this.dtto.Value.ToString("MM/dd/yyyy HH:mm:ss") + "'";
                 DataTable dt = this.tv.Excute_Query(query);
                 if (dt.Rows.Count > 0)
                 {

@@ -69,7 +69,7 @@ public class PayrollCskhTests
         Db.Exec("insert into TRUTIENDUNGCU(NHANVIEN,SOTIENDC,NGAYTRU) values(@p0,15000,@p1)", Manv, ngay);
         Db.Exec("insert into TRUTIENDONGPHUC(NHANVIEN,SOTIENDP,NGAYDONGTIEN) values(@p0,25000,@p1)", Manv, ngay);
         Db.Exec("insert into DONGQUY(NHANVIEN,SOTIENQ,KICHHOAT) values(@p0,10000,'True')", Manv);
-        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT) values(@p0,40000)", Manv);
+        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT,NGAYAPDUNG) values(@p0,40000,@p1),(@p0,900000,@p2)", Manv, ngay, ngay.AddYears(-1));   // last year's tip is paid already
     }
 
     /// <summary>Opens the form as the menu does, picks the test group (its one employee) and May 2031.</summary>

@@ -129,7 +129,7 @@ public class PayrollPrnamTests
     {
         int nhom = duLieu();
         Db.Exec("delete from CTDATMONAN where NGUOIKY='PRNAM1'");
-        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT) values('PRNAM1',120000)");
+        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT,NGAYAPDUNG) values('PRNAM1',120000,'2024-03-10'),('PRNAM1',900000,'2023-03-10')");   // last year's tip is paid already
         var f = moForm(nhom, "PRNAM1");
         Assert.Empty(bam(f, "btnthem"));
         // No signed dishes: the net total is 1,550,000 - 50,000 fine = 1,500,000; take-home adds the tip.

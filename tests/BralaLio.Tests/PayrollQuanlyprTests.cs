@@ -64,7 +64,7 @@ public class PayrollQuanlyprTests
         Db.Exec("insert into TRUTIENDUNGCU(NHANVIEN,SOTIENDC,NGAYTRU) values('QLPR01',30000,'2031-03-08')");
         Db.Exec("insert into TRUTIENDONGPHUC(NHANVIEN,SOTIENDP,NGAYDONGTIEN) values('QLPR01',40000,'2031-03-09')");
         Db.Exec("insert into DONGQUY(NHANVIEN,SOTIENQ,KICHHOAT) values('QLPR01',20000,'True')");
-        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT) values('QLPR01',100000)");
+        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT,NGAYAPDUNG) values('QLPR01',100000,'2031-03-10'),('QLPR01',900000,'2030-03-10')");   // last year's tip is paid already
         return id;
     }
 

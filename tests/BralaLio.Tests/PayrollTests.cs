@@ -69,7 +69,7 @@ public class PayrollTests
         Db.Exec("insert into DONGQUY(NHANVIEN,SOTIENQ,KICHHOAT) values(@p0,10000,'True')", manv);
         Db.Exec("insert into LICHSUKHACHHANG_NO(NHANVIEN,KHACHHANG) values(@p0,'PLKH')", manv);
         Db.Exec("insert into LICHSUKHACHTRA(IDLICHSU,KHACHHANG,SOTIEN,NGAYTRA,HINHTHUCTRA) select ID,'PLKH',5000,@p1,'False' from LICHSUKHACHHANG_NO where NHANVIEN=@p0", manv, D(thang, 8));
-        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT) values(@p0,40000)", manv);
+        Db.Exec("insert into TIENTIP(NHANVIEN,SOTIENT,NGAYAPDUNG) values(@p0,40000,@p1),(@p0,900000,@p2)", manv, D(thang, 9), D(thang, 9).AddYears(-1));   // last year's tip is paid already
     }
 
     /// <summary>Dishes signed for free by the employee: (booking, dish, quantity, day) over dishes (code, price, on the group's menu).</summary>
