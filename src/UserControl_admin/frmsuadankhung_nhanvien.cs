@@ -323,8 +323,8 @@ namespace BralaLio.UserControl_admin
                     {
                         return;
                     }
-                    // This check has no effect on the outcome. Parsing and reformatting always
-                    // follow.
+                    // A trailing '.' or '.0' waits for the next digit. The check after it has no
+                    // effect on the outcome.
                     int num2 = str.IndexOf('.');
                     if (num2 != -1 && (num2 == str.Length - 1 || str.Substring(num2 + 1) == "0")) return;
                     if ((num2 != -1) && !string.IsNullOrEmpty(str.Substring(num2 + 1, 1)))
