@@ -124,11 +124,7 @@ public class AttendanceTests
         Db.Exec("delete from GIOLAMVIEC where BOPHAN='ATBP2'");    // no schedule: the punch can't be written
         var f = new frmchamcong { frmchamcong_taikhoan = TK };
         Ui.Open(f);
-        Ui.Run(() =>
-        {
-            Ui.Get<ButtonX>(f, "btn_vao").PerformClick();
-            Ui.Call(f, "IdiWrapper_OnIdentEvent", new IdentEventArgs(new IdentMessage { MsgID = 0, Tag = 9102 }));
-        });
+        Cham(f, "btn_vao", 9102);
         var timer = Ui.Get<Timer>(f, "timer_them");
         var chay = new System.Collections.Generic.List<bool>();
         var dong = new Timer { Interval = 50 };
